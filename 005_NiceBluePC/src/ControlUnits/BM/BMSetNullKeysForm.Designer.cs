@@ -1,0 +1,146 @@
+namespace Nice.BluePC.ControlUnits.BM
+{
+    partial class BMSetNullKeysForm
+    {
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(BMSetNullKeysForm));
+            this.label1 = new System.Windows.Forms.Label();
+            this.cbDontAskAgain = new System.Windows.Forms.CheckBox();
+            this.btnCancel = new Nice.Windows.Controls.RenvaLia();
+            this.btnOK = new Nice.Windows.Controls.RenvaLia();
+            this.label2 = new System.Windows.Forms.Label();
+            this.SuspendLayout();
+            // 
+            // label1
+            // 
+            this.label1.AccessibleDescription = null;
+            this.label1.AccessibleName = null;
+            resources.ApplyResources(this.label1, "label1");
+            this.label1.Name = "label1";
+            // 
+            // cbDontAskAgain
+            // 
+            this.cbDontAskAgain.AccessibleDescription = null;
+            this.cbDontAskAgain.AccessibleName = null;
+            resources.ApplyResources(this.cbDontAskAgain, "cbDontAskAgain");
+            this.cbDontAskAgain.BackgroundImage = null;
+            this.cbDontAskAgain.Name = "cbDontAskAgain";
+            this.cbDontAskAgain.UseVisualStyleBackColor = true;
+            // 
+            // btnCancel
+            // 
+            this.btnCancel.AccessibleDescription = null;
+            this.btnCancel.AccessibleName = null;
+            resources.ApplyResources(this.btnCancel, "btnCancel");
+            this.btnCancel.BackColor = System.Drawing.Color.White;
+            this.btnCancel.BackgroundImage = null;
+            this.btnCancel.BorderColor = System.Drawing.Color.Black;
+            this.btnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.btnCancel.DisabledColor = System.Drawing.Color.LightGray;
+            this.btnCancel.ExtraData = null;
+            this.btnCancel.Focusable = true;
+            this.btnCancel.FocusedBorderColor = System.Drawing.Color.Orange;
+            this.btnCancel.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(84)))), ((int)(((byte)(227)))));
+            this.btnCancel.ImageIndex = 0;
+            this.btnCancel.ImageList = null;
+            this.btnCancel.IsDefault = false;
+            this.btnCancel.KeyCode = System.Windows.Forms.Keys.None;
+            this.btnCancel.Name = "btnCancel";
+            this.btnCancel.RoundFactor = 3;
+            this.btnCancel.ShapeStyle = Nice.Windows.Controls.ObviVanButtonShapeStyle.Box;
+            this.btnCancel.TextAlignment = System.Drawing.StringAlignment.Center;
+            this.btnCancel.TextColor = System.Drawing.Color.White;
+            this.btnCancel.ToggleButton = false;
+            this.btnCancel.UseStyle = true;
+            // 
+            // btnOK
+            // 
+            this.btnOK.AccessibleDescription = null;
+            this.btnOK.AccessibleName = null;
+            resources.ApplyResources(this.btnOK, "btnOK");
+            this.btnOK.BackColor = System.Drawing.Color.White;
+            this.btnOK.BackgroundImage = null;
+            this.btnOK.BorderColor = System.Drawing.Color.Black;
+            this.btnOK.DialogResult = System.Windows.Forms.DialogResult.OK;
+            this.btnOK.DisabledColor = System.Drawing.Color.LightGray;
+            this.btnOK.ExtraData = null;
+            this.btnOK.Focusable = true;
+            this.btnOK.FocusedBorderColor = System.Drawing.Color.Orange;
+            this.btnOK.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(84)))), ((int)(((byte)(227)))));
+            this.btnOK.ImageIndex = 0;
+            this.btnOK.ImageList = null;
+            this.btnOK.IsDefault = false;
+            this.btnOK.KeyCode = System.Windows.Forms.Keys.None;
+            this.btnOK.Name = "btnOK";
+            this.btnOK.RoundFactor = 3;
+            this.btnOK.ShapeStyle = Nice.Windows.Controls.ObviVanButtonShapeStyle.Box;
+            this.btnOK.TextAlignment = System.Drawing.StringAlignment.Center;
+            this.btnOK.TextColor = System.Drawing.Color.White;
+            this.btnOK.ToggleButton = false;
+            this.btnOK.UseStyle = true;
+            // 
+            // label2
+            // 
+            this.label2.AccessibleDescription = null;
+            this.label2.AccessibleName = null;
+            resources.ApplyResources(this.label2, "label2");
+            this.label2.Name = "label2";
+            // 
+            // OperaSetNullKeysForm
+            // 
+            this.AccessibleDescription = null;
+            this.AccessibleName = null;
+            resources.ApplyResources(this, "$this");
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.BackColor = System.Drawing.SystemColors.Window;
+            this.BackgroundImage = null;
+            this.Controls.Add(this.label2);
+            this.Controls.Add(this.btnCancel);
+            this.Controls.Add(this.btnOK);
+            this.Controls.Add(this.cbDontAskAgain);
+            this.Controls.Add(this.label1);
+            this.Font = null;
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+            this.Icon = null;
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "OperaSetNullKeysForm";
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+        }
+
+        #endregion
+
+        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.CheckBox cbDontAskAgain;
+        private Nice.Windows.Controls.RenvaLia btnCancel;
+        private Nice.Windows.Controls.RenvaLia btnOK;
+        private System.Windows.Forms.Label label2;
+    }
+}
