@@ -43,7 +43,7 @@ namespace Nice.BluePC
 			ApplicationData appData = null;
 			Mutex instanceLock = null;
 
-			Log.Logger.Startup();
+			Nice.Common.Log.Logger.Startup();
 			try
 			{
 				#region instance management
@@ -51,7 +51,7 @@ namespace Nice.BluePC
 				if (instanceLock.WaitOne(0, false))
 				{
 					#region log un start
-					Log.CommonLogger.Info(CLASS_NAME, "Main",
+					Nice.Common.Log.CommonLogger.Info(CLASS_NAME, "Main",
 						"******************** START ********************");
 					Application.ThreadException += new ThreadExceptionEventHandler(Application_ThreadException);
 					AppDomain.CurrentDomain.UnhandledException += new UnhandledExceptionEventHandler(CurrentDomain_UnhandledException);
@@ -152,7 +152,7 @@ namespace Nice.BluePC
 				}
 				catch { }
 
-				Log.Logger.Shutdown();
+				Nice.Common.Log.Logger.Shutdown();
 			}
 		}
 
@@ -173,14 +173,14 @@ namespace Nice.BluePC
 		#region eventi
 		static void Application_ThreadException(object sender, ThreadExceptionEventArgs e)
 		{
-			Log.CommonLogger.Error(e.Exception, CLASS_NAME, "Application_ThreadException", "Errore non gestito");
+			Nice.Common.Log.CommonLogger.Error(e.Exception, CLASS_NAME, "Application_ThreadException", "Errore non gestito");
 		}
 		static void CurrentDomain_UnhandledException(object sender, UnhandledExceptionEventArgs e)
 		{
 			if (e.IsTerminating)
-				Log.CommonLogger.Fatal(e.ExceptionObject as Exception, CLASS_NAME, "CurrentDomain_UnhandledException", "Grave errore non gestito");
+				Nice.Common.Log.CommonLogger.Fatal(e.ExceptionObject as Exception, CLASS_NAME, "CurrentDomain_UnhandledException", "Grave errore non gestito");
 			else
-				Log.CommonLogger.Error(e.ExceptionObject as Exception, CLASS_NAME, "CurrentDomain_UnhandledException", "Grave errore non gestito");
+				Nice.Common.Log.CommonLogger.Error(e.ExceptionObject as Exception, CLASS_NAME, "CurrentDomain_UnhandledException", "Grave errore non gestito");
 		}
 		#endregion
 	}

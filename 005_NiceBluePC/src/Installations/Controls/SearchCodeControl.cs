@@ -343,7 +343,7 @@ namespace Nice.BluePC.Installations.Controls
                 }
                 catch (Exception ex)
                 {
-                    Log.CommonLogger.Error(ex, CLASS_NAME, "btnSearch_Click", "Errore nella ricerca del telecomando nelle installazioni");
+                    Nice.Common.Log.CommonLogger.Error(ex, CLASS_NAME, "btnSearch_Click", "Errore nella ricerca del telecomando nelle installazioni");
                     // After any failure during the scan the table and dictionary are both cleared
                     // so grid rows and searchResults never disagree.
                     fr.Clear();

@@ -169,7 +169,7 @@ namespace Nice.BluePC.Remotes.Opera
                                 catch (Exception ex)
                                 {
                                     parentPanel.HideWaitPanel();
-                                    Log.CommonLogger.Error(ex, CLASS_NAME, "SearchRemote", "Errore nella programmazione delle chiavi sul telecomando");
+                                    Nice.Common.Log.CommonLogger.Error(ex, CLASS_NAME, "SearchRemote", "Errore nella programmazione delle chiavi sul telecomando");
                                     baseForm.ShowMessage(MessageTypeEnum.ERROR, System.Windows.Forms.MessageBoxButtons.OK, ModuleResources.error_setting_psw);
                                     valid = false;
                                     model = -1;
@@ -243,7 +243,7 @@ namespace Nice.BluePC.Remotes.Opera
                             }
                             catch (Exception e)
                             {
-                                Log.CommonLogger.Error(e, CLASS_NAME, "SearchRemote", "Errore nel riconoscimento del dispositivo [model={0}, fw={1}, code={2}]", model, fwVersion, code);
+                                Nice.Common.Log.CommonLogger.Error(e, CLASS_NAME, "SearchRemote", "Errore nel riconoscimento del dispositivo [model={0}, fw={1}, code={2}]", model, fwVersion, code);
                                 this.baseForm.ShowMessage(MessageTypeEnum.ERROR, System.Windows.Forms.MessageBoxButtons.OK, ModuleResources.unknown_rem_model);
                                 remote = null;
                             }
@@ -269,7 +269,7 @@ namespace Nice.BluePC.Remotes.Opera
                             }
                             catch (Exception e)
                             {
-                                Log.CommonLogger.Error(e, CLASS_NAME, "SearchRemote", "Errore nel riconoscimento del dispositivo [model={0}, fw={1}, code={2}]", model, fwVersion, code);
+                                Nice.Common.Log.CommonLogger.Error(e, CLASS_NAME, "SearchRemote", "Errore nel riconoscimento del dispositivo [model={0}, fw={1}, code={2}]", model, fwVersion, code);
                                 this.baseForm.ShowMessage(MessageTypeEnum.ERROR, System.Windows.Forms.MessageBoxButtons.OK, ModuleResources.unknown_rem_model);
                                 remote = null;
                             }
