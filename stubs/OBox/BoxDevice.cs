@@ -85,7 +85,7 @@ namespace OBox
 					return Reply.Ok((byte)(mac >> 24), (byte)(mac >> 16), (byte)(mac >> 8), (byte)mac);
 				case CMD_SET_MAC:
 					if (parameters.Length != 4)
-						return Reply.Error(Reply.ERROR_OTHER);
+						return Reply.Error(Reply.ERROR_BAD_PARAMETER);
 					mac = (uint)(parameters[0] << 24 | parameters[1] << 16 | parameters[2] << 8 | parameters[3]);
 					return Reply.Ok();
 				case CMD_GET_RADIOTYPE:
@@ -114,7 +114,7 @@ namespace OBox
 		private byte[] GetKey(byte[] parameters)
 		{
 			if (parameters.Length != 1 || !IsKey(parameters[0]))
-				return Reply.Error(Reply.ERROR_OTHER);
+				return Reply.Error(Reply.ERROR_BAD_PARAMETER);
 
 			ushort key = keys[parameters[0]];
 			return Reply.Ok((byte)(key >> 8), (byte)key);
@@ -127,14 +127,14 @@ namespace OBox
 		private byte[] SetKey(byte[] parameters)
 		{
 			if (parameters.Length != 5 || !IsKey(parameters[0]))
-				return Reply.Error(Reply.ERROR_OTHER);
+				return Reply.Error(Reply.ERROR_BAD_PARAMETER);
 
 			byte number = parameters[0];
 			ushort oldKey = (ushort)(parameters[1] << 8 | parameters[2]);
 			ushort newKey = (ushort)(parameters[3] << 8 | parameters[4]);
 
 			if (number == KEY_DISTRIBUTOR && oldKey != keys[KEY_DISTRIBUTOR])
-				return Reply.Error(Reply.ERROR_OTHER);
+				return Reply.Error(Reply.ERROR_BAD_PARAMETER);
 
 			keys[number] = newKey;
 			return Reply.Ok();
@@ -151,7 +151,7 @@ namespace OBox
 		private byte[] GetDescription(byte[] parameters)
 		{
 			if (parameters.Length != 2 || parameters[0] >= DESCRIPTION_SIZE)
-				return Reply.Error(Reply.ERROR_OTHER);
+				return Reply.Error(Reply.ERROR_BAD_PARAMETER);
 
 			int offset = parameters[0];
 			byte[] chunk = new byte[Math.Min(parameters[1], DESCRIPTION_SIZE - offset)];
@@ -165,12 +165,12 @@ namespace OBox
 		private byte[] SetDescription(byte[] parameters)
 		{
 			if (parameters.Length < 2)
-				return Reply.Error(Reply.ERROR_OTHER);
+				return Reply.Error(Reply.ERROR_BAD_PARAMETER);
 
 			int offset = parameters[0];
 			int length = parameters[1];
 			if (parameters.Length - 2 != length || offset + length > DESCRIPTION_SIZE)
-				return Reply.Error(Reply.ERROR_OTHER);
+				return Reply.Error(Reply.ERROR_BAD_PARAMETER);
 
 			Array.Copy(parameters, 2, description, offset, length);
 			return Reply.Ok();
@@ -191,7 +191,7 @@ namespace OBox
 			}
 
 			if (!firmwareErased || parameters.Length < 5 || parameters.Length != parameters[0] + 5)
-				return Reply.Error(Reply.ERROR_OTHER);
+				return Reply.Error(Reply.ERROR_BAD_PARAMETER);
 
 			byte sum = 0;
 			foreach (byte b in parameters)

@@ -17,8 +17,7 @@ namespace OBox
 	public static class Reply
 	{
 		public const byte OK = 0;
-		public const byte ERROR_HARDWARE = 2;
-		public const byte ERROR_OTHER = 4;
+		public const byte ERROR_BAD_PARAMETER = 5;
 		public const byte ERROR_CRC = 99;
 		public const byte ERROR_CMD_UNKNOWN = 100;
 		public const byte ERROR_BATT_LOW = 155;

@@ -29,12 +29,12 @@ namespace OBox
 		public byte[] Read(byte[] parameters)
 		{
 			if (parameters.Length < 3)
-				return Reply.Error(Reply.ERROR_OTHER);
+				return Reply.Error(Reply.ERROR_BAD_PARAMETER);
 
 			int offset = Word(parameters) * 2;
 			int count = parameters[2] * 2;
 			if (offset + count > data.Length)
-				return Reply.Error(Reply.ERROR_OTHER);
+				return Reply.Error(Reply.ERROR_BAD_PARAMETER);
 
 			byte[] block = new byte[count];
 			Array.Copy(data, offset, block, 0, count);
@@ -48,12 +48,12 @@ namespace OBox
 		public byte[] Write(byte[] parameters)
 		{
 			if (parameters.Length < 3)
-				return Reply.Error(Reply.ERROR_OTHER);
+				return Reply.Error(Reply.ERROR_BAD_PARAMETER);
 
 			int offset = Word(parameters) * 2;
 			int count = parameters[2] * 2;
 			if (parameters.Length - 3 < count || offset + count > data.Length)
-				return Reply.Error(Reply.ERROR_OTHER);
+				return Reply.Error(Reply.ERROR_BAD_PARAMETER);
 
 			Array.Copy(parameters, 3, data, offset, count);
 			return Reply.Ok();

@@ -22,7 +22,7 @@ namespace OBox
 					return Reply.Ok(card);
 				case CMD_WRITE_CODE:
 					if (parameters.Length != CARD_SIZE)
-						return Reply.Error(Reply.ERROR_OTHER);
+						return Reply.Error(Reply.ERROR_BAD_PARAMETER);
 					card = parameters;
 					return Reply.Ok();
 				default:

@@ -9,6 +9,7 @@ namespace Nice.BluePC.Activation
     [Flags]
     public enum OBoxActivationTypeEnum : uint
     {
+        None = 0,
         OBoxTest = 1,
         OBoxDistributor = 2,
         AllOBox = 255,

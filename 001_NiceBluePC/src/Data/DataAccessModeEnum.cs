@@ -6,6 +6,7 @@ namespace Nice.BluePC.Data
     public enum DataAccessModeEnum
     {
     	Client,
-	    Server
+	    Server,
+	    InputOutput
     }
 }

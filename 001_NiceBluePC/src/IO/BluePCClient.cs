@@ -33,7 +33,15 @@ namespace Nice.BluePC.IO
         {
             Unknown = 0,
             Freq_433 = 1,
-            Freq_433_868 = 2
+            Freq_433_868 = 2,
+            // Names the callers use for a required radio: 433 only, or 868 as well.
+            Europe = Freq_433,
+            MASTER = Freq_433,
+            RC433 = Freq_433,
+            Australia = Freq_433_868,
+            SLAVE868 = Freq_433_868,
+            RC868 = Freq_433_868,
+            BPC_RADIO_T2 = Freq_433_868
         }
 
     #region fields
@@ -283,7 +291,7 @@ namespace Nice.BluePC.IO
             {
                 // A null connector always throws here, so the else branch further down is never
                 // reached.
-                throw new BluePCException(ModuleResources.error_conn_obox, (byte)BluePCException.ErrorCode.InvalidConnector);
+                throw new BluePCException(ModuleResources.error_conn_obox, (byte)BluePCErrorEnum.InvalidConnector);
             }
 
             if (connector != null)
@@ -293,7 +301,7 @@ namespace Nice.BluePC.IO
             }
             else
             {
-                throw new BluePCException(ModuleResources.error_conn_obox, (byte)BluePCException.ErrorCode.OKErrorCode);
+                throw new BluePCException(ModuleResources.error_conn_obox, (byte)BluePCErrorEnum.OKErrorCode);
             }
         }
 
@@ -523,7 +531,7 @@ namespace Nice.BluePC.IO
 
                         if (currRetry == 0)
                         {
-                            throw new BluePCException(ModuleResources.error_conn_obox + e.Message, (byte)BluePCException.ErrorCode.CommunicaionError);
+                            throw new BluePCException(ModuleResources.error_conn_obox + e.Message, (byte)BluePCErrorEnum.CommunicaionError);
                         }
                     }
                 }
@@ -580,7 +588,7 @@ namespace Nice.BluePC.IO
 
                     // Every failure is rewrapped as a communication error. The original
                     // BluePCException code is lost, and its message is appended to the text.
-                    throw new BluePCException(ModuleResources.error_conn_obox + ex.Message, (byte)BluePCException.ErrorCode.CommunicaionError);
+                    throw new BluePCException(ModuleResources.error_conn_obox + ex.Message, (byte)BluePCErrorEnum.CommunicaionError);
                 }
             }
         }
@@ -603,7 +611,7 @@ namespace Nice.BluePC.IO
                 catch (Exception ex)
                 {
                     CommonLogger.Error(ex, CLASS_NAME, "WriteDataAndWaitNoRetry", ex.Message + " on " + ex.StackTrace);
-                    throw new BluePCException(ModuleResources.error_conn_obox + ex.Message, (byte)BluePCException.ErrorCode.CommunicaionError);
+                    throw new BluePCException(ModuleResources.error_conn_obox + ex.Message, (byte)BluePCErrorEnum.CommunicaionError);
                 }
             }
         }
@@ -666,7 +674,7 @@ namespace Nice.BluePC.IO
                 catch (Exception ex)
                 {
                     CommonLogger.Error(ex, CLASS_NAME, "ReadData", ex.Message + " on " + ex.StackTrace);
-                    throw new BluePCException(ModuleResources.error_conn_obox + ex.Message, (byte)BluePCException.ErrorCode.CommunicaionError);
+                    throw new BluePCException(ModuleResources.error_conn_obox + ex.Message, (byte)BluePCErrorEnum.CommunicaionError);
                 }
             }
         }
@@ -675,7 +683,7 @@ namespace Nice.BluePC.IO
         {
             // A non-OK result byte from the device becomes a BluePCException carrying that code,
             // so callers can tell device errors apart.
-            if (packet.Result != (byte)BluePCException.ErrorCode.OKErrorCode)
+            if (packet.Result != (byte)BluePCErrorEnum.OKErrorCode)
                 throw new BluePCException(packet.Result);
         }
 

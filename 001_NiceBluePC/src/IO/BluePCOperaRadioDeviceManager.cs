@@ -41,7 +41,12 @@ namespace Nice.BluePC.IO
 			DisableRND = 0x1,
 			DisableRepeater = 0x2,
 			DisableCloneCert = 0x4,
-			DisableCloneModel = 0x8
+			DisableCloneModel = 0x8,
+			// Names the callers use for the same bits.
+			RND = DisableRND,
+			RepeaterMode = DisableRepeater,
+			CloneCertDisabled = DisableCloneCert,
+			CloningOnlySameModelEnable = DisableCloneModel
 		}
 
 		public enum ACKEnum : byte
@@ -51,7 +56,15 @@ namespace Nice.BluePC.IO
 			Ok = 0xA,
 			MaxCertNumberExceeded = 0xB,
 			CertAlreadyExists = 0xC,
-			DuplicatedButtonFuncPair = 0xE
+			DuplicatedButtonFuncPair = 0xE,
+			// Names the callers use: the remote holds other keys than the box (8), the remote
+			// has no keys yet (9), the remote answers with the box keys, so it is locked if the
+			// box keys are set (Ok), too many certificates (0xB).
+			InvalidChecksum = ErrorInvalidKeys,
+			PAYLOAD_INVALID_PARAM_TYPE8 = ErrorInvalidKeys,
+			InvalidKeys = ErrorNullKeys,
+			Locked = Ok,
+			MaxCertificatesReached = MaxCertNumberExceeded
 		}
 
 		public enum RXErrorCodesEnum : byte
@@ -214,6 +227,40 @@ namespace Nice.BluePC.IO
 				return true;
 			}
 			return false;
+		}
+
+		/// <summary>
+		/// Reads the remote placed on the box. The ACK is returned, not checked, so the caller can
+		/// tell keys that differ from keys not set. The reply starts like the one of
+		/// SetRemoteKeysFromNull (ACK, code, rnd, model, firmware), then brand, radio model (two
+		/// bytes) and the four key bytes of the remote, encoded like the certificate bytes.
+		/// </summary>
+		public ACKEnum GetTXModel(ref int model, ref OneRemote.RemoteBrandEnum brand, ref OneRemote.RemoteModelEnum radioModel, ref string fw, ref uint code, ref int rnd, ref byte[] decodedBytes)
+		{
+			RequestPacket requestPacket = new RequestPacket();
+			ByteArrayResponsePacket byteArrayResponsePacket = new ByteArrayResponsePacket(2);
+			requestPacket.Device = 2;
+			requestPacket.Command = 28;
+			requestPacket.AppendByteParam(this.currentTxType);
+			byteArrayResponsePacket = this.client.WriteDataAndWait(requestPacket);
+			this.client.CheckResponsePacket(byteArrayResponsePacket);
+			byte[] buffer = byteArrayResponsePacket.Buffer;
+			ACKEnum ack = (ACKEnum)buffer[0];
+			// A remote without keys cannot be read, so only the ACK comes back.
+			if (ack != ACKEnum.ErrorNullKeys)
+			{
+				code = (uint)((buffer[1] & 0xF) * 16777216 + buffer[2] * 65536 + buffer[3] * 256 + buffer[4]);
+				rnd = buffer[5] * 256 + buffer[6];
+				model = buffer[7];
+				fw = string.Concat(buffer[8], ".", buffer[9]);
+				brand = (OneRemote.RemoteBrandEnum)buffer[10];
+				radioModel = (OneRemote.RemoteModelEnum)(buffer[11] * 256 + buffer[12]);
+				for (int i = 0; i < 4; i++)
+				{
+					decodedBytes[i] = this.EncodeDecode(buffer[13 + i]);
+				}
+			}
+			return ack;
 		}
 
 		public bool WriteCertificate(OneRemote remote, OneRemoteCertificate cert)
@@ -861,6 +908,13 @@ namespace Nice.BluePC.IO
 				this.SetHeader(ref request, 0, false);
 				byteArrayResponsePacket = this.SendCommand(request, this.DEFAULT_RETRY);
 				return (RadioTypeEnum)byteArrayResponsePacket.Buffer[1];
+			}
+			set
+			{
+				RequestPacket request = new RequestPacket();
+				this.SetHeader(ref request, 0, true);
+				request.AppendByteParam((byte)value);
+				this.SendCommand(request, this.DEFAULT_RETRY);
 			}
 		}
 
