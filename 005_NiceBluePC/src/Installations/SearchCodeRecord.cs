@@ -1,4 +1,3 @@
-using Nice.BluePC.Modules;
 
 
 

@@ -195,7 +195,7 @@ namespace Nice.BluePC.Remotes
                 // A false result is turned into an exception so the restore and error message
                 // below also handle it.
                 if (ChangeRemoteCode(CurrentSettings.Remote, codeNumber) == false)
-                    throw new Exception(Nice.BluePC.Modules.ModuleResources.generic_error);
+                    throw new Exception(Nice.BluePC.ModuleResources.generic_error);
 
                 return true;
             }

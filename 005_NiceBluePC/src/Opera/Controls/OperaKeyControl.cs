@@ -135,7 +135,7 @@ namespace Nice.BluePC.Opera.Controls
                     if (this.DataBindings.Count > 0)
                         this.DataBindings[0].ReadValue();
 
-                    ((BaseForm)GetParentForm(this.Parent)).ShowMessage(Windows.Forms.MessageTypeEnum.Error, MessageBoxButtons.OK, Modules.ModuleResources.error_key_length);
+                    ((BaseForm)GetParentForm(this.Parent)).ShowMessage(Windows.Forms.MessageTypeEnum.Error, MessageBoxButtons.OK, ModuleResources.error_key_length);
                 }
                 catch { }
                 // Assigning Text to itself runs the setter again, padding the text back to five
@@ -150,7 +150,7 @@ namespace Nice.BluePC.Opera.Controls
                     if (this.DataBindings.Count > 0)
                         this.DataBindings[0].ReadValue();
 
-                    ((BaseForm)GetParentForm(this.Parent)).ShowMessage(Windows.Forms.MessageTypeEnum.Error, MessageBoxButtons.OK, Modules.ModuleResources.error_key_max);
+                    ((BaseForm)GetParentForm(this.Parent)).ShowMessage(Windows.Forms.MessageTypeEnum.Error, MessageBoxButtons.OK, ModuleResources.error_key_max);
                 }
                 catch { }
                 Text = Text;
