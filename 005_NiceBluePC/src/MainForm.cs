@@ -9,7 +9,7 @@ using Nice.Windows.Forms;
 using Nice.BluePC.IO;
 using Nice.BluePC.Activation;
 
-using ModuleResources = Nice.BluePC.Properties.Resources;
+using ModuleResources = Nice.BluePC.ModuleResources;
 using Nice.Common.Log;
 using Nice.Systems.ControlUnits;
 using Nice.Windows.Controls;

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 
 using Nice.Common.Log;
-using Nice.BluePC.Resources;
+using static Nice.BluePC.Resources;
 using Nice.BluePC;
 using Nice.BluePC.ControlUnits;
 using Nice.BluePC.Dialogs;

@@ -9,6 +9,7 @@ namespace Nice.BluePC.Installations
     using Nice.BluePC.Installations.Controls;
     using Nice.Systems.Configurations.Installations;
     using FilterItemHandler = Nice.Windows.Controls.FilterItemHandler;
+    using Resources = Nice.BluePC.Resources;
 
     public partial class CustomerListPanel : BasePanel
     {

@@ -5,7 +5,7 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 
-using Nice.BluePC.Resources;
+using static Nice.BluePC.Resources;
 using Nice.BluePC.Opera;
 using Nice;
 using Nice.Common;
@@ -519,7 +519,7 @@ namespace Nice.BluePC.Remotes
             // 
             // WizardToolbar
             // 
-            this.WizardToolbar.BackgroundImage = global::Nice.BluePC.Resources.Resources.sfondo_wizard1;
+            this.WizardToolbar.BackgroundImage = global::Nice.BluePC.Resources.sfondo_wizard1;
             resources.ApplyResources(this.WizardToolbar, "WizardToolbar");
             this.WizardToolbar.Controls.Add(this.btnCancel, 3, 0);
             this.WizardToolbar.Controls.Add(this.btnOK, 2, 0);
