@@ -305,6 +305,13 @@ namespace Nice.Windows.Controls
 			Invalidate(true);
 		}
 
+		/// <summary> Text titles the header when the level has no Description. </summary>
+		protected override void OnTextChanged(EventArgs e)
+		{
+			base.OnTextChanged(e);
+			Invalidate();
+		}
+
 		/// <summary> Called when the entries on show change; draws them again. </summary>
 		protected virtual void OnItemsChanged()
 		{

@@ -362,7 +362,7 @@ namespace Nice.BluePC.ControlUnits.SMXI.Controls
             button.Name = name;
             button.RoundFactor = 3;
             button.ShadowColor = Color.Empty;
-            button.ShapeStyle = default(Nice.Windows.Controls.ZalraRen);
+            button.ShapeStyle = default(Nice.Windows.Controls.ObviVanButtonShapeStyle);
             button.TextAlignment = StringAlignment.Center;
             button.TextColor = Color.White;
             button.ToggleButton = false;
