@@ -1,6 +1,5 @@
 using System;
 
-using Nice.Systems.ControlUnits.Async;
 using Nice.Systems.Configurations.IO;
 
 namespace Nice.Systems.ControlUnits {

@@ -17,6 +17,10 @@ namespace Nice.Systems.ControlUnits
         /// </summary>
         public static byte VALUE_OFF = 0x53;//=ASCII 'S' Se locked
         public static byte VALUE_ON = 0x4D;//=ASCII 'M' Se unlocked
+        /// <summary>Bank sizes of the BM60, BM250 and BM1000 modules.</summary>
+        public const int DEFAULT_BUFFER_SIZE_128 = 128;
+        public const int DEFAULT_BUFFER_SIZE_512 = 512;
+        public const int DEFAULT_BUFFER_SIZE_2048 = 2048;
 
         //BM Devices don't need smart update
         public override byte LastCodeUsed

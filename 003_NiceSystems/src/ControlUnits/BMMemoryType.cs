@@ -1,5 +1,3 @@
-using Nice.Systems.Devices.XM433;
-
 namespace Nice.Systems.ControlUnits
 {
     /// <summary>
@@ -9,6 +7,13 @@ namespace Nice.Systems.ControlUnits
         SMART,
         BM60,
         BM250,
-        BM1000
+        BM1000,
+        // Names by chip (BM reader) and by bank size (MOON reader): 128, 512 and 2048 byte banks
+        Eeprom = BM60,
+        Flash = BM250,
+        Sram = BM1000,
+        Type128 = BM60,
+        Type512 = BM250,
+        Type2048 = BM1000
     }
 }

@@ -2,7 +2,6 @@ using System;
 using System.Xml;
 
 using Nice.Systems.Remotes;
-using Nice.Systems.ControlUnits.Async;
 using Nice.Systems.Configurations.IO;
 
 namespace Nice.Systems.ControlUnits {

@@ -5,7 +5,6 @@ using System.Xml;
 using System.Xml.Serialization;
 using Nice.Systems.Remotes;
 using Nice.Common.Utils;
-using Nice.Systems.Services.ControlUnits;
 using Nice.Systems.Configurations.IO;
 
 namespace Nice.Systems.ControlUnits
@@ -767,7 +766,7 @@ namespace Nice.Systems.ControlUnits
 					rec.Decode(retBuff, 2);
 					// The first two reply bytes carry the slot address, high byte first, and the
 					// record follows from offset 2.
-					rec.Address = (int)(retBuff[0]*0xFF + retBuff[1]);
+					rec.Address = (int)(retBuff[0]*256 + retBuff[1]);
 					return rec;
 				}
 				else
@@ -799,7 +798,7 @@ namespace Nice.Systems.ControlUnits
 				{
 					MemoryRecord rec = CreateEmptyMemoryRecord();
 					rec.Decode(retBuff, 2);
-					rec.Address = (int)(retBuff[0]*0xFF + retBuff[1]);
+					rec.Address = (int)(retBuff[0]*256 + retBuff[1]);
 					return rec;
 				}
 				else
@@ -831,7 +830,7 @@ namespace Nice.Systems.ControlUnits
 				byte[] retBuff = memoryManager.SetMemoryCode(record.Address, buffer);
 				MemoryRecord rec = CreateEmptyMemoryRecord();
 				rec.Decode(retBuff, 2);
-				rec.Address = (int)(retBuff[0]*0xFF + retBuff[1]);
+				rec.Address = (int)(retBuff[0]*256 + retBuff[1]);
 				return rec;
 			}
 			catch (Exception)

@@ -27,9 +27,9 @@ namespace Nice.Systems.Remotes {
       get {return (code==0)?0:((uint)(code|NICE_CLIENT_MASK));}
       set {this.Code = value; }
     }
-    public virtual bool IsCodeValid() {
+    public override bool IsCodeValid() {
       // A code must exceed the client mask value to be valid.
-      return code>0x080000;
+      return Code>0x080000;
     }
     #endregion
 

@@ -4,11 +4,10 @@ using System.Collections;
 using System.Collections.Generic;
 
 using Nice.Systems.ControlUnits;
-using Nice.Systems.ControlUnits.Memory;
+using static Nice.Systems.ControlUnits.Memory;
 
 using Nice.Systems.Configurations.ControlUnits.IO;
 using Nice.Systems.Configurations.IO;
-using Nice.Systems.Common.DB;
 
 namespace Nice.Systems.Configurations.Installations {
   /// <summary>

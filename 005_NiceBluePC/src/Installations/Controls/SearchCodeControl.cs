@@ -5,7 +5,7 @@ using System.Data;
 using System.Windows.Forms;
 using Nice.Systems.Configurations.Installations;
 using Nice.Systems.ControlUnits;
-using Nice.Systems.ControlUnits.Memory;
+using static Nice.Systems.ControlUnits.Memory;
 using Nice.Systems.Remotes;
 using Nice.BluePC.Remotes.Controls;
 using Nice.BluePC.Data;

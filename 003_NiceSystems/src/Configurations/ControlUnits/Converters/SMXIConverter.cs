@@ -2,9 +2,7 @@ using System;
 
 using Nice.Systems.Remotes;
 using Nice.Systems.ControlUnits;
-using Nice.Systems.ControlUnits.Async;
-using Nice.Systems.ControlUnits.UI;
-using Nice.Systems.ControlUnits.Memory;
+using static Nice.Systems.ControlUnits.Memory;
 
 namespace Nice.Systems.Configurations.ControlUnits.Converters {
   /// <summary>
