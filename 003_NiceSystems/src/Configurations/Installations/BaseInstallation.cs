@@ -1,6 +1,5 @@
 using System;
 
-using Nice.Common.Data;
 using Nice.Systems.Configurations.IO;
 
 using System.Xml;
