@@ -1,5 +1,4 @@
 using System;
-using Nice.Systems.Devices.XM433;
 using Nice.Common.Utils;
 
 namespace Nice.Systems.Protocols.DNP

@@ -1,0 +1,21 @@
+using System;
+
+namespace Nice.Systems.Protocols.DNP
+{
+    /// <summary>
+    /// An Opera receiver, reached through the O-Box radio or over DNP.
+    /// </summary>
+    public interface IOneXIControlUnitManager
+    {
+        RadioTypeEnum Type { get; }
+
+        CodingTypeEnum CodingType { get; set; }
+
+        /// <summary>
+        /// channels holds one bit per output channel; the timers are the two output timers.
+        /// </summary>
+        void GetOutputStatus(out byte channels, out int timer1, out int timer2);
+
+        void SendOutputCommand(int button, int command);
+    }
+}
