@@ -90,7 +90,7 @@ namespace Nice.Systems.Protocols.DNP
                         return packet;
                     }
                 }
-                catch (DNPException e)
+                catch (Exception e)
                 {
                     if (CommonLogger.IsDebugEnabled) CommonLogger.Debug(CLASS_NAME, "Read", "{0}", e.Message);
                 }
