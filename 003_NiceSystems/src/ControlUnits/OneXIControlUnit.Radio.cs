@@ -24,7 +24,7 @@ namespace Nice.Systems.ControlUnits
 
 		public bool Is868
 		{
-			get { return Type == RadioTypeEnum.RC868 || Type == RadioTypeEnum.SLAVE868; }
+			get { return Type == RadioTypeEnum.RC868; }
 		}
 
 		public bool IsOX4()

@@ -17,5 +17,20 @@ namespace Nice.Systems.Protocols.DNP
         void GetOutputStatus(out byte channels, out int timer1, out int timer2);
 
         void SendOutputCommand(int button, int command);
+
+        void GetKeys(ref ushort distributorKey, ref ushort installerKey, ref ushort installationKey, ref ushort alteraKey);
+        bool SetDistributorKey(ushort newKey);
+        bool SetInstallerKey(ushort newKey);
+        bool SetInstallationKey(ushort newKey);
+        bool SetAlteraKey(ushort newKey);
+
+        /// <summary>
+        /// The receiver's configuration word, high byte first.
+        /// </summary>
+        byte[] Configuration { get; set; }
+        int GetCertificate(int index);
+        uint MACAddress { get; }
+        uint PIN { get; set; }
+        bool FormatMemory(FormatTypeEnum formatType);
     }
 }
