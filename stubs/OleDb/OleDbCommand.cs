@@ -14,10 +14,9 @@ namespace System.Data.OleDb
 	public sealed class OleDbCommand : DbCommand
 	{
 		/// <summary>
-		/// Jet DDL type names that Mono.Data.Sqlite would read back with another .NET type: Jet LONG is 32-bit
-		/// (SQLite INT), Jet BYTE is an unsigned byte (SQLite TINYINT).
+		/// The Jet DDL type that Mono.Data.Sqlite would read back as Int64: Jet LONG is 32-bit, SQLite INT.
 		/// </summary>
-		private static readonly Regex jetTypes = new Regex(@"\b(LONG|BYTE)\b", RegexOptions.IgnoreCase);
+		private static readonly Regex jetLong = new Regex(@"\bLONG\b", RegexOptions.IgnoreCase);
 		private static readonly Regex ddl = new Regex(@"^\s*(CREATE|ALTER)\s+TABLE\b", RegexOptions.IgnoreCase);
 		/// <summary>
 		/// The only query the Excel driver is given: Select * from [Sheet$].
@@ -140,7 +139,7 @@ namespace System.Data.OleDb
 				throw new InvalidOperationException("The connection is not open.");
 			}
 			SqliteCommand command = connection.Sqlite.CreateCommand();
-			command.CommandText = ddl.IsMatch(commandText) ? jetTypes.Replace(commandText, m => m.Value.ToUpperInvariant() == "LONG" ? "INT" : "TINYINT") : commandText;
+			command.CommandText = ddl.IsMatch(commandText) ? jetLong.Replace(commandText, "INT") : commandText;
 			foreach (OleDbParameter parameter in parameters)
 			{
 				SqliteParameter p = new SqliteParameter();
