@@ -5,7 +5,6 @@
 // screen. Only the members the program calls are here.
 using System;
 using System.Collections;
-using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
