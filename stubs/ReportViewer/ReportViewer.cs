@@ -19,8 +19,8 @@ namespace Microsoft.Reporting.WinForms
     }
 
     /// <summary>
-    /// How the report is fitted to the viewer: the stand-in stretches the columns to the viewer's width
-    /// (PageWidth) or sizes them to their content (Percent).
+    /// How the report is fitted to the viewer: the stand-in stretches the columns to the viewer's width, never
+    /// below their content's width (PageWidth), or sizes them to their content (Percent).
     /// </summary>
     public enum ZoomMode
     {
@@ -159,7 +159,14 @@ namespace Microsoft.Reporting.WinForms
 
         private void FitColumns(DataGridView grid)
         {
-            grid.AutoSizeColumnsMode = (zoomMode == ZoomMode.PageWidth) ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.AllCells;
+            grid.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
+            if (zoomMode == ZoomMode.PageWidth)
+            {
+                // The columns share the viewer's width but do not get narrower than their content.
+                foreach (DataGridViewColumn column in grid.Columns)
+                    column.MinimumWidth = column.Width;
+                grid.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
+            }
         }
     }
 }
