@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 
 using Nice.BluePC.Data;
-using Nice.BluePC.IO.BluePCClient;
+using static Nice.BluePC.IO.BluePCClient;
 using Nice.Common.Log;
 using Nice.Windows.Forms;
 

@@ -6,12 +6,10 @@ using Nice.Common.Log;
 using static Nice.BluePC.Resources;
 using Nice.BluePC;
 using Nice.BluePC.ControlUnits;
-using Nice.BluePC.Dialogs;
 using Nice.Systems;
 using Nice.Systems.Configurations;
 using Nice.Systems.Configurations.ControlUnits.IO;
 using Nice.Systems.ControlUnits;
-using Nice.Systems.Installations;
 using Nice.Systems.Remotes;
 using Nice.Windows.Forms;
 

@@ -1,9 +1,7 @@
 using System;
 using Nice.Systems.ControlUnits;
-using Nice.BluePC.BoxProgrammer.GUI;
 using System.Linq;
 using Nice.BluePC.Remotes;
-using Nice.BluePC.Building.Generators;
 
 
 namespace Nice.BluePC.ControlUnits

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 
 using log4net;
 using Nice.Systems;
-using Nice.Systems.DataModel;
 using Nice.Windows.Forms;
 using Nice.Windows.Controls;
 

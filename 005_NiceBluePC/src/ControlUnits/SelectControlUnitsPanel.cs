@@ -10,14 +10,13 @@ using Nice.Windows;
 using Nice.Windows.Forms;
 using Nice.Windows.Controls;
 using Nice.BluePC.Opera.Controls;
-using Nice.Systems.ControlUnits.Opera;
 using Nice.BluePC.ControlUnits.Opera;
 using Nice.BluePC.ControlUnits.BM;
 using Nice.BluePC.ControlUnits.SMXI;
 using Nice.BluePC.ControlUnits.Moon;
 using Nice.Common.Utils;
 using Nice.BluePC.Controls;
-using Nice.BluePC.IO.BluePCClient;
+using static Nice.BluePC.IO.BluePCClient;
 
 namespace Nice.BluePC.ControlUnits
 {

@@ -3,7 +3,6 @@ using System.Linq;
 using Nice.Systems.Remotes;
 using System.Windows.Forms;
 using Nice.Windows.Forms;
-using Nice.BluePC.Profile;
 
 namespace Nice.BluePC.Remotes
 {

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using Nice.Systems;
 using Nice.Systems.ControlUnits;
 using Clipboard = System.Windows.Forms.Clipboard;
-using Nice.Systems.EventArguments;
 using Nice.Common.Utils;
 using Nice.BluePC.ControlUnits.Controls;
 using Nice.Windows.Forms;

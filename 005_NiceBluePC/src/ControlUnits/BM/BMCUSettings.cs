@@ -1,11 +1,7 @@
 using Nice.Systems.ControlUnits;
-using Nice.BluePC.BoxProgrammer;
 using Nice.Systems.Remotes;
-using Nice.BluePC.BoxProgrammer.GUI;
 using Nice.Systems;
 using Nice.Common;
-using Nice.BluePC.Extensions.ProtocolEncoding;
-using Nice.BluePC.Building.Generators;
 
 
 namespace Nice.BluePC.ControlUnits.BM

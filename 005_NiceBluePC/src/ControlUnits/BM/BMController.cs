@@ -3,20 +3,14 @@ using System.IO;
 using System.Data;
 using System.Windows.Forms;
 
-using Nice.IO;
 using Nice.BluePC.IO;
-using Nice.BluePC.Panels;
 using Nice.BluePC.Configurations;
-using Nice.BluePC.Configurations.MoonConfigurator;
 
 using Nice.Windows;
 using Nice.Windows.Forms;
 
 using Nice.Common.IO;
 using Nice.Common.Log;
-using Nice.Common.Bin;
-using Nice.Common.Bin.IO;
-using Nice.Common.Collections;
 
 using Nice.Systems;
 using Nice.Systems.Remotes;

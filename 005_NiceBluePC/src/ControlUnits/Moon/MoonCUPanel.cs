@@ -14,7 +14,6 @@ using Nice.BluePC.ControlUnits.Moon.Controls;
 using Nice.Common.Utils;
 using Nice.Systems;
 using Nice.Systems.ControlUnits;
-using Nice.Systems.Controls;
 using Nice.Windows.Controls;
 using Nice.Windows.Forms;
 

@@ -1,4 +1,3 @@
-using Nice.BluePC.Tools.Serializer;
 
 namespace Nice.BluePC.ControlUnits.Moon
 {

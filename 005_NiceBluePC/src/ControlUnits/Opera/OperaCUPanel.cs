@@ -7,7 +7,6 @@ using System.Security;
 using System.Windows.Forms;
 using Nice.BluePC.ControlUnits.Controls;
 using Nice.BluePC.ControlUnits.Opera.Controls;
-using Nice.BluePC.ControlUnits.Opera.Pack;
 using Nice.BluePC.Opera.Controls;
 using Nice.Systems;
 using Nice.Systems.ControlUnits;

@@ -4,19 +4,13 @@ using Nice.BluePC.Opera.Controls;
 using Nice.Windows.Forms;
 using Nice.BluePC.ControlUnits.Opera.Controls;
 using Nice.Systems.ControlUnits;
-using Nice.Systems.Exceptions;
 using Nice.Windows;
 using Nice.Systems;
 using Nice.Systems.Protocols.DNP;
 using Nice.BluePC.Remotes.Opera.Controls;
 using Nice.Systems.Remotes;
 using Nice.Windows.Controls;
-using Nice.Systems.Ports;
-using Nice.Systems.ControlUnits.Opera;
-using Nice.Systems.Remotes.Opera;
 using log4net;
-using Nice.Systems.Messages.DNP;
-using Nice.Systems.Messages;
 namespace Nice.BluePC.ControlUnits.Opera
 {
     /// <summary>

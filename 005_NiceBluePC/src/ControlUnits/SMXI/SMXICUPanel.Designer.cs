@@ -1,13 +1,10 @@
 using System.Windows.Forms;
 using Nice.Windows;
-using Nice.Windows.Globalization;
 using Nice.Systems;
-using Nice.Systems.Preset;
 using Nice.BluePC.ControlUnits.SMXI.Controls;
 using System.ComponentModel;
 using Nice.Windows.Forms;
 using System;
-using Nice.Systems.DirectAccess;
 
 namespace Nice.BluePC.ControlUnits.SMXI
 {

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 
 using Nice.Systems;
 using Nice.Systems.Remotes;
-using Nice.BluePC.Devices;
 
 namespace Nice.BluePC.Remotes.Controls
 {

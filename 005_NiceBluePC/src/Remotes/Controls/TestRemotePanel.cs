@@ -2,11 +2,9 @@ using System;
 
 using System.ComponentModel;
 using System.Windows.Forms;
-using Nice.BluePC.GUI.Panels;
 using Nice.Systems;
 using Nice.Systems.Remotes;
 using Nice.Windows.Forms;
-using Nice.Windows.Forms.Utils;
 using Nice.Common.Utils;
 using Nice.BluePC.IO;
 

@@ -1,13 +1,9 @@
 using System;
-using Nice.Systems.Remotes.UI.Controller;
 using Nice.BluePC.Remotes;
 using Nice.Systems.Remotes;
-using Nice.Forms;
 using Nice.Windows.Forms;
-using Nice.BluePC.Mediator;
 using Timer = System.Windows.Forms.Timer;
 using System.Windows.Forms;
-using Nice.Connector;
 using System.Threading;
 
 

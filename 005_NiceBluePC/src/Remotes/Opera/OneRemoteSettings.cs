@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 
-using Nice.BluePC.ResourcesOpera;
 using Nice.Systems.Remotes;
 using System.Collections;
 using System.Collections.Generic;

@@ -10,7 +10,6 @@ using Nice.Systems.ControlUnits;
 using Nice.BluePC.Remotes.Opera;
 using Nice.Windows.Controls;
 using Nice.BluePC.Remotes.FlorBIO;
-using Nice.BluePC.Remotes.BIO;
 
 namespace Nice.BluePC.ControlUnits.BM.Controls
 {

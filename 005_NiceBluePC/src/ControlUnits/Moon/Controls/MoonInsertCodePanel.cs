@@ -5,7 +5,6 @@ using Nice.BluePC.ControlUnits.Controls;
 using Nice.Systems.Remotes;
 using Nice.Systems.ControlUnits;
 using Nice.Systems;
-using Nice.Windows.ucPanel;
 using Nice.BluePC.ControlUnits;
 
 namespace Nice.BluePC.ControlUnits.Moon.Controls

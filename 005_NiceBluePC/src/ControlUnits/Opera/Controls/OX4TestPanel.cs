@@ -5,11 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using Nice.BluePC.ControlUnits.Controls;
 using Nice.BluePC.Controls;
-using Nice.BluePC.Controls.UnifiedProtocol;
-using Nice.EasyBlue.LocalData;
-using Nice.Resources;
 using Nice.Windows.Controls;
-using OPERALib;
 
 namespace Nice.BluePC.ControlUnits.Opera.Controls
 {

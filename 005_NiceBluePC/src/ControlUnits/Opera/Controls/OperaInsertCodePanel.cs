@@ -4,16 +4,12 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using System.Security.Cryptography;
 
-using Nice.Persistence;
-using Nice.Remotes;
-using Nice.Translations;
 using Nice.Systems;
 using Nice.Systems.ControlUnits;
 using Nice.Systems.Remotes;
 
 using Nice.BluePC;
 using Nice.BluePC.ControlUnits.Controls;
-using Nice.BluePC.Remotes.Controllers;
 
 namespace Nice.BluePC.ControlUnits.Opera.Controls
 {

@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Nice.BluePC.ControlUnits.Controls;
-using Nice.BluePC.IO.BluePCClient;
+using static Nice.BluePC.IO.BluePCClient;
 using Nice.BluePC.Remotes.FlorBIO;
 using Nice.BluePC.Remotes.Opera;
 using Nice.Systems;

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Nice.BluePC.CodeReader;
 using Nice.Systems.ControlUnits;
 using Nice.Windows.Forms;
 using Nice.Systems.Remotes;
@@ -11,13 +10,9 @@ using Nice.Windows.Controls;
 using Nice.BluePC.Remotes.Opera.Controls;
 using Nice.BluePC.ControlUnits.Controls;
 using Nice.BluePC.ControlUnits.Opera;
-using Nice.Systems.ControlUnits.Opera;
 using Nice.BluePC.Opera.Controls;
 using log4net;
-using Nice.Systems.Ports;
-using Nice.Remote.Actions;
 using Nice.Windows;
-using Nice.Systems.Exceptions;
 
 namespace Nice.BluePC.ControlUnits.Opera.Controls
 {

@@ -6,14 +6,10 @@ using System.Linq;
 using System.Windows.Forms;
 
 using Nice.BluePC.ControlUnits.Controls;
-using Nice.BluePC.Drivers;
-using Nice.BluePC.ControlUnits.MemoryCodes;
 using Nice.Systems;
 using Nice.Systems.ControlUnits;
 using Nice.BluePC.Remotes.Opera;
 using Nice.BluePC.Remotes.FlorBIO;
-using Nice.BluePC.Utility;
-using Nice.BluePC.Forms;
 
 namespace Nice.BluePC.ControlUnits.SMXI.Controls
 {

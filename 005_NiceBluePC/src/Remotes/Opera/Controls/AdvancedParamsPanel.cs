@@ -6,7 +6,6 @@ namespace Nice.BluePC.Remotes.Opera.Controls
     using System.Data;
     using System.Drawing;
     using System.Windows.Forms;
-    using Nice.BluePC.CertificateParser.Certificates;
     using Nice.BluePC.Remotes.Controls;
     using Nice.BluePC.Remotes.Opera;
     using Nice.Windows.Controls;

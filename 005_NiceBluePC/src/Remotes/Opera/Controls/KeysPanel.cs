@@ -2,8 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Nice.BluePC.Remotes.Controls;
-using Nice.Common.Data;
-using Nice.Systems.PelreLin.Remotes.Opera;
 using Nice.Windows.Forms;
 
 namespace Nice.BluePC.Remotes.Opera.Controls
