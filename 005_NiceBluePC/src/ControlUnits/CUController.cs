@@ -3,15 +3,13 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 
 using Nice.Common.Log;
-using Nice.BluePC.Resources;
+using static Nice.BluePC.Resources;
 using Nice.BluePC;
 using Nice.BluePC.ControlUnits;
-using Nice.BluePC.Dialogs;
 using Nice.Systems;
 using Nice.Systems.Configurations;
 using Nice.Systems.Configurations.ControlUnits.IO;
 using Nice.Systems.ControlUnits;
-using Nice.Systems.Installations;
 using Nice.Systems.Remotes;
 using Nice.Windows.Forms;
 

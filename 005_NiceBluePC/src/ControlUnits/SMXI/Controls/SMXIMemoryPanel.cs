@@ -6,14 +6,10 @@ using System.Linq;
 using System.Windows.Forms;
 
 using Nice.BluePC.ControlUnits.Controls;
-using Nice.BluePC.Drivers;
-using Nice.BluePC.ControlUnits.MemoryCodes;
 using Nice.Systems;
 using Nice.Systems.ControlUnits;
 using Nice.BluePC.Remotes.Opera;
 using Nice.BluePC.Remotes.FlorBIO;
-using Nice.BluePC.Utility;
-using Nice.BluePC.Forms;
 
 namespace Nice.BluePC.ControlUnits.SMXI.Controls
 {
@@ -362,7 +358,7 @@ namespace Nice.BluePC.ControlUnits.SMXI.Controls
             button.Name = name;
             button.RoundFactor = 3;
             button.ShadowColor = Color.Empty;
-            button.ShapeStyle = default(Nice.Windows.Controls.ZalraRen);
+            button.ShapeStyle = default(Nice.Windows.Controls.ObviVanButtonShapeStyle);
             button.TextAlignment = StringAlignment.Center;
             button.TextColor = Color.White;
             button.ToggleButton = false;
