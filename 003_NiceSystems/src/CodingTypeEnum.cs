@@ -40,6 +40,8 @@ namespace Nice.Systems
 		FlorBase = 28,
 		FlorAgility = 29,
 		Other = 30,
+		/// <summary>Generic rolling-code remotes: their code cannot be changed or restored.</summary>
+		Rolling = 17,
 
 		UNDEFINED = 0xFE,
 		Undefined = UNDEFINED,
@@ -58,7 +60,6 @@ namespace Nice.Systems
 		Flor = FLOR,
 		Roll = FLOR,
 		ROLL = FLOR,
-		Rolling = FLOR,
 		ROLLING_CODE = FLOR,
 		Smart4Qube = FLOR,
 		CodingType_O80 = FLOR,

@@ -93,7 +93,7 @@ namespace Nice.Systems.Remotes
         }
 
         //*************************************************************************************
-        public bool CheckRemote(Remote r, out byte activeCode)
+        public bool CheckRemote(Remote r, ref byte activeCode)
         {
             activeCode = 0;
             int retry = RETRY_MAX_COUNT;

@@ -1038,7 +1038,7 @@ namespace Nice.BluePC.Remotes
                     {
                        ParentBaseForm.ShowMessage(MessageTypeEnum.Error, MessageBoxButtons.OK, ModuleResources.generic_error);
                     }
-                    else if (!remoteProgrammer.SetAltera((FlorRemote)remote, 0xFFFF))
+                    else if (remote is FlorRemote && !remoteProgrammer.SetAltera((FlorRemote)remote, 0xFFFF))
                     {
                         ParentBaseForm.ShowMessage(MessageTypeEnum.Error, MessageBoxButtons.OK, ModuleResources.generic_error);
                     }

@@ -122,7 +122,7 @@ namespace Nice.BluePC.Remotes
                 btnSelect.Visible = false;
             }
         
-            this.codingType = (CodingTypeEnum)0xff;
+            this.codingType = codingType;
 
             this.ResumeLayout();
 
@@ -354,7 +354,7 @@ namespace Nice.BluePC.Remotes
                 myRemoteController.Is868 = false;
             }
     
-            Remote r = myRemoteController.SearchRemote(true);
+            Remote r = myRemoteController.SearchRemote(showWarning);
             // A remote was recognised. Family, model and code are aligned to it.
             if (r != null) {
                 SetRemote(r);
