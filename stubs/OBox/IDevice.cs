@@ -18,6 +18,7 @@ namespace OBox
 	{
 		public const byte OK = 0;
 		public const byte ERROR_BAD_PARAMETER = 5;
+		public const byte ERROR_TIMEOUT = 88;
 		public const byte ERROR_CRC = 99;
 		public const byte ERROR_CMD_UNKNOWN = 100;
 		public const byte ERROR_BATT_LOW = 155;

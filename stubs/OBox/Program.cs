@@ -2,16 +2,23 @@
 // USB or TCP). It listens on 127.0.0.1 and answers each request from its own state.
 //
 // Usage: mono OBox.exe PORT [--battery VOLTS] [--radio 433|868|none] [--memory TYPE:BYTES]
-//                           [--smx FIRMWARE|none]
+//                           [--smx FIRMWARE|none] [--remote FAMILY[:CODE[:SLOTS[:RND]]]|none]
+//                           [--card [p]CODE|none]
 //   --battery  battery voltage (default 6.9); below 5.658 V the box answers "battery low"
 //   --radio    radio module: 433 MHz, 433/868 MHz (default), or none = a firmware that does not
 //              know the radio type command
 //   --memory   type byte and size of the plug-in memory in the memory socket (default 3:2048)
 //   --smx      firmware of the SMX receiver on the cable, e.g. SM1A = 'S','M',1,'A' (default);
 //              none = no receiver, the firmware reads as zeros
+//   --remote   the remote on the programming slot: FLOR, MOTRX, BIO, FLO, SMILO or MOT, its
+//              factory code, 1 or 2 code slots, the rolling counter (default none; code 0x12345,
+//              1 slot, RND 1); numbers decimal or 0x hex
+//   --card     the transponder card on the reader: its code, p in front for a programmable card
+//              (default none = a blank card)
 //
-// Devices: 0 the box, 4 SMX receiver, 5 transponder cards, 7 plug-in memory. Other devices and
-// commands answer result 100 (unknown command).
+// Devices: 0 the box, 1 the programming slot, 2 radio frame reads, 3 optical reader, 4 SMX
+// receiver, 5 transponder cards, 7 plug-in memory, 9 listen mode. Other devices and commands
+// answer result 100 (unknown command).
 using System;
 using System.Globalization;
 
@@ -20,15 +27,19 @@ namespace OBox
 	public class Program
 	{
 		public const byte DEVICE_BOX = 0;
+		public const byte DEVICE_REMOTE = 1;
+		public const byte DEVICE_RADIO = 2;
+		public const byte DEVICE_OPTICAL = 3;
 		public const byte DEVICE_SMX = 4;
 		public const byte DEVICE_TRANSPONDER = 5;
 		public const byte DEVICE_MEMORY = 7;
+		public const byte DEVICE_SNIFFER = 9;
 
 		public static int Main(string[] args)
 		{
 			if (args.Length < 1 || args.Length % 2 != 1)
 			{
-				Console.Error.WriteLine("usage: OBox PORT [--battery VOLTS] [--radio 433|868|none] [--memory TYPE:BYTES] [--smx FIRMWARE|none]");
+				Console.Error.WriteLine("usage: OBox PORT [--battery VOLTS] [--radio 433|868|none] [--memory TYPE:BYTES] [--smx FIRMWARE|none] [--remote FAMILY[:CODE[:SLOTS[:RND]]]|none] [--card [p]CODE|none]");
 				return 2;
 			}
 
@@ -38,6 +49,8 @@ namespace OBox
 			byte memoryType = 3;
 			int memorySize = 2048;
 			byte[] smxFirmware = { (byte)'S', (byte)'M', 1, (byte)'A' };
+			SimulatedRemote remote = null;
+			byte[] card = new byte[TransponderDevice.CARD_SIZE];
 
 			for (int i = 1; i < args.Length; i += 2)
 			{
@@ -61,6 +74,22 @@ namespace OBox
 							byte.Parse(value.Substring(2, value.Length - 3), CultureInfo.InvariantCulture),
 							(byte)value[value.Length - 1] };
 						break;
+					case "--remote":
+						remote = SimulatedRemote.Parse(value);
+						break;
+					case "--card":
+						card = new byte[TransponderDevice.CARD_SIZE];
+						if (value != "none")
+						{
+							bool programmable = value.StartsWith("p");
+							uint code = uint.Parse(programmable ? value.Substring(1) : value, CultureInfo.InvariantCulture);
+							card[0] = (byte)(programmable ? 1 : 0);
+							card[1] = (byte)(code >> 24);
+							card[2] = (byte)(code >> 16);
+							card[3] = (byte)(code >> 8);
+							card[4] = (byte)code;
+						}
+						break;
 					default:
 						Console.Error.WriteLine("unknown option " + args[i]);
 						return 2;
@@ -70,8 +99,12 @@ namespace OBox
 			OBoxServer server = new OBoxServer(port);
 			server.Add(DEVICE_BOX, new BoxDevice(battery, radioType));
 			server.Add(DEVICE_SMX, new SmxDevice(smxFirmware));
-			server.Add(DEVICE_TRANSPONDER, new TransponderDevice());
+			server.Add(DEVICE_REMOTE, new RemoteProgrammerDevice(remote));
+			server.Add(DEVICE_RADIO, new CompositeDevice(new RadioFrameDevice(remote)));
+			server.Add(DEVICE_OPTICAL, new OpticalDevice(remote));
+			server.Add(DEVICE_TRANSPONDER, new TransponderDevice(card));
 			server.Add(DEVICE_MEMORY, new MemoryDevice(memoryType, memorySize));
+			server.Add(DEVICE_SNIFFER, new SnifferDevice());
 
 			Console.WriteLine("O-Box stand-in listening on 127.0.0.1:" + port);
 			server.Run();

@@ -3,7 +3,8 @@ namespace OBox
 {
 	/// <summary>
 	/// Device 5, the transponder card reader/writer: a write stores the 10 card bytes, a read
-	/// returns the bytes on the card. The card starts blank (zeros).
+	/// returns the bytes on the card. The card starts blank (zeros) unless given. Byte 0 holds the
+	/// card's flags (bit 0: programmable), which belong to the card and are not written.
 	/// </summary>
 	public class TransponderDevice : IDevice
 	{
@@ -14,6 +15,16 @@ namespace OBox
 
 		private byte[] card = new byte[CARD_SIZE];
 
+		public TransponderDevice()
+		{
+		}
+
+		/// <param name="card">the card on the reader at start</param>
+		public TransponderDevice(byte[] card)
+		{
+			this.card = card;
+		}
+
 		public byte[] Execute(byte command, byte[] parameters)
 		{
 			switch (command)
@@ -23,6 +34,7 @@ namespace OBox
 				case CMD_WRITE_CODE:
 					if (parameters.Length != CARD_SIZE)
 						return Reply.Error(Reply.ERROR_BAD_PARAMETER);
+					parameters[0] = card[0];
 					card = parameters;
 					return Reply.Ok();
 				default:
