@@ -57,9 +57,9 @@ namespace Nice.BluePC
         {
             try
             {
-                // An empty profile culture is filled with the system UI language, so the profile
-                // keeps it for later runs.
-                if (_applicationData.CurrentProfile.Culture.Length == 0)
+                // An empty or missing profile culture is filled with the system UI language, so the
+                // profile keeps it for later runs.
+                if (string.IsNullOrEmpty(_applicationData.CurrentProfile.Culture))
                 {
                     _applicationData.CurrentProfile.Culture = GetCurrentCultureCode();
                 }

@@ -113,6 +113,7 @@ namespace Nice.BluePC.Data {
 		/// </summary>
 		public void SaveDataDirectory(String folder, DataDirectoryActions action) {
 			String oldFolder = (String)AppDomain.CurrentDomain.GetData("DataDirectory");
+			Boolean defaultFolder = String.IsNullOrEmpty(folder);
 
 			if (oldFolder != folder) {
 				String sourceFile;
@@ -124,6 +125,11 @@ namespace Nice.BluePC.Data {
 				case DataDirectoryActions.Keep:
 					break;
 				case DataDirectoryActions.Overwrite:
+					// An empty folder stands for the default Data folder, which is where the
+					// content is copied to.
+					if (String.IsNullOrEmpty(folder)) {
+						folder = Path.Combine(Nice.Common.Utils.FileUtils.getApplicationPath(), "Data");
+					}
 
 					#region Cancello folder backup
 					// The backup folder is emptied and recreated first, so the old data.mdb and
@@ -189,7 +195,7 @@ namespace Nice.BluePC.Data {
 
 			// An empty folder is saved as null, so UpdateDataSource falls back to the default Data
 			// folder.
-			Nice.BluePC.Properties.Settings.Default.DataDirectory = String.IsNullOrEmpty(folder) ? null : folder;
+			Nice.BluePC.Properties.Settings.Default.DataDirectory = defaultFolder ? null : folder;
 			Nice.BluePC.Properties.Settings.Default.Save();
 			UpdateDataSource();
 		}
