@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using Nice.Systems.Protocols.DNP;
 
 namespace Nice.Systems.ControlUnits
@@ -20,6 +21,16 @@ namespace Nice.Systems.ControlUnits
 		{
 			get { return (RadioTypeEnum)radioType; }
 			set { radioType = (int)value; }
+		}
+
+		/// <summary>
+		/// The catalogue row's RadioType column names the RadioTypeEnum member of the model, so a
+		/// detected receiver type can be matched against the rows.
+		/// </summary>
+		public override void FillFromDataRow(DataRow row)
+		{
+			base.FillFromDataRow(row);
+			Type = (RadioTypeEnum)Enum.Parse(typeof(RadioTypeEnum), (string)row["RadioType"]);
 		}
 
 		public bool Is868

@@ -11,7 +11,7 @@ namespace Nice.Systems.ControlUnits
 	/// certificates, 4 lock memory, 5 bus code write, 6 bus code read, 7 authorization groups,
 	/// 8 repeater, 9 button release, 10 priority disabled).
 	/// </summary>
-	public partial class OneXIControlUnit : ControlUnit
+	public partial class OneXIControlUnit : DNPControlUnit
 	{
 		private const ushort ONLY_ORIGINALS = 0x0001;
 		private const ushort DISABLE_RND = 0x0002;
@@ -31,7 +31,6 @@ namespace Nice.Systems.ControlUnits
 		private int installationKey = 0;
 		private ushort configuration = 0;
 		private int[] certificates = new int[4];
-		private uint macAddress;
 		private uint pin;
 		private bool pinEnabled;
 		private string productInfo;
@@ -179,12 +178,6 @@ namespace Nice.Systems.ControlUnits
 		public int Certificate2 { get { return certificates[2]; } }
 		public int Certificate3 { get { return certificates[3]; } }
 
-		public uint MACAddress
-		{
-			get { return macAddress; }
-			set { macAddress = value; }
-		}
-
 		public uint PIN
 		{
 			get { return pin; }
@@ -232,7 +225,7 @@ namespace Nice.Systems.ControlUnits
 			pa.SetAttribute("Configuration", configuration.ToString());
 			for (int i = 0; i < certificates.Length; i++)
 				pa.SetAttribute("Certificate" + i, certificates[i].ToString());
-			pa.SetAttribute("MACAddress", macAddress.ToString());
+			pa.SetAttribute("MACAddress", MACAddress.ToString());
 			pa.SetAttribute("PIN", pin.ToString());
 			pa.SetAttribute("PinEnabled", pinEnabled.ToString());
 			pa.SetAttribute("ProductInfo", productInfo ?? "");
@@ -250,7 +243,7 @@ namespace Nice.Systems.ControlUnits
 			configuration = ushort.Parse(pa.GetAttribute("Configuration"));
 			for (int i = 0; i < certificates.Length; i++)
 				certificates[i] = int.Parse(pa.GetAttribute("Certificate" + i));
-			macAddress = uint.Parse(pa.GetAttribute("MACAddress"));
+			MACAddress = uint.Parse(pa.GetAttribute("MACAddress"));
 			pin = uint.Parse(pa.GetAttribute("PIN"));
 			pinEnabled = bool.Parse(pa.GetAttribute("PinEnabled"));
 			productInfo = pa.GetAttribute("ProductInfo");

@@ -22,8 +22,8 @@ namespace Nice.Systems.ControlUnits
 		private bool[] buttons = new bool[4];
 		private bool[] timetable = new bool[4];
 		private byte function;
-		private int priority;
-		private int t4Group;
+		private byte priority;
+		private byte t4Group;
 
 		public OneXIMemoryRecord(Memory memory)
 			: base(memory)
@@ -42,7 +42,7 @@ namespace Nice.Systems.ControlUnits
 			set { function = value; }
 		}
 
-		public int Priority
+		public byte Priority
 		{
 			get { return priority; }
 			set { priority = value; }
@@ -57,7 +57,7 @@ namespace Nice.Systems.ControlUnits
 			set { timetable = value; }
 		}
 
-		public int T4Group
+		public byte T4Group
 		{
 			get { return t4Group; }
 			set { t4Group = value; }
@@ -91,9 +91,9 @@ namespace Nice.Systems.ControlUnits
 				+ (uint)data[start + 2] * 256 + data[start + 3];
 			this.buttons = FromMask(data[start] >> 4);
 			this.function = (byte)(data[start + 6] & 0x0f);
-			this.priority = data[start + 6] >> 4;
+			this.priority = (byte)(data[start + 6] >> 4);
 			this.timetable = FromMask(data[start + 7] & 0x0f);
-			this.t4Group = data[start + 7] >> 4;
+			this.t4Group = (byte)(data[start + 7] >> 4);
 			if (Remote != null)
 			{
 				Remote.Code = code;
@@ -138,9 +138,9 @@ namespace Nice.Systems.ControlUnits
 			base.ReadXml(serializer, node);
 			this.buttons = FromMask(int.Parse(node.GetAttribute("Buttons")));
 			this.function = byte.Parse(node.GetAttribute("Function"));
-			this.priority = int.Parse(node.GetAttribute("Priority"));
+			this.priority = byte.Parse(node.GetAttribute("Priority"));
 			this.timetable = FromMask(int.Parse(node.GetAttribute("Timetable")));
-			this.t4Group = int.Parse(node.GetAttribute("T4Group"));
+			this.t4Group = byte.Parse(node.GetAttribute("T4Group"));
 		}
 	}
 }

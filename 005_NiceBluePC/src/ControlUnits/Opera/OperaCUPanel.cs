@@ -178,7 +178,7 @@ namespace Nice.BluePC.ControlUnits.Opera
         {
             // GetConfigType returns flags. A unit with the MEMORY flag opens on memory editing,
             // and any other unit opens on certificates. Index 1 is picked in both cases.
-            if ((this.CUController.GetConfigType() & OperaCUController.ConfigurationType.MEMORY) != 0)
+            if ((this.CUController.GetConfigType() & SelectConfigTypeForm.ConfigTypeEnum.MemoryCodes) != 0)
             {
                 this.MainMenuControl.SelectedIndex = 1;
                 SelectFunctionPanel("EditMemory");
@@ -966,8 +966,8 @@ namespace Nice.BluePC.ControlUnits.Opera
         {
             // Decides whether each menu item is shown. ADVANCED and MEMORY are separate flags of
             // the configuration type.
-            bool hasAdvancedConfiguration = (this.CUController.GetConfigType() & OperaCUController.ConfigurationType.ADVANCED) != 0;
-            bool hasMemoryConfiguration = (this.CUController.GetConfigType() & OperaCUController.ConfigurationType.MEMORY) != 0;
+            bool hasAdvancedConfiguration = (this.CUController.GetConfigType() & SelectConfigTypeForm.ConfigTypeEnum.Settings) != 0;
+            bool hasMemoryConfiguration = (this.CUController.GetConfigType() & SelectConfigTypeForm.ConfigTypeEnum.MemoryCodes) != 0;
 
             switch (item.Id)
             {
@@ -1884,7 +1884,7 @@ namespace Nice.BluePC.ControlUnits.Opera
             // txtCertificate
             // 
             this.txtCertificate.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.txtCertificate.Certificate = ((uint)(0u));
+            this.txtCertificate.Certificate = 0;
             resources.ApplyResources(this.txtCertificate, "txtCertificate");
             this.txtCertificate.InsertCertificate = null;
             this.txtCertificate.Name = "txtCertificate";

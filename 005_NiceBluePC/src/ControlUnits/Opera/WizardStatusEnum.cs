@@ -1,10 +1,11 @@
 namespace Nice.BluePC.ControlUnits.Opera
 {
     /// <summary>
-    /// Wizard steps for this unit; None is the only step defined.
+    /// Wizard steps for this unit: Configure while the wizard writes the configuration.
     /// </summary>
     public enum WizardStatusEnum
     {
-        None
+        None,
+        Configure
     }
 }

@@ -69,7 +69,7 @@ namespace Nice.BluePC.ControlUnits.Opera.Controls
 
          //Generale
          cbDisableRND.DataBindings.Clear();
-         cbDisableRND.DataBindings.Add("Checked", controller.CurrentSettings.InternalCU, "DisableRND", true, DataSourceUpdateMode.OnPropertyChanged);
+         cbDisableRND.DataBindings.Add("Checked", controller.CurrentSettings.InternalCU, "DisableRnd", true, DataSourceUpdateMode.OnPropertyChanged);
          cbOnlyOriginals.DataBindings.Clear();
          cbOnlyOriginals.DataBindings.Add("Checked", controller.CurrentSettings.InternalCU, "OnlyOriginals", true, DataSourceUpdateMode.OnPropertyChanged);
          

@@ -27,7 +27,7 @@ namespace Nice.BluePC.ControlUnits.Opera.Controls
 
         public void Init(OperaCUPanel basePanel, ApplicationData data, OperaCUController controller)
         {
-            base.Init(basePanel.ParentBaseForm, data, (Device)controller.CurrentSettings.SelectedCU);
+            base.Init(basePanel.ParentBaseForm, data, controller.CurrentSettings.SelectedCU);
             this.controller = controller;
             cuPanel = basePanel;
             InitBindings();
