@@ -2,16 +2,25 @@
 // USB or TCP). It listens on 127.0.0.1 and answers each request from its own state.
 //
 // Usage: mono OBox.exe PORT [--battery VOLTS] [--radio 433|868|none] [--memory TYPE:BYTES]
-//                           [--smx FIRMWARE|none]
+//                           [--smx FIRMWARE|none] [--rx 433|868|none] [--rx-fw FW] [--rx-type N]
+//                           [--rx-cert N] [--rx-pin N] [--rx-mac N]
 //   --battery  battery voltage (default 6.9); below 5.658 V the box answers "battery low"
 //   --radio    radio module: 433 MHz, 433/868 MHz (default), or none = a firmware that does not
 //              know the radio type command
 //   --memory   type byte and size of the plug-in memory in the memory socket (default 3:2048)
 //   --smx      firmware of the SMX receiver on the cable, e.g. SM1A = 'S','M',1,'A' (default);
 //              none = no receiver, the firmware reads as zeros
+//   --rx       band of the Opera receiver in reach of the radio and on the DNP bus (default 433);
+//              none = no receiver
+//   --rx-fw    its firmware version, 4 characters (default OX40)
+//   --rx-type  its type byte, the program's receiver type number (default 6, OX4)
+//   --rx-cert  its certificate, the one the program must type to reach it by radio (default 1234567)
+//   --rx-pin   its PIN, 0 = none (default 0)
+//   --rx-mac   its MAC address, 0 = never programmed (default 0x00A1B2C3)
 //
-// Devices: 0 the box, 4 SMX receiver, 5 transponder cards, 7 plug-in memory. Other devices and
-// commands answer result 100 (unknown command).
+// Devices: 0 the box, 2 radio (receiver commands), 4 SMX receiver, 5 transponder cards, 7 plug-in
+// memory, 8 DNP bus (the receiver at address 1, endpoint 2). Other devices and commands answer
+// result 100 (unknown command).
 using System;
 using System.Globalization;
 
@@ -20,15 +29,17 @@ namespace OBox
 	public class Program
 	{
 		public const byte DEVICE_BOX = 0;
+		public const byte DEVICE_RADIO = 2;
 		public const byte DEVICE_SMX = 4;
 		public const byte DEVICE_TRANSPONDER = 5;
 		public const byte DEVICE_MEMORY = 7;
+		public const byte DEVICE_DNP = 8;
 
 		public static int Main(string[] args)
 		{
 			if (args.Length < 1 || args.Length % 2 != 1)
 			{
-				Console.Error.WriteLine("usage: OBox PORT [--battery VOLTS] [--radio 433|868|none] [--memory TYPE:BYTES] [--smx FIRMWARE|none]");
+				Console.Error.WriteLine("usage: OBox PORT [--battery VOLTS] [--radio 433|868|none] [--memory TYPE:BYTES] [--smx FIRMWARE|none] [--rx 433|868|none] [--rx-fw FW] [--rx-type N] [--rx-cert N] [--rx-pin N] [--rx-mac N]");
 				return 2;
 			}
 
@@ -38,6 +49,12 @@ namespace OBox
 			byte memoryType = 3;
 			int memorySize = 2048;
 			byte[] smxFirmware = { (byte)'S', (byte)'M', 1, (byte)'A' };
+			string rxBand = "433";
+			string rxFirmware = "OX40";
+			byte rxType = 6;
+			int rxCertificate = 1234567;
+			uint rxPin = 0;
+			uint rxMac = 0x00A1B2C3;
 
 			for (int i = 1; i < args.Length; i += 2)
 			{
@@ -61,17 +78,40 @@ namespace OBox
 							byte.Parse(value.Substring(2, value.Length - 3), CultureInfo.InvariantCulture),
 							(byte)value[value.Length - 1] };
 						break;
+					case "--rx":
+						rxBand = value;
+						break;
+					case "--rx-fw":
+						rxFirmware = value;
+						break;
+					case "--rx-type":
+						rxType = byte.Parse(value, CultureInfo.InvariantCulture);
+						break;
+					case "--rx-cert":
+						rxCertificate = int.Parse(value, CultureInfo.InvariantCulture);
+						break;
+					case "--rx-pin":
+						rxPin = uint.Parse(value, CultureInfo.InvariantCulture);
+						break;
+					case "--rx-mac":
+						rxMac = uint.Parse(value, CultureInfo.InvariantCulture);
+						break;
 					default:
 						Console.Error.WriteLine("unknown option " + args[i]);
 						return 2;
 				}
 			}
 
+			OperaReceiver receiver = rxBand == "none" ? null :
+				new OperaReceiver(rxBand == "868", rxType, rxFirmware, rxCertificate, rxPin, rxMac);
+
 			OBoxServer server = new OBoxServer(port);
 			server.Add(DEVICE_BOX, new BoxDevice(battery, radioType));
 			server.Add(DEVICE_SMX, new SmxDevice(smxFirmware));
 			server.Add(DEVICE_TRANSPONDER, new TransponderDevice());
 			server.Add(DEVICE_MEMORY, new MemoryDevice(memoryType, memorySize));
+			server.Add(DEVICE_RADIO, new CompositeDevice(new ReceiverDevice(receiver)));
+			server.Add(DEVICE_DNP, new DnpDevice(receiver, 1, 2));
 
 			Console.WriteLine("O-Box stand-in listening on 127.0.0.1:" + port);
 			server.Run();
