@@ -35,7 +35,7 @@ namespace OBox
 		public uint PIN;
 		public uint MAC;
 		/// <summary>Coding type byte, active-low bits; 0xFF = none set.</summary>
-		public byte Coding = 0xDF;
+		public byte Coding = 0x5F;
 		/// <summary>Key pairs: index 1 altera, distributor; index 2 installer, installation (LE).</summary>
 		public byte[][] Keys = { null, new byte[] { 0xFF, 0xFF, 0, 0 }, new byte[4] };
 		public byte[] Configuration = new byte[2];

@@ -60,10 +60,10 @@ namespace Nice.Systems.ControlUnits
 
 		public void SaveKeys()
 		{
-			controlUnitManager.SetDistributorKey((ushort)DistributorKey);
-			controlUnitManager.SetInstallerKey((ushort)InstallerKey);
-			controlUnitManager.SetInstallationKey((ushort)InstallationKey);
-			controlUnitManager.SetAlteraKey((ushort)AlteraKey);
+			controlUnitManager.DistributorKey = (ushort)DistributorKey;
+			controlUnitManager.InstallerKey = (ushort)InstallerKey;
+			controlUnitManager.InstallationKey = (ushort)InstallationKey;
+			controlUnitManager.AlteraKey = (ushort)AlteraKey;
 		}
 
 		/// <summary>

@@ -79,6 +79,30 @@ namespace Nice.BluePC.Library
             throw NotKnown("SetAlteraKey");
         }
 
+        public ushort DistributorKey
+        {
+            get { throw NotKnown("DistributorKey"); }
+            set { throw NotKnown("DistributorKey"); }
+        }
+
+        public ushort InstallerKey
+        {
+            get { throw NotKnown("InstallerKey"); }
+            set { throw NotKnown("InstallerKey"); }
+        }
+
+        public ushort InstallationKey
+        {
+            get { throw NotKnown("InstallationKey"); }
+            set { throw NotKnown("InstallationKey"); }
+        }
+
+        public ushort AlteraKey
+        {
+            get { throw NotKnown("AlteraKey"); }
+            set { throw NotKnown("AlteraKey"); }
+        }
+
         public byte[] Configuration
         {
             get { throw NotKnown("Configuration"); }

@@ -25,6 +25,14 @@ namespace Nice.Systems.Protocols.DNP
         bool SetAlteraKey(ushort newKey);
 
         /// <summary>
+        /// The receiver's own keys (written one at a time; read them with GetKeys).
+        /// </summary>
+        ushort DistributorKey { get; set; }
+        ushort InstallerKey { get; set; }
+        ushort InstallationKey { get; set; }
+        ushort AlteraKey { get; set; }
+
+        /// <summary>
         /// The receiver's configuration word, high byte first.
         /// </summary>
         byte[] Configuration { get; set; }
