@@ -139,7 +139,7 @@ namespace Nice.Tests.ControlUnitsOpera
 					"w.save('" + xls + "')\n";
 				string py = xls + ".py";
 				File.WriteAllText(py, script);
-				Process.Start(new ProcessStartInfo("python3", py) { UseShellExecute = false }).WaitForExit();
+				Process.Start(new ProcessStartInfo("/usr/bin/python3", py) { UseShellExecute = false }).WaitForExit();
 				File.Delete(py);
 
 				var c = fx.Radio();
