@@ -85,13 +85,18 @@ namespace Nice.BluePC.Installations.Controls
             Bind(this.txtPhone, "Phone", readOnly);
             Bind(this.txtFax, "Fax", readOnly);
             Bind(this.txtEMail, "EMail", readOnly);
+            // The edit of the row begins here, so that CancelEdit can drop every change typed
+            // since, also where the runtime's binding writes the values without beginning it.
+            if (!readOnly && this.bindingSource.Current != null)
+                ((DataRowView)this.bindingSource.Current).BeginEdit();
         }
 
         private void Bind(TextBox textBox, string column, bool readOnly)
         {
-            // Bindings are cleared first, so the control can be bound again by a refresh.
+            // Bindings are cleared first, so the control can be bound again by a refresh. Values
+            // reach the row as they are typed, so Save does not depend on the focus leaving the box.
             textBox.DataBindings.Clear();
-            textBox.DataBindings.Add("Text", this.bindingSource, column);
+            textBox.DataBindings.Add("Text", this.bindingSource, column, true, DataSourceUpdateMode.OnPropertyChanged);
             textBox.ReadOnly = readOnly;
         }
 

@@ -58,7 +58,7 @@ namespace Nice.BluePC.Installations.Controls
         /// </summary>
         public void Insert()
         {
-            DataRow row = ((DataRowView)this.bindingSource.AddNew()).Row;
+            DataRow row = AddNew();
             row["DeviceId"] = "-1";
             row["Id"] = -1;
         }
@@ -69,7 +69,7 @@ namespace Nice.BluePC.Installations.Controls
         public void Copy()
         {
             DataRow source = ((DataRowView)this.bindingSource.Current).Row;
-            DataRow row = ((DataRowView)this.bindingSource.AddNew()).Row;
+            DataRow row = AddNew();
             foreach (string column in new string[] { "Name", "Address", "City", "Country", "State", "Postcode", "Phone", "EMail", "Fax" })
                 row[column] = source[column];
             row["DeviceId"] = "-1";
@@ -84,6 +84,17 @@ namespace Nice.BluePC.Installations.Controls
         #endregion
 
         #region Private Methods
+
+        /// <summary>
+        /// The row added to the list, made the current one.
+        /// </summary>
+        private DataRow AddNew()
+        {
+            DataRowView view = (DataRowView)this.bindingSource.AddNew();
+            // Position is set again because not every runtime moves it onto the added row.
+            this.bindingSource.Position = this.bindingSource.IndexOf(view);
+            return view.Row;
+        }
 
         private static DataRow GetRow(object item)
         {
