@@ -36,7 +36,8 @@ namespace Nice.BluePC.Installations
 			this.oldRow = oldRow;
 			this.newRow = newRow;
 
-			BindingSource oldBinding = new BindingSource(oldRow, "");
+			BindingSource oldBinding = new BindingSource(oldRow.Table, "");
+			oldBinding.Position = oldRow.Table.Rows.IndexOf(oldRow);
 			// This binds to newRow's whole table, not the row itself, so the editor works on
 			// whichever row that binding holds as current.
 			BindingSource newBinding = new BindingSource(newRow.Table, "");

@@ -303,5 +303,25 @@ namespace Nice.Tests.Installations
 
 			Assert.Equal(int.Parse(before.Split(':')[1]) + 1, int.Parse(label.Text.Split(':')[1]));
 		}
+
+		[Fact]
+		public void ReconciliationShowsTheStoredRowAndEditsTheIncomingOne()
+		{
+			DataRow oldRow = NewCustomer("Grigi " + Guid.NewGuid().ToString("N"));
+			DataTable incoming = oldRow.Table.Clone();
+			DataRow newRow = incoming.Rows.Add(oldRow.ItemArray);
+			newRow["Name"] = "Changed";
+
+			using (CustomerDataReconciliationForm frm = new CustomerDataReconciliationForm(fx.Form, fx.AppData, oldRow.Table.Columns, oldRow, newRow))
+			{
+				frm.Show();
+				TextBox oldName = Find<TextBox>(Find<CustomerDetailControl>(frm, "customerDetailOld"), "txtName");
+				TextBox newName = Find<TextBox>(Find<CustomerDetailControl>(frm, "customerDetailNew"), "txtName");
+				Assert.Equal(oldRow["Name"], oldName.Text);
+				Assert.True(oldName.ReadOnly);
+				Assert.Equal("Changed", newName.Text);
+				Assert.False(newName.ReadOnly);
+			}
+		}
 	}
 }
