@@ -105,6 +105,7 @@ namespace OBox
 							card[3] = (byte)(code >> 8);
 							card[4] = (byte)code;
 						}
+						break;
 					case "--rx":
 						rxBand = value;
 						break;
