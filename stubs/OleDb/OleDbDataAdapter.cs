@@ -10,6 +10,11 @@ namespace System.Data.OleDb
 	{
 		public OleDbDataAdapter() { }
 
+		public OleDbDataAdapter(OleDbCommand selectCommand)
+		{
+			SelectCommand = selectCommand;
+		}
+
 		public OleDbDataAdapter(string selectCommandText, OleDbConnection selectConnection)
 		{
 			SelectCommand = new OleDbCommand(selectCommandText, selectConnection);

@@ -72,6 +72,14 @@ namespace System.Data.OleDb
 			return value;
 		}
 
+		public OleDbParameter AddWithValue(string parameterName, object value)
+		{
+			OleDbParameter parameter = new OleDbParameter();
+			parameter.ParameterName = parameterName;
+			parameter.Value = value;
+			return Add(parameter);
+		}
+
 		public override int Add(object value)
 		{
 			items.Add((OleDbParameter)value);
