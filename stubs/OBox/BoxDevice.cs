@@ -140,6 +140,14 @@ namespace OBox
 			return Reply.Ok();
 		}
 
+		/// <summary>
+		/// The key the box holds under the given number (1 altera ... 4 installation).
+		/// </summary>
+		public ushort Key(byte number)
+		{
+			return keys[number];
+		}
+
 		private static bool IsKey(byte number)
 		{
 			return number >= KEY_ALTERA && number <= KEY_INSTALLATION;
