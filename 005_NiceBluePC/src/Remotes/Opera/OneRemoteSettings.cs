@@ -358,7 +358,7 @@ namespace Nice.BluePC.Remotes.Opera
             NewDistributorKey = -1;
             OldInstallationKey = -1;
             NewInstallationKey = -1;
-            oldInstallerKey = -1;
+            OldInstallerKey = -1;
             NewInstallerKey = -1;
         }
         /// <summary>

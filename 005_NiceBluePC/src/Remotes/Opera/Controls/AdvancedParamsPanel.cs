@@ -78,7 +78,7 @@ namespace Nice.BluePC.Remotes.Opera.Controls
             this.cbRepeaterEnabled.DataBindings.Add("SelectedIndex", controller.CurrentSettings, "RepeaterEnabled", true, DataSourceUpdateMode.OnPropertyChanged);
 
             this.cbEnableRND.DataBindings.Clear();
-            this.cbEnableRND.DataBindings.Add("SelectedIndex", controller.CurrentSettings, "RNDEnabled", true, DataSourceUpdateMode.OnPropertyChanged);
+            this.cbEnableRND.DataBindings.Add("SelectedIndex", controller.CurrentSettings, "RndEnabled", true, DataSourceUpdateMode.OnPropertyChanged);
 
             this.chkSkip.DataBindings.Clear();
             this.chkSkip.DataBindings.Add("Checked", controller.CurrentSettings, "SkipAdvancedSettings", true, DataSourceUpdateMode.OnPropertyChanged);

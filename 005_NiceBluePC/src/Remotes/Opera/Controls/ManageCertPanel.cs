@@ -43,7 +43,7 @@ namespace Nice.BluePC.Remotes.Opera.Controls
             // Wrapping the controller's list means adding or removing rows here edits the settings
             // that WriteCertificates later sends. No copy is made.
             bsCertificates.DataSource = new BindingList<OneRemoteCertificate>(
-                controller.OneCurrentSettings.Certificates);
+                (IList<OneRemoteCertificate>)controller.OneCurrentSettings.Certificates);
             // InitBindings also runs after a reset. Adding a second binding for the same property
             // throws, so the old bindings must be cleared first.
             cbForceReset.DataBindings.Clear();
