@@ -614,7 +614,7 @@ namespace Nice.BluePC.Remotes.Opera
                                         // panel programs one remote and stops.
                                         if (currentPanel is CodesPanel && controller.CurrentSettings.SequenceProgEnabled)
                                         {
-                                            ok = controller.ContinueSequenceProgramming;
+                                            ok = ok && controller.ContinueSequenceProgramming;
                                             controller.UpdateNewCode();
                                         }
                                         else
