@@ -38,9 +38,6 @@ namespace OBox
 		public const byte ACK_CERTIFICATE_EXISTS = 0x0C;
 		public const byte ACK_DUPLICATED_PAIR = 0x0E;
 
-		/// <summary>Result when no remote answers the radio.</summary>
-		public const byte ERROR_TIMEOUT = 88;
-
 		private BoxDevice box;
 
 		/// <summary>
@@ -83,7 +80,7 @@ namespace OBox
 			OperaRemote remote = Remote;
 			// Nothing on the slot, or a remote of the other band: nobody answers the radio.
 			if (remote == null || remote.Is868 != (parameters[0] == TX_868))
-				return Reply.Error(ERROR_TIMEOUT);
+				return Reply.Error(Reply.ERROR_TIMEOUT);
 
 			if (command == CMD_RESET_KEYS)
 			{
