@@ -4,7 +4,7 @@
 // Usage: mono OBox.exe PORT [--battery VOLTS] [--radio 433|868|none] [--memory TYPE:BYTES]
 //                           [--smx FIRMWARE|none] [--remote FAMILY[:CODE[:SLOTS[:RND]]]|none]
 //                           [--card [p]CODE|none] [--rx 433|868|none] [--rx-fw FW] [--rx-type N]
-//                           [--rx-cert N] [--rx-pin N] [--rx-mac N]
+//                           [--rx-cert N] [--rx-pin N] [--rx-mac N] [--opera MODEL[:868]:CODE|none]
 //   --battery  battery voltage (default 6.9); below 5.658 V the box answers "battery low"
 //   --radio    radio module: 433 MHz, 433/868 MHz (default), or none = a firmware that does not
 //              know the radio type command
@@ -23,11 +23,14 @@
 //   --rx-cert  its certificate, the one the program must type to reach it by radio (default 1234567)
 //   --rx-pin   its PIN, 0 = none (default 0)
 //   --rx-mac   its MAC address, 0 = never programmed (default 0x00A1B2C3)
+//   --opera    Opera (One) remote on the programming slot for the transmitter commands: model
+//              1-7, band, original code in hex, e.g. 3:868:1234567; it starts with the box's
+//              default keys (default none)
 //
-// Devices: 0 the box, 1 the programming slot, 2 radio (frame reads, receiver commands), 3 optical
-// reader, 4 SMX receiver, 5 transponder cards, 7 plug-in memory, 8 DNP bus (the receiver at
-// address 1, endpoint 2), 9 listen mode. Other devices and commands answer result 100 (unknown
-// command).
+// Devices: 0 the box, 1 the programming slot, 2 radio (frame reads, Opera remote and receiver
+// commands), 3 optical reader, 4 SMX receiver, 5 transponder cards, 7 plug-in memory, 8 DNP bus
+// (the receiver at address 1, endpoint 2), 9 listen mode. Other devices and commands answer
+// result 100 (unknown command).
 using System;
 using System.Globalization;
 
@@ -49,7 +52,7 @@ namespace OBox
 		{
 			if (args.Length < 1 || args.Length % 2 != 1)
 			{
-				Console.Error.WriteLine("usage: OBox PORT [--battery VOLTS] [--radio 433|868|none] [--memory TYPE:BYTES] [--smx FIRMWARE|none] [--remote FAMILY[:CODE[:SLOTS[:RND]]]|none] [--card [p]CODE|none] [--rx 433|868|none] [--rx-fw FW] [--rx-type N] [--rx-cert N] [--rx-pin N] [--rx-mac N]");
+				Console.Error.WriteLine("usage: OBox PORT [--battery VOLTS] [--radio 433|868|none] [--memory TYPE:BYTES] [--smx FIRMWARE|none] [--remote FAMILY[:CODE[:SLOTS[:RND]]]|none] [--card [p]CODE|none] [--rx 433|868|none] [--rx-fw FW] [--rx-type N] [--rx-cert N] [--rx-pin N] [--rx-mac N] [--opera MODEL[:868]:CODE|none]");
 				return 2;
 			}
 
@@ -67,6 +70,7 @@ namespace OBox
 			int rxCertificate = 1234567;
 			uint rxPin = 0;
 			uint rxMac = 0x00A1B2C3;
+			OperaRemote opera = null;
 
 			for (int i = 1; i < args.Length; i += 2)
 			{
@@ -124,6 +128,9 @@ namespace OBox
 					case "--rx-mac":
 						rxMac = uint.Parse(value, CultureInfo.InvariantCulture);
 						break;
+					case "--opera":
+						opera = ParseOpera(value);
+						break;
 					default:
 						Console.Error.WriteLine("unknown option " + args[i]);
 						return 2;
@@ -134,10 +141,13 @@ namespace OBox
 				new OperaReceiver(rxBand == "868", rxType, rxFirmware, rxCertificate, rxPin, rxMac);
 
 			OBoxServer server = new OBoxServer(port);
-			server.Add(DEVICE_BOX, new BoxDevice(battery, radioType));
+			BoxDevice box = new BoxDevice(battery, radioType);
+			server.Add(DEVICE_BOX, box);
+			OperaTransmitterDevice operaTransmitter = new OperaTransmitterDevice(box);
+			operaTransmitter.Remote = opera;
 			server.Add(DEVICE_SMX, new SmxDevice(smxFirmware));
 			server.Add(DEVICE_REMOTE, new RemoteProgrammerDevice(remote));
-			server.Add(DEVICE_RADIO, new CompositeDevice(new RadioFrameDevice(remote), new ReceiverDevice(receiver)));
+			server.Add(DEVICE_RADIO, new CompositeDevice(operaTransmitter, new RadioFrameDevice(remote), new ReceiverDevice(receiver)));
 			server.Add(DEVICE_OPTICAL, new OpticalDevice(remote));
 			server.Add(DEVICE_TRANSPONDER, new TransponderDevice(card));
 			server.Add(DEVICE_MEMORY, new MemoryDevice(memoryType, memorySize));
@@ -147,6 +157,20 @@ namespace OBox
 			Console.WriteLine("O-Box stand-in listening on 127.0.0.1:" + port);
 			server.Run();
 			return 0;
+		}
+
+		/// <summary>
+		/// MODEL[:868]:CODE (code in hex) or none. The remote holds the default keys, so a box with
+		/// default keys may program it.
+		/// </summary>
+		private static OperaRemote ParseOpera(string value)
+		{
+			if (value == "none")
+				return null;
+			string[] parts = value.Split(':');
+			bool is868 = parts.Length == 3 && parts[1] == "868";
+			return new OperaRemote(byte.Parse(parts[0], CultureInfo.InvariantCulture), is868,
+				uint.Parse(parts[parts.Length - 1], NumberStyles.HexNumber, CultureInfo.InvariantCulture), 0);
 		}
 	}
 }
