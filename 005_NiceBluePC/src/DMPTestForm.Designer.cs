@@ -415,7 +415,7 @@ namespace Nice.BluePC
             // 
             // dataGridViewTextBoxColumn5
             // 
-            this.dataGridViewTextBoxColumn5.DataPropertyName = "CheckSum";
+            this.dataGridViewTextBoxColumn5.DataPropertyName = "Checksum";
             this.dataGridViewTextBoxColumn5.FillWeight = 56.27264F;
             this.dataGridViewTextBoxColumn5.HeaderText = "CheckSum";
             this.dataGridViewTextBoxColumn5.Name = "dataGridViewTextBoxColumn5";

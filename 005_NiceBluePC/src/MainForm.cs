@@ -685,7 +685,7 @@ namespace Nice.BluePC
             }
             catch
             {
-                Text = version;
+                Text += version;
             }
         }
 

@@ -115,7 +115,7 @@ namespace Nice.BluePC
 				{
 					try
 					{
-						Process myinst = Process.GetProcessesByName("NiceOBoxDesktop")[0];
+						Process myinst = Array.Find(Process.GetProcessesByName("NiceOBoxDesktop"), p => p.Id != Process.GetCurrentProcess().Id);
 						HandleRunningInstance(myinst);
 					}
 					catch

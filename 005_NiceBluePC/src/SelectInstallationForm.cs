@@ -198,7 +198,7 @@ namespace Nice.BluePC
       try
       {
         // istanzio il controller delle installazioni
-        controller = new OBoxInstController((BaseForm)Owner, applicationData);
+        controller = new OBoxInstController(this, applicationData);
         
         // nel caso sia stata precedentemente selezionata un'installazione
         // la rendo disponibile per la selezione

@@ -124,12 +124,14 @@ namespace Nice.BluePC.Data {
 				case DataDirectoryActions.Keep:
 					break;
 				case DataDirectoryActions.Overwrite:
+					// The default folder (null) is resolved as CheckDataDirectory does.
+					String newFolder = String.IsNullOrEmpty(folder) ? Path.Combine(Nice.Common.Utils.FileUtils.getApplicationPath(), "Data") : folder;
 
 					#region Cancello folder backup
 					// The backup folder is emptied and recreated first, so the old data.mdb and
 					// inst can move into it without name clashes.
 					try {
-						destFile = Path.Combine(folder, "backup");
+						destFile = Path.Combine(newFolder, "backup");
 						if (Directory.Exists(destFile)) {
 							Directory.Delete(destFile, true);
 						}
@@ -145,7 +147,7 @@ namespace Nice.BluePC.Data {
 
 					try {
 						sourceFile = Path.Combine(oldFolder, "data.mdb");
-						destFile = Path.Combine(folder, "data.mdb");
+						destFile = Path.Combine(newFolder, "data.mdb");
 						// Every failure is rethrown, so a missing source stops the switch before
 						// the setting is saved.
 						if (!File.Exists(sourceFile)) {
@@ -154,7 +156,7 @@ namespace Nice.BluePC.Data {
 						// An existing destination file is moved aside, because File.Copy without
 						// overwrite fails on it.
 						if (File.Exists(destFile)) {
-							File.Move(destFile, Path.Combine(Path.Combine(folder, "backup"), "data.mdb"));
+							File.Move(destFile, Path.Combine(Path.Combine(newFolder, "backup"), "data.mdb"));
 						}
 						File.Copy(sourceFile, destFile);
 					} catch (Exception ex) {
@@ -167,12 +169,12 @@ namespace Nice.BluePC.Data {
 
 					try {
 						sourceFile = Path.Combine(oldFolder, "inst");
-						destFile = Path.Combine(folder, "inst");
+						destFile = Path.Combine(newFolder, "inst");
 						if (!Directory.Exists(sourceFile)) {
 							throw new ApplicationException(String.Format("Repository installazioni sorgente non trovato [{0}]", sourceFile));
 						}
 						if (Directory.Exists(destFile)) {
-							Directory.Move(destFile, Path.Combine(Path.Combine(folder, "backup"), "inst"));
+							Directory.Move(destFile, Path.Combine(Path.Combine(newFolder, "backup"), "inst"));
 						}
 						// inst is copied after data.mdb. A failure here leaves the new database
 						// already in place.
