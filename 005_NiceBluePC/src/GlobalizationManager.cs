@@ -59,7 +59,7 @@ namespace Nice.BluePC
             {
                 // An empty profile culture is filled with the system UI language, so the profile
                 // keeps it for later runs.
-                if (String.IsNullOrEmpty(_applicationData.CurrentProfile.Culture))
+                if (string.IsNullOrEmpty(_applicationData.CurrentProfile.Culture))
                 {
                     _applicationData.CurrentProfile.Culture = GetCurrentCultureCode();
                 }
