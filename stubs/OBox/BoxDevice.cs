@@ -61,6 +61,14 @@ namespace OBox
 			keys[KEY_ALTERA] = 0xFFFF;
 		}
 
+		/// <summary>
+		/// The firmware rows received since the last erase, in order.
+		/// </summary>
+		public IList<byte[]> FirmwareRows
+		{
+			get { return firmwareRows; }
+		}
+
 		public byte[] Execute(byte command, byte[] parameters)
 		{
 			switch (command)

@@ -1,0 +1,140 @@
+using System;
+using System.IO;
+using System.Text;
+using System.Windows.Forms;
+using System.Xml;
+using Nice.BluePC;
+using Nice.BluePC.Activation;
+using Nice.BluePC.Common;
+using Nice.BluePC.Opera.Controls;
+using Nice.BluePC.Session;
+using Nice.Common.Activation;
+using Nice.Systems.Protocols.DNP;
+using OBox;
+using Xunit;
+
+namespace Nice.Tests.Program
+{
+	[Collection("Program")]
+	public class ProgramTests
+	{
+		private ProgramFixture fixture;
+
+		public ProgramTests(ProgramFixture fixture)
+		{
+			this.fixture = fixture;
+		}
+
+		[Fact]
+		public void StartConnectsAndShowsTheBoxBatteryAndDescription()
+		{
+			byte[] text = Encoding.ASCII.GetBytes("Gate shop");
+			byte[] set = new byte[2 + text.Length];
+			set[1] = (byte)text.Length;
+			text.CopyTo(set, 2);
+			fixture.Box.Execute(BoxDevice.CMD_SET_DESCRIPTION, set);
+
+			MainForm main = fixture.ShowMainForm();
+
+			Assert.True(fixture.AppData.Client.IsConnectionValid());
+			Assert.Equal("Gate shop", ProgramFixture.Get<Label>(main, "lblOBoxDescription").Text);
+			ToolTip toolTip = ProgramFixture.Get<ToolTip>(main, "toolTip");
+			Assert.EndsWith(" - 100%", toolTip.GetToolTip(ProgramFixture.Get<PictureBox>(main, "batteryBar")));
+			Assert.StartsWith("Nice O-Box v.", main.Text);
+			main.Dispose();
+		}
+
+		[Fact]
+		public void OptionsGoToTheProfileAndToConfigXmlAtExit()
+		{
+			MainForm main = fixture.ShowMainForm();
+			OptionsPanel options = new OptionsPanel(main, fixture.AppData, null);
+			main.PushPanel(options);
+			ProgramFixture.Get<ComboBox>(options, "cbSerialPort").Text = "COM7";
+			ProgramFixture.Get<ComboBox>(options, "cmbSoundEffects").SelectedValue = true;
+
+			ProgramFixture.Call(options, "btnOptionsSave_Click", null, EventArgs.Empty);
+			Assert.Equal("COM7", fixture.AppData.CurrentProfile.Connectors.Serial.Port);
+			Assert.True(fixture.AppData.CurrentProfile.SoundsEffects);
+			// The connection type the list does not offer (TcpIp) is kept.
+			Assert.Equal("TcpIp", fixture.AppData.CurrentProfile.Connectors.Current);
+
+			main.Close();
+			ApplicationSettingsManager saved = new ApplicationSettingsManager(fixture.ConfigFile);
+			saved.Load();
+			Assert.Equal("COM7", saved.GetApplicationSettings().GetCurrentProfile().Connectors.Serial.Port);
+		}
+
+		[Fact]
+		public void KeysAreWrittenToTheBox()
+		{
+			MainForm main = fixture.ShowMainForm();
+			OBoxKeysPanel keys = new OBoxKeysPanel(main, fixture.AppData);
+			ProgramFixture.Get<OperaKeyControl>(keys, "txtInstallerKey").IntValue = 12345;
+			ProgramFixture.Get<OperaKeyControl>(keys, "txtInstallationKey").IntValue = 54321;
+			ProgramFixture.Get<OperaKeyControl>(keys, "txtAlteraKey").IntValue = 4321;
+
+			ProgramFixture.Call(keys, "btnOK_Click", null, EventArgs.Empty);
+
+			Assert.Equal(Reply.Ok(12345 >> 8, 12345 & 0xFF), fixture.Box.Execute(BoxDevice.CMD_GET_KEY, new byte[] { BoxDevice.KEY_INSTALLER }));
+			Assert.Equal(Reply.Ok(54321 >> 8, 54321 & 0xFF), fixture.Box.Execute(BoxDevice.CMD_GET_KEY, new byte[] { BoxDevice.KEY_INSTALLATION }));
+			Assert.Equal(Reply.Ok((4321 | 0xF000) >> 8, 4321 & 0xFF), fixture.Box.Execute(BoxDevice.CMD_GET_KEY, new byte[] { BoxDevice.KEY_ALTERA }));
+			main.Dispose();
+		}
+
+		[Fact]
+		public void PassportIsWrittenAndAFileThatIsNoKeyIsRefused()
+		{
+			MainForm main = fixture.ShowMainForm();
+			string file = Path.GetTempFileName();
+			ActivationUtils.WritePassport(OBoxActivationUtils.GeneratePassport(fixture.AppData), File.OpenWrite(file));
+			XmlDocument passport = new XmlDocument();
+			passport.Load(file);
+			Assert.Contains(((int)fixture.AppData.Client.GetMAC()).ToString(), passport.OuterXml);
+
+			OBoxActivationKey before = fixture.AppData.ActivationKey;
+			using (DialogCloser closer = new DialogCloser())
+				ProgramFixture.Call(main, "ImportActivationKey", file);
+			Assert.Same(before, fixture.AppData.ActivationKey);
+			Assert.False(fixture.AppData.ActivationKey.OBoxTest);
+			File.Delete(file);
+			main.Dispose();
+		}
+
+		[Fact]
+		public void FirmwareUpdateSendsEveryRow()
+		{
+			string file = Path.GetTempFileName();
+			File.WriteAllLines(file, new string[] {
+				":0400000001020304F2",
+				":02000400AABB95",
+				":00000001FF" });
+			MainForm main = fixture.ShowMainForm();
+
+			using (DialogCloser closer = new DialogCloser())
+				new UpdateFWForm(fixture.AppData.Client, file).ShowDialog(main);
+
+			Assert.Equal(3, fixture.Box.FirmwareRows.Count);
+			Assert.Equal(new byte[] { 0x02, 0x00, 0x04, 0x00, 0xAA, 0xBB, 0x95 }, fixture.Box.FirmwareRows[1]);
+			File.Delete(file);
+			main.Dispose();
+		}
+
+		[Fact]
+		public void DmpRequestIsAnsweredThroughTheTunnel()
+		{
+			MainForm main = fixture.ShowMainForm();
+			DMPTestForm console = new DMPTestForm(fixture.AppData);
+
+			// The console starts with General 0x0B (firmware version) to every device.
+			ProgramFixture.Call(console, "btnSend_Click", null, EventArgs.Empty);
+
+			Assert.Equal("", ProgramFixture.Get<TextBox>(console, "textBox1").Text);
+			DMPCommandPanel response = ProgramFixture.Get<DMPCommandPanel>(console, "responsePanel");
+			Assert.Equal(0x0B, response.Command);
+			Assert.Equal(Encoding.ASCII.GetBytes("OX40\0"), response.Data);
+			console.Dispose();
+			main.Dispose();
+		}
+	}
+}
