@@ -87,7 +87,8 @@ namespace Nice.Tests.Program
 		{
 			MainForm main = fixture.ShowMainForm();
 			string file = Path.GetTempFileName();
-			ActivationUtils.WritePassport(OBoxActivationUtils.GeneratePassport(fixture.AppData), File.OpenWrite(file));
+			using (Stream stream = File.OpenWrite(file))
+				ActivationUtils.WritePassport(OBoxActivationUtils.GeneratePassport(fixture.AppData), stream);
 			XmlDocument passport = new XmlDocument();
 			passport.Load(file);
 			Assert.Contains(((int)fixture.AppData.Client.GetMAC()).ToString(), passport.OuterXml);
@@ -126,7 +127,11 @@ namespace Nice.Tests.Program
 			MainForm main = fixture.ShowMainForm();
 			DMPTestForm console = new DMPTestForm(fixture.AppData);
 
-			// The console starts with General 0x0B (firmware version) to every device.
+			// The console starts with General 0x0B (firmware version); it is sent to the receiver's
+			// address, which the device is opened on when the address boxes are left.
+			ProgramFixture.Get<TextBox>(console, "txtDest").Text = "1";
+			ProgramFixture.Get<TextBox>(console, "txtDestInterface").Text = "2";
+			ProgramFixture.Call(console, "txtSrc_Validated", null, EventArgs.Empty);
 			ProgramFixture.Call(console, "btnSend_Click", null, EventArgs.Empty);
 
 			Assert.Equal("", ProgramFixture.Get<TextBox>(console, "textBox1").Text);
