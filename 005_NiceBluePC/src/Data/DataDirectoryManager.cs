@@ -113,6 +113,7 @@ namespace Nice.BluePC.Data {
 		/// </summary>
 		public void SaveDataDirectory(String folder, DataDirectoryActions action) {
 			String oldFolder = (String)AppDomain.CurrentDomain.GetData("DataDirectory");
+			Boolean defaultFolder = String.IsNullOrEmpty(folder);
 
 			if (oldFolder != folder) {
 				String sourceFile;
@@ -124,14 +125,17 @@ namespace Nice.BluePC.Data {
 				case DataDirectoryActions.Keep:
 					break;
 				case DataDirectoryActions.Overwrite:
-					// The default folder (null) is resolved as CheckDataDirectory does.
-					String newFolder = String.IsNullOrEmpty(folder) ? Path.Combine(Nice.Common.Utils.FileUtils.getApplicationPath(), "Data") : folder;
+					// An empty folder stands for the default Data folder, which is where the
+					// content is copied to.
+					if (String.IsNullOrEmpty(folder)) {
+						folder = Path.Combine(Nice.Common.Utils.FileUtils.getApplicationPath(), "Data");
+					}
 
 					#region Cancello folder backup
 					// The backup folder is emptied and recreated first, so the old data.mdb and
 					// inst can move into it without name clashes.
 					try {
-						destFile = Path.Combine(newFolder, "backup");
+						destFile = Path.Combine(folder, "backup");
 						if (Directory.Exists(destFile)) {
 							Directory.Delete(destFile, true);
 						}
@@ -147,7 +151,7 @@ namespace Nice.BluePC.Data {
 
 					try {
 						sourceFile = Path.Combine(oldFolder, "data.mdb");
-						destFile = Path.Combine(newFolder, "data.mdb");
+						destFile = Path.Combine(folder, "data.mdb");
 						// Every failure is rethrown, so a missing source stops the switch before
 						// the setting is saved.
 						if (!File.Exists(sourceFile)) {
@@ -156,7 +160,7 @@ namespace Nice.BluePC.Data {
 						// An existing destination file is moved aside, because File.Copy without
 						// overwrite fails on it.
 						if (File.Exists(destFile)) {
-							File.Move(destFile, Path.Combine(Path.Combine(newFolder, "backup"), "data.mdb"));
+							File.Move(destFile, Path.Combine(Path.Combine(folder, "backup"), "data.mdb"));
 						}
 						File.Copy(sourceFile, destFile);
 					} catch (Exception ex) {
@@ -169,12 +173,12 @@ namespace Nice.BluePC.Data {
 
 					try {
 						sourceFile = Path.Combine(oldFolder, "inst");
-						destFile = Path.Combine(newFolder, "inst");
+						destFile = Path.Combine(folder, "inst");
 						if (!Directory.Exists(sourceFile)) {
 							throw new ApplicationException(String.Format("Repository installazioni sorgente non trovato [{0}]", sourceFile));
 						}
 						if (Directory.Exists(destFile)) {
-							Directory.Move(destFile, Path.Combine(Path.Combine(newFolder, "backup"), "inst"));
+							Directory.Move(destFile, Path.Combine(Path.Combine(folder, "backup"), "inst"));
 						}
 						// inst is copied after data.mdb. A failure here leaves the new database
 						// already in place.
@@ -191,7 +195,7 @@ namespace Nice.BluePC.Data {
 
 			// An empty folder is saved as null, so UpdateDataSource falls back to the default Data
 			// folder.
-			Nice.BluePC.Properties.Settings.Default.DataDirectory = String.IsNullOrEmpty(folder) ? null : folder;
+			Nice.BluePC.Properties.Settings.Default.DataDirectory = defaultFolder ? null : folder;
 			Nice.BluePC.Properties.Settings.Default.Save();
 			UpdateDataSource();
 		}
