@@ -2,18 +2,11 @@
 # Starts the program under Mono, with what it needs from stubs/.
 set -euo pipefail
 cd "$(dirname "$0")"
-if [ ! -f 005_NiceBluePC/NiceOBoxDesktop.csproj ]; then
-  echo "The program part (005_NiceBluePC) is not in the build yet: see README.md, 'What is left out'." >&2
-  exit 1
-fi
-
 export MONO_IOMAP=all
 program=005_NiceBluePC/bin/Debug/net48/NiceOBoxDesktop.exe
 box=stubs/OBox/bin/Debug/net48/OBox.exe
-if [ ! -f "$program" ] || [ ! -f "$box" ]; then
-  dotnet build 005_NiceBluePC/NiceOBoxDesktop.csproj -c Debug -nologo -v q
-  dotnet build stubs/OBox/OBox.csproj -c Debug -nologo -v q
-fi
+dotnet build 005_NiceBluePC/NiceOBoxDesktop.csproj -c Debug -nologo -v q > /dev/null
+dotnet build stubs/OBox/OBox.csproj -c Debug -nologo -v q > /dev/null
 
 # The O-Box stand-in listens on the TCP port of the connection settings the program reads (its own copy of
 # 005_NiceBluePC/config.xml, a UTF-16 file).
