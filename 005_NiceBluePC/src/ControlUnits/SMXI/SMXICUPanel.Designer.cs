@@ -4,6 +4,7 @@ using Nice.Systems;
 using Nice.BluePC.ControlUnits.SMXI.Controls;
 using System.ComponentModel;
 using Nice.Windows.Forms;
+using Nice.Windows.Controls;
 using System;
 
 namespace Nice.BluePC.ControlUnits.SMXI

@@ -8,6 +8,7 @@ using Nice.Systems.ControlUnits;
 using System.IO;
 using Nice.BluePC.ControlUnits.SMXI.Controls;
 using Nice.Windows.Forms;
+using Nice.Windows.Controls;
 using Nice.BluePC;
 using Nice.BluePC.ControlUnits;
 using log4net;
