@@ -1,13 +1,16 @@
 // Stand-in for the O-Box programming device (the box the program reaches over serial, Bluetooth,
 // USB or TCP). It listens on 127.0.0.1 and answers each request from its own state.
 //
-// Usage: mono OBox.exe PORT [--battery VOLTS] [--radio 433|868|none] [--memory TYPE:BYTES]
+// Usage: mono OBox.exe PORT [--battery VOLTS] [--radio 433|868|none] [--memory TYPE:BYTES[,TYPE:BYTES...]]
 //                           [--smx FIRMWARE|none] [--remote FAMILY[:CODE[:SLOTS[:RND]]]|none]
 //                           [--card [p]CODE|none]
 //   --battery  battery voltage (default 6.9); below 5.658 V the box answers "battery low"
 //   --radio    radio module: 433 MHz, 433/868 MHz (default), or none = a firmware that does not
 //              know the radio type command
-//   --memory   type byte and size of the plug-in memory in the memory socket (default 3:2048)
+//   --memory   type byte and size of the plug-in memory in the memory socket (default 3:2048);
+//              several, comma-separated, are the memories the user swaps in for the banks of a
+//              receiver: type "insert N" (from 1) on the standard input to put memory N in the
+//              socket
 //   --smx      firmware of the SMX receiver on the cable, e.g. SM1A = 'S','M',1,'A' (default);
 //              none = no receiver, the firmware reads as zeros
 //   --remote   the remote on the programming slot: FLOR, MOTRX, BIO, FLO, SMILO or MOT, its
@@ -21,6 +24,7 @@
 // answer result 100 (unknown command).
 using System;
 using System.Globalization;
+using System.Threading;
 
 namespace OBox
 {
@@ -39,15 +43,15 @@ namespace OBox
 		{
 			if (args.Length < 1 || args.Length % 2 != 1)
 			{
-				Console.Error.WriteLine("usage: OBox PORT [--battery VOLTS] [--radio 433|868|none] [--memory TYPE:BYTES] [--smx FIRMWARE|none] [--remote FAMILY[:CODE[:SLOTS[:RND]]]|none] [--card [p]CODE|none]");
+				Console.Error.WriteLine("usage: OBox PORT [--battery VOLTS] [--radio 433|868|none] [--memory TYPE:BYTES[,TYPE:BYTES...]] [--smx FIRMWARE|none] [--remote FAMILY[:CODE[:SLOTS[:RND]]]|none] [--card [p]CODE|none]");
 				return 2;
 			}
 
 			int port = int.Parse(args[0], CultureInfo.InvariantCulture);
 			double battery = 6.9;
 			int radioType = 1;
-			byte memoryType = 3;
-			int memorySize = 2048;
+			byte[] memoryTypes = { 3 };
+			int[] memorySizes = { 2048 };
 			byte[] smxFirmware = { (byte)'S', (byte)'M', 1, (byte)'A' };
 			SimulatedRemote remote = null;
 			byte[] card = new byte[TransponderDevice.CARD_SIZE];
@@ -64,9 +68,15 @@ namespace OBox
 						radioType = value == "433" ? 0 : value == "868" ? 1 : -1;
 						break;
 					case "--memory":
-						string[] parts = value.Split(':');
-						memoryType = byte.Parse(parts[0], CultureInfo.InvariantCulture);
-						memorySize = int.Parse(parts[1], CultureInfo.InvariantCulture);
+						string[] memories = value.Split(',');
+						memoryTypes = new byte[memories.Length];
+						memorySizes = new int[memories.Length];
+						for (int m = 0; m < memories.Length; m++)
+						{
+							string[] parts = memories[m].Split(':');
+							memoryTypes[m] = byte.Parse(parts[0], CultureInfo.InvariantCulture);
+							memorySizes[m] = int.Parse(parts[1], CultureInfo.InvariantCulture);
+						}
 						break;
 					case "--smx":
 						smxFirmware = value == "none" ? new byte[4] : new byte[] {
@@ -103,12 +113,36 @@ namespace OBox
 			server.Add(DEVICE_RADIO, new CompositeDevice(new RadioFrameDevice(remote)));
 			server.Add(DEVICE_OPTICAL, new OpticalDevice(remote));
 			server.Add(DEVICE_TRANSPONDER, new TransponderDevice(card));
-			server.Add(DEVICE_MEMORY, new MemoryDevice(memoryType, memorySize));
+			MemoryDevice memory = new MemoryDevice(memoryTypes, memorySizes);
+			server.Add(DEVICE_MEMORY, memory);
 			server.Add(DEVICE_SNIFFER, new SnifferDevice());
 
 			Console.WriteLine("O-Box stand-in listening on 127.0.0.1:" + port);
+			Thread console = new Thread(() => ReadCommands(memory));
+			console.IsBackground = true;
+			console.Start();
 			server.Run();
 			return 0;
+		}
+
+		/// <summary>
+		/// The user's hand on the box: "insert N" puts memory N (from 1) in the memory socket.
+		/// </summary>
+		private static void ReadCommands(MemoryDevice memory)
+		{
+			string line;
+			while ((line = Console.ReadLine()) != null)
+			{
+				string[] words = line.Trim().Split(' ');
+				int n;
+				if (words.Length == 2 && words[0] == "insert" && int.TryParse(words[1], out n) && n >= 1 && n <= memory.Count)
+				{
+					memory.Insert(n - 1);
+					Console.WriteLine("memory " + n + " inserted");
+				}
+				else if (line.Trim().Length > 0)
+					Console.WriteLine("commands: insert N (1.." + memory.Count + ")");
+			}
 		}
 	}
 }

@@ -212,7 +212,8 @@ namespace Nice.Systems.ControlUnits
 		public enum MemoryOperationType
 		{
 			Read=0,
-			Write=1
+			Write=1,
+			Format=2
 		};
 
 		private event SelectBankEventHandler SelectBankEvent;

@@ -17,6 +17,7 @@ namespace Nice.BluePC.ControlUnits
         [Flags]
         public enum MemoryLoadTypeEnum
         {
+            None = 0,
             Replace = 0b0001,
             Merge = 0b0010
         }

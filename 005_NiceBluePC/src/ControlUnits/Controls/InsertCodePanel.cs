@@ -739,7 +739,7 @@ namespace Nice.BluePC.ControlUnits.Controls
                 txtRND.DataBindings.Clear();
                 if (remote is RollingCodeRemote)
                 {
-                    txtRND.DataBindings.Add("Text", remote, "RND", true, DataSourceUpdateMode.OnPropertyChanged);
+                    txtRND.DataBindings.Add("Text", remote, "Rnd", true, DataSourceUpdateMode.OnPropertyChanged);
                 }
                 
             }

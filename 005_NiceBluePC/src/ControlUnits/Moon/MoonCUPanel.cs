@@ -172,6 +172,10 @@ namespace Nice.BluePC.ControlUnits.Moon
             // Unlike the other two panels, this one receives the base controller.
             InsertCodePanel.Init(this, this.applicationData, this.controller);
 
+            // InitPanels runs on every device search, so the handlers are removed before they are
+            // added again.
+            InsertCodePanel.CancelPressed -= new EventHandler(InsertCodePanelCancel);
+            InsertCodePanel.OKPressed -= new EventHandler(InsertCodePanelOK);
             InsertCodePanel.CancelPressed += new EventHandler(InsertCodePanelCancel);
             InsertCodePanel.OKPressed += new EventHandler(InsertCodePanelOK);
         }

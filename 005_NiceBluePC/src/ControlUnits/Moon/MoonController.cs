@@ -760,7 +760,7 @@ using Nice.Windows.Forms;
                 ControlUnit cu = this.ReadFromFile(fileName);
                 // A file whose coding type differs from the current unit's is reported and
                 // discarded.
-                if (cu.CodingType != currentSettings.InternalCU.CodingType)
+                if (cu != null && cu.CodingType != currentSettings.InternalCU.CodingType)
                 {
                     baseForm.ShowMessage(MessageTypeEnum.Information6, MessageBoxButtons.OK, ModuleResources.error_invalid_cod_type + " " + cu.CodingType);
                     cu = null;
@@ -768,7 +768,7 @@ using Nice.Windows.Forms;
                 if (cu != null)
                 {
                     this.SetInternalCU(cu, false);
-                    return false;
+                    return true;
                 }
             }
             return false;

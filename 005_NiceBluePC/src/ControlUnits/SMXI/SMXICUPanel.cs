@@ -29,7 +29,8 @@ namespace Nice.BluePC.ControlUnits.SMXI
             this.functionSeparator.Visible = true;
 
             this.Title = cu.Description;
-            controller.ParentPanel = this;
+            if (controller != null)
+                controller.ParentPanel = this;
 
             // Function buttons and the installation menu are created before InitializeComponent,
             // so they exist before the designer layout runs.
@@ -61,7 +62,7 @@ namespace Nice.BluePC.ControlUnits.SMXI
            
             // Memory is initialised before InitBindings and New, because both read the
             // controller's internal memory and InternalCU.
-            controller.InitMemory();
+            this.controller.InitMemory();
 
             InitBindings(cu);
             // New resets the memory image and then SearchControlUnit queries the device. The
@@ -168,6 +169,11 @@ namespace Nice.BluePC.ControlUnits.SMXI
         {
             MemoryPanel.Init(this, this.applicationData, this.CUController);
             InsertCodePanel.Init(this, this.applicationData, this.controller);
+            // InitPanels runs on every device search, so the handlers are removed before they are
+            // added again.
+            InsertCodePanel.InsertCode -= new EventHandler(this.InsertCode);
+            InsertCodePanel.OKPressed -= new EventHandler(this.InsertCodePanelOK);
+            InsertCodePanel.CancelPressed -= new EventHandler(this.InsertCodePanelCancel);
             InsertCodePanel.InsertCode += new EventHandler(this.InsertCode);
             InsertCodePanel.OKPressed += new EventHandler(this.InsertCodePanelOK);
             InsertCodePanel.CancelPressed += new EventHandler(this.InsertCodePanelCancel);
