@@ -1,0 +1,262 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Reflection;
+using System.Runtime.Serialization;
+using System.Windows.Forms;
+using Nice.BluePC;
+using Nice.BluePC.Common;
+using Nice.BluePC.ControlUnits;
+using Nice.BluePC.ControlUnits.BM;
+using Nice.BluePC.ControlUnits.Moon;
+using Nice.BluePC.ControlUnits.Reports;
+using Nice.BluePC.ControlUnits.SMXI;
+using Nice.BluePC.Data;
+using Nice.BluePC.IO;
+using Nice.Systems;
+using Nice.Systems.ControlUnits;
+using Nice.Systems.Remotes;
+using Nice.Windows.Forms;
+using OBox;
+using Xunit;
+using static Nice.Tests.ControlUnits.DialogAnswerer;
+
+namespace Nice.Tests.ControlUnits
+{
+	/// <summary>
+	/// The receiver jobs through the program's controllers, as the receiver panels join them,
+	/// against the box stand-in and the program's data store (needs the program project and a
+	/// display: the jobs ask through dialogs, answered in order by DialogAnswerer).
+	/// </summary>
+	public class ControlUnitsProgramTests
+	{
+		private MemoryDevice socket = new MemoryDevice(new byte[] { 3, 3, 3, 3 }, new int[] { 2048, 2048, 2048, 2048 });
+		private ApplicationData data;
+		private BasePanel panel;
+
+		public ControlUnitsProgramTests()
+		{
+			BluePCClient client = ControlUnitsDeviceTests.Box(socket);
+
+			string dir = Path.Combine(Path.GetTempPath(), "cu-tests-" + Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(dir);
+			Nice.BluePC.Properties.Settings.Default.DataDirectory = dir;
+			DataDirectoryManager directory = new DataDirectoryManager();
+			directory.UpdateDataSource();
+			Assert.True(new DataMigration(directory).Start());
+
+			data = (ApplicationData)FormatterServices.GetUninitializedObject(typeof(ApplicationData));
+			Set("client", client);
+			Set("dataAccessManager", new MDBDataAccessManager(new ApplicationSettings(), new BluePCDataSet(), directory));
+			Set("currentProfile", new ApplicationProfile());
+			panel = new BasePanel(new BaseForm(), data);
+		}
+
+		private void Set(string field, object value)
+		{
+			typeof(BaseApplicationData).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(data, value);
+		}
+
+		private ControlUnit Model(string id)
+		{
+			return ControlUnitsFactory.getControlUnit(data.DataAccessManager.GetControlUnit(id));
+		}
+
+		/// <summary>
+		/// A BM controller on a new Smart4Qube memory (the catalogue model, the chip in the socket).
+		/// </summary>
+		private BMController NewBM()
+		{
+			BMCUSettings settings = new BMCUSettings();
+			settings.SelectedCU = Model("Smart4Qube");
+			BMController c = new BMController(panel, data, settings);
+			c.InitMemory();
+			Assert.True(c.NewMemory());
+			return c;
+		}
+
+		private static Remote Code(CodingTypeEnum coding, uint code)
+		{
+			Remote r = RemotesFactory.getRemote(coding);
+			r.Code = code;
+			if (r is RollingCodeRemote) ((RollingCodeRemote)r).Rnd = 1;
+			return r;
+		}
+
+		/// <summary>
+		/// Writes the BM memory of c: password (prefilled), "insert memory", and, when the chip is
+		/// not empty, the format prompt.
+		/// </summary>
+		private static bool WriteBM(BMController c, bool chipHasCodes)
+		{
+			using (chipHasCodes ? new DialogAnswerer(Ok, Ok, Ok) : new DialogAnswerer(Ok, Ok))
+				return c.Save();
+		}
+
+		/// <summary>
+		/// Detects the unit and reads its memory: password, then "insert memory n° 2" answered
+		/// with Cancel (the codes end in the first bank).
+		/// </summary>
+		private BMController ReadBM()
+		{
+			BMCUSettings settings = new BMCUSettings();
+			settings.SelectedCU = Model("Smart4Qube");
+			BMController c = new BMController(panel, data, settings);
+			c.InitMemory();
+			BMControlUnit cu = c.SearchControlUnit(CUController.SearchModeEnum.Read);
+			Assert.NotNull(cu);
+			Assert.True(c.UpdateControlUnit(cu, true));
+			using (new DialogAnswerer(Ok, Reply(DialogResult.Cancel)))
+				Assert.True(c.ReadMemory());
+			return c;
+		}
+
+		// Jobs 2, 3, 5: a new BM memory with a range of codes is written to the plug-in memory;
+		// the unit is detected and read back, one code edited and written again, and the second
+		// read shows the edit.
+		[Fact]
+		public void BmReadEditWriteReadBack()
+		{
+			BMController c = NewBM();
+			Assert.True(c.AddRemote(Code(CodingTypeEnum.Flor, 100), Code(CodingTypeEnum.Flor, 104), 2, "gate", "n"));
+			Assert.True(WriteBM(c, false));
+
+			c = ReadBM();
+			Assert.Equal(3, c.CurrentSettings.InternalMemory.CodesCount);
+			MemoryRecord rec = c.CurrentSettings.InternalMemory.GetMemoryRecord(c.CurrentSettings.InternalMemory.FindMemoryRecord(102u));
+			rec.Remote.Code = 777;
+			Assert.True(c.UpdateRemote(rec));
+			Assert.True(WriteBM(c, true));
+
+			c = ReadBM();
+			Assert.True(c.CurrentSettings.InternalMemory.FindMemoryRecord(777u) >= 0);
+			Assert.True(c.CurrentSettings.InternalMemory.FindMemoryRecord(102u) < 0);
+		}
+
+		// Job 6: each file format written and loaded back into a new configuration of the same
+		// model: BM unit file and .COR, Moon unit file and .MOT (loading asks what to paste).
+		[Theory]
+		[InlineData("Smart4Qube", ".bm")]
+		[InlineData("Smart4Qube", ".COR")]
+		[InlineData("MOT", ".moo")]
+		[InlineData("MOT", ".MOT")]
+		public void FileIsWrittenAndLoadedBack(string model, string extension)
+		{
+			string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + extension);
+			CUController writer = New(model);
+			writer.CurrentSettings.InternalCU.Description = "site";
+			writer.AddRemote(Code(writer.CurrentSettings.SelectedCU.CodingType, 1234), null, 0, "front", "");
+			Assert.True(writer.WriteFile(file));
+
+			CUController reader = New(model);
+			using (new DialogAnswerer(Ok))
+				Assert.True(reader is BMController ? ((BMController)reader).ReadFile(file) : ((MoonController)reader).ReadFile(file));
+			Assert.True(reader.CurrentSettings.InternalMemory.FindMemoryRecord(1234u) >= 0);
+		}
+
+		private CUController New(string model)
+		{
+			if (model == "Smart4Qube")
+				return NewBM();
+			MoonCUSettings settings = new MoonCUSettings();
+			settings.SelectedCU = Model(model);
+			MoonController c = new MoonController(panel, data, settings);
+			c.InitMemory();
+			Assert.True(c.NewMemory());
+			return c;
+		}
+
+		// Job 7: a BM Flor configuration copied to the program's clipboard and pasted into an
+		// SMXI receiver is converted with its codes (paste type: codes, replace; then the pasted
+		// unit's password).
+		[Fact]
+		public void BmConfigurationPastesIntoSmxi()
+		{
+			BMController bm = NewBM();
+			bm.AddRemote(Code(CodingTypeEnum.Flor, 4321), null, 0, "", "");
+			Assert.True(bm.Copy());
+
+			SMXISettings settings = new SMXISettings();
+			settings.SelectedCU = Model("SMXI");
+			SMXIController smxi = new SMXIController(panel, data, settings);
+			smxi.InitMemory();
+			Assert.True(smxi.IsPasteEnabled());
+			using (new DialogAnswerer(Ok, Ok))
+				Assert.True(smxi.Paste());
+			Assert.True(smxi.CurrentSettings.InternalMemory.FindMemoryRecord(4321u) >= 0);
+		}
+
+		// Job 8: the report of a read memory lists each slot up to the last code.
+		[Fact]
+		public void ReportOfReadMemoryListsItsCodes()
+		{
+			BMController c = NewBM();
+			c.AddRemote(Code(CodingTypeEnum.Flor, 10), Code(CodingTypeEnum.Flor, 12), 1, "", "");
+			Assert.True(WriteBM(c, false));
+			c = ReadBM();
+
+			int rows = -1;
+			using (new DialogAnswerer(f =>
+			{
+				Microsoft.Reporting.WinForms.ReportViewer viewer = (Microsoft.Reporting.WinForms.ReportViewer)f.Controls.Find("reportViewer1", true)[0];
+				foreach (Microsoft.Reporting.WinForms.ReportDataSource s in viewer.LocalReport.DataSources)
+					if (s.Name == "CUDataset_MemoryRecord")
+						rows = ((BindingSource)s.Value).Count;
+				f.DialogResult = DialogResult.OK;
+			}))
+				new ViewReportForm().ViewCUReport(c.CurrentSettings.InternalCU);
+			Assert.Equal(3, rows);
+		}
+
+		// Rule: a range stops at its end code; a code already stored is not stored twice.
+		[Fact]
+		public void RangeEndsAtItsLastCodeAndDuplicatesAreNotStoredTwice()
+		{
+			BMController c = NewBM();
+			Assert.True(c.AddRemote(Code(CodingTypeEnum.Flor, 50), Code(CodingTypeEnum.Flor, 59), 5, "", ""));
+			Assert.True(c.AddRemote(Code(CodingTypeEnum.Flor, 55), null, 0, "", ""));
+			Assert.Equal(2, c.CurrentSettings.InternalMemory.CodesCount);
+			Assert.True(c.CurrentSettings.InternalMemory.FindMemoryRecord(60u) < 0);
+		}
+
+		// Rule: a full memory refuses the next code with the error message.
+		[Fact]
+		public void FullMemoryRefusesTheNextCode()
+		{
+			BMController c = NewBM();
+			int max = c.CurrentSettings.InternalMemory.MaxCodesNumber;
+			Assert.True(c.AddRemote(Code(CodingTypeEnum.Flor, 1), Code(CodingTypeEnum.Flor, (uint)max), 1, "", ""));
+			using (DialogAnswerer a = new DialogAnswerer(Ok))
+			{
+				Assert.False(c.AddRemote(Code(CodingTypeEnum.Flor, 100000), null, 0, "", ""));
+				Assert.Equal(0, a.Left);
+			}
+		}
+
+		// Rule: a wrong password keeps the dialog open; giving up leaves the memory unread.
+		[Fact]
+		public void WrongPasswordIsRefused()
+		{
+			BMController c = NewBM();
+			c.AddRemote(Code(CodingTypeEnum.Flor, 9), null, 0, "", "");
+			Assert.True(WriteBM(c, false));
+
+			BMCUSettings settings = new BMCUSettings();
+			settings.SelectedCU = Model("Smart4Qube");
+			BMController reader = new BMController(panel, data, settings);
+			reader.InitMemory();
+			Assert.True(reader.UpdateControlUnit(reader.SearchControlUnit(CUController.SearchModeEnum.Read), true));
+			bool stillOpen = false;
+			using (new DialogAnswerer(f =>
+			{
+				((InputPasswordForm)f).Password = "999999";
+				f.AcceptButton.PerformClick();
+				stillOpen = f.Visible;
+				f.DialogResult = DialogResult.Cancel;
+			}))
+				Assert.False(reader.ReadMemory());
+			Assert.True(stillOpen);
+			Assert.Equal(0, reader.CurrentSettings.InternalMemory.CodesCount);
+		}
+	}
+}
