@@ -133,7 +133,7 @@ namespace Nice.BluePC.Remotes.Opera
 
                 try
                 {
-                    lastAckValue = applicationData.Client.OperaRadioDeviceManager.GetTXModel(out model, out brand, out radioModel, out fwVersion, out code, out rnd, out tempKeys);                    
+                    lastAckValue = applicationData.Client.OperaRadioDeviceManager.GetTXModel(ref model, ref brand, ref radioModel, ref fwVersion, ref code, ref rnd, ref tempKeys);                    
                     // The remote reports keys it does not accept. The user may agree to program
                     // the box keys into it "from null". That step fills model, fwVersion, code and
                     // rnd again.
@@ -163,7 +163,7 @@ namespace Nice.BluePC.Remotes.Opera
                                     parentPanel.ShowWaitPanel(ModuleResources.wait);
                                     // Lets the wait panel paint before the blocking device call.
                                     System.Windows.Forms.Application.DoEvents();
-                                    valid = applicationData.Client.OperaRadioDeviceManager.SetRemoteKeysFromNull(out model, out fwVersion, out code, out rnd);
+                                    valid = applicationData.Client.OperaRadioDeviceManager.SetRemoteKeysFromNull(ref model, ref fwVersion, ref code, ref rnd);
                                     parentPanel.HideWaitPanel();
                                 }
                                 catch (Exception ex)
@@ -875,7 +875,7 @@ namespace Nice.BluePC.Remotes.Opera
                 int frameNumber = 0;
 				byte priority = 0;
 
-                this.applicationData.Client.OperaRadioDeviceManager.GetRemoteConfig(out certNumber, out flags, out frameNumber, out priority);
+                this.applicationData.Client.OperaRadioDeviceManager.GetRemoteConfig(ref certNumber, ref flags, ref frameNumber, ref priority);
 
                 this.OneCurrentSettings.CertificatesNumber = certNumber;
 
