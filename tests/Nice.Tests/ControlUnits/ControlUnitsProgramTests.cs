@@ -21,6 +21,8 @@ using OBox;
 using Xunit;
 using static Nice.Tests.ControlUnits.DialogAnswerer;
 
+using Nice.Tests.App;
+
 namespace Nice.Tests.ControlUnits
 {
 	/// <summary>
@@ -36,25 +38,9 @@ namespace Nice.Tests.ControlUnits
 
 		public ControlUnitsProgramTests()
 		{
-			BluePCClient client = ControlUnitsDeviceTests.Box(socket);
-
-			string dir = Path.Combine(Path.GetTempPath(), "cu-tests-" + Guid.NewGuid().ToString("N"));
-			Directory.CreateDirectory(dir);
-			Nice.BluePC.Properties.Settings.Default.DataDirectory = dir;
-			DataDirectoryManager directory = new DataDirectoryManager();
-			directory.UpdateDataSource();
-			Assert.True(new DataMigration(directory).Start());
-
-			data = (ApplicationData)FormatterServices.GetUninitializedObject(typeof(ApplicationData));
-			Set("client", client);
-			Set("dataAccessManager", new MDBDataAccessManager(new ApplicationSettings(), new BluePCDataSet(), directory));
-			Set("currentProfile", new ApplicationProfile());
+			TestApp.Server.Add(7, socket);
+			data = TestApp.Data;
 			panel = new BasePanel(new BaseForm(), data);
-		}
-
-		private void Set(string field, object value)
-		{
-			typeof(BaseApplicationData).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(data, value);
 		}
 
 		private ControlUnit Model(string id)

@@ -17,28 +17,21 @@ using Nice.Tests.Systems;
 using Nice.Windows.Forms;
 using Xunit;
 
+using Nice.Tests.App;
+
 namespace Nice.Tests.Installations
 {
 	/// <summary>
-	/// The program as it starts (Program.Main): data folder, database migration, application data; the data
-	/// folder is a new temporary one.
+	/// The program's data (see TestApp) and a form for the panels.
 	/// </summary>
 	public class InstallationsFixture : IDisposable
 	{
-		public readonly string DataDir = Path.Combine(Path.GetTempPath(), "insttests" + Guid.NewGuid().ToString("N"));
-		public readonly ApplicationData AppData;
+		public readonly string DataDir = TestApp.DataDirectory;
+		public readonly ApplicationData AppData = TestApp.Data;
 		public readonly BaseForm Form;
 
 		public InstallationsFixture()
 		{
-			Directory.CreateDirectory(Path.Combine(DataDir, "inst"));
-			Nice.BluePC.Properties.Settings.Default.DataDirectory = DataDir;
-			// The application data is one per process: a second fixture moves the existing one to its folder.
-			ApplicationData existing = ApplicationData.GetInstance();
-			DataDirectoryManager directory = existing != null ? existing.DataDirectoryManager : new DataDirectoryManager();
-			directory.UpdateDataSource();
-			new DataMigration(directory).Start();
-			AppData = ApplicationData.Initialize(directory);
 			Form = new BaseForm();
 			Form.Show();
 		}
