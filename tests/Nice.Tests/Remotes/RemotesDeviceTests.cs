@@ -1,56 +1,27 @@
-using System;
-using System.Net;
-using System.Net.Sockets;
-using System.Threading;
-using Nice.BluePC.Common;
 using Nice.BluePC.IO;
 using Nice.Systems;
 using Nice.Systems.Remotes;
+using Nice.Tests.App;
 using OBox;
 using Xunit;
 
 namespace Nice.Tests.Remotes
 {
 	/// <summary>
-	/// The remote jobs through the box client's device managers and the remote programmer, as the
-	/// remote panels call them, against the box stand-in started in-process.
+	/// The remote jobs through the program's box client, its device managers and the remote
+	/// programmer, as the remote panels join them, against the box stand-in of the test run.
 	/// </summary>
 	public class RemotesDeviceTests
 	{
-		private SnifferDevice sniffer = new SnifferDevice();
-
 		/// <summary>
-		/// A box with the given remote on the programming slot and card on the reader, and a client
-		/// connected to it.
+		/// The program's client, with the given remote on the box's programming slot.
 		/// </summary>
-		private BluePCClient Box(SimulatedRemote remote, byte[] card = null)
+		private static BluePCClient Box(SimulatedRemote remote)
 		{
-			TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-			probe.Start();
-			int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-			probe.Stop();
-
-			OBoxServer server = new OBoxServer(port);
-			server.Add(0, new BoxDevice(6.9, 1));
-			server.Add(1, new RemoteProgrammerDevice(remote));
-			server.Add(2, new CompositeDevice(new RadioFrameDevice(remote)));
-			server.Add(3, new OpticalDevice(remote));
-			server.Add(5, card == null ? new TransponderDevice() : new TransponderDevice(card));
-			server.Add(9, sniffer);
-			Thread thread = new Thread(server.Run);
-			thread.IsBackground = true;
-			thread.Start();
-
-			ApplicationProfile profile = new ApplicationProfile();
-			profile.Connectors = new ConnectionsSettings();
-			profile.Connectors.Current = ConnectionsSettings.TCPIP;
-			profile.Connectors.TcpIp = new TCPIPConnectorSettings();
-			profile.Connectors.TcpIp.Address = "127.0.0.1";
-			profile.Connectors.TcpIp.Port = port;
-			profile.Connectors.TcpIp.Timeout = 2000;
-			BluePCClient client = new BluePCClient(profile);
-			client.InitConnector(false);
-			return client;
+			TestApp.Server.Add(1, new RemoteProgrammerDevice(remote));
+			TestApp.Server.Add(2, new CompositeDevice(new RadioFrameDevice(remote)));
+			TestApp.Server.Add(3, new OpticalDevice(remote));
+			return TestApp.Data.Client;
 		}
 
 		private static T Read<T>(BluePCClient client, CodingTypeEnum coding) where T : Remote
@@ -67,18 +38,6 @@ namespace Nice.Tests.Remotes
 			r.Code = code;
 			r.Rnd = rnd;
 			return r;
-		}
-
-		// Test remote: the receiver decodes what the remote on the slot transmits.
-		[Fact]
-		public void TestReadsTheTransmittedCodeButtonAndRnd()
-		{
-			BluePCClient client = Box(new SimulatedRemote("FLOR", 0x0123456, 1, 500));
-			FlorRemote r = Read<FlorRemote>(client, CodingTypeEnum.FLOR);
-			Assert.Equal(0x0123456u, r.VirtualCode);
-			Assert.True(r.IsOriginal());
-			Assert.True(r.Buttons[0]);
-			Assert.Equal(500, r.Rnd);
 		}
 
 		// Change code/RND (clone): the check finds the remote, the write goes to its slot, and the
@@ -206,41 +165,6 @@ namespace Nice.Tests.Remotes
 			FlorRemote second = Read<FlorRemote>(client, CodingTypeEnum.FLOR);
 			Assert.Equal(first.Code, second.Code);
 			Assert.Equal(first.Rnd + 1, second.Rnd);
-		}
-
-		// Moon card: read it, write a code, read the new code back; the card stays programmable.
-		[Fact]
-		public void TransponderCardReadAndWritten()
-		{
-			byte[] card = new byte[10];
-			card[0] = 1;
-			card[4] = 42;
-			BluePCClient client = Box(null, card);
-			TransponderRemote t = new TransponderRemote();
-			t.Decode(client.TransponderDeviceManager.ReadCode());
-			Assert.Equal(42u, t.Code);
-			Assert.True(t.IsProgrammable);
-
-			t.Code = 123456789;
-			client.TransponderDeviceManager.WriteCode(t);
-			TransponderRemote back = new TransponderRemote();
-			back.Decode(client.TransponderDeviceManager.ReadCode());
-			Assert.Equal(123456789u, back.Code);
-			Assert.True(back.IsProgrammable);
-		}
-
-		// Sniffer: the box listens to the chosen coding until stopped.
-		[Fact]
-		public void SnifferTurnsListenModeOnAndOff()
-		{
-			BluePCClient client = Box(null);
-			client.SnifferManager.Start(CodingTypeEnum.BIO);
-			// no reply is sent: wait for the box to take the request
-			Thread.Sleep(300);
-			Assert.Equal((int)CodingTypeEnum.BIO, sniffer.Listening);
-			client.SnifferManager.Stop(CodingTypeEnum.BIO);
-			Thread.Sleep(300);
-			Assert.Equal(-1, sniffer.Listening);
 		}
 	}
 }

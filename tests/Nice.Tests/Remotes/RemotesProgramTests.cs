@@ -1,72 +1,147 @@
-using System.Net;
-using System.Net.Sockets;
-using System.Reflection;
-using System.Runtime.Serialization;
-using System.Threading;
+using System;
+using System.Windows.Forms;
 using Nice.BluePC;
-using Nice.BluePC.Common;
-using Nice.BluePC.IO;
+using Nice.BluePC.Remotes;
+using Nice.BluePC.Remotes.Controls;
 using Nice.BluePC.Remotes.Moon;
+using Nice.Systems;
 using Nice.Systems.Remotes;
+using Nice.Systems.Utils;
+using Nice.Tests.App;
+using Nice.Tests.ControlUnits;
 using OBox;
 using Xunit;
+using static Nice.Tests.ControlUnits.DialogAnswerer;
 
 namespace Nice.Tests.Remotes
 {
 	/// <summary>
-	/// The program's remote controllers against the box stand-in (needs the program project).
+	/// The remote screens and controllers of the program against the box stand-in of the test run
+	/// (needs a display; the dialogs a job opens are answered by DialogAnswerer).
 	/// </summary>
 	public class RemotesProgramTests
 	{
+		private readonly ApplicationData data = TestApp.Data;
+
 		/// <summary>
-		/// Application data whose only part set is a client connected to a stand-in box with the
-		/// given card on the reader (the controllers under test use nothing else).
+		/// The given remote on the programming slot and in reach of the box radio.
 		/// </summary>
-		private static ApplicationData Data(byte[] card)
+		private static void OnSlot(SimulatedRemote remote)
 		{
-			TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-			probe.Start();
-			int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-			probe.Stop();
-			OBoxServer server = new OBoxServer(port);
-			server.Add(0, new BoxDevice(6.9, 1));
-			server.Add(5, new TransponderDevice(card));
-			Thread thread = new Thread(server.Run);
-			thread.IsBackground = true;
-			thread.Start();
-
-			ApplicationProfile profile = new ApplicationProfile();
-			profile.Connectors = new ConnectionsSettings();
-			profile.Connectors.Current = ConnectionsSettings.TCPIP;
-			profile.Connectors.TcpIp = new TCPIPConnectorSettings();
-			profile.Connectors.TcpIp.Address = "127.0.0.1";
-			profile.Connectors.TcpIp.Port = port;
-			profile.Connectors.TcpIp.Timeout = 2000;
-			BluePCClient client = new BluePCClient(profile);
-			client.InitConnector(false);
-
-			ApplicationData data = (ApplicationData)FormatterServices.GetUninitializedObject(typeof(ApplicationData));
-			typeof(BaseApplicationData).GetField("client", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(data, client);
-			return data;
+			TestApp.Server.Add(1, new RemoteProgrammerDevice(remote));
+			TestApp.Server.Add(2, new CompositeDevice(new RadioFrameDevice(remote)));
 		}
 
-		private static uint CardCode(ApplicationData data)
+		private static T Find<T>(Control parent, string name) where T : Control
 		{
-			TransponderRemote t = new TransponderRemote();
-			t.Decode(data.Client.TransponderDeviceManager.ReadCode());
-			return t.Code;
+			return (T)parent.Controls.Find(name, true)[0];
 		}
 
-		// Moon card codes in a sequence, as the card panel's OK runs it: the range 100..120 by 10
-		// gives three codes; each card gets the next one and the sequence ends after the last.
+		/// <summary>
+		/// Pumps the test thread's messages until done holds or the time is up.
+		/// </summary>
+		private static bool WaitFor(Func<bool> done, int milliseconds)
+		{
+			DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
+			while (!done() && DateTime.Now < end)
+			{
+				Application.DoEvents();
+				System.Threading.Thread.Sleep(20);
+			}
+			return done();
+		}
+
+		// Job 1: the remote screen opens (no remote answers the detection, silently), the family and
+		// model are chosen from the catalogue and Forward opens the panel of that model.
+		[Fact]
+		public void ChosenFamilyAndModelOpenTheirPanel()
+		{
+			OnSlot(null);
+			BaseForm form = new BaseForm();
+			SelectRemotePanel select = new SelectRemotePanel(form, data);
+			form.PushPanel(select);
+			Find<ComboBox>(select, "cbRemoteFamily").SelectedValue = "FLOR";
+			Find<ComboBox>(select, "cbRemoteModel").SelectedValue = "FLOR2";
+			select.toolBtnForward.PerformClick();
+
+			RemotesPanel opened = Assert.IsType<RemotesPanel>(form.Controls[0]);
+			Assert.Equal("Flor 2 codes", opened.Title);
+			form.Dispose();
+		}
+
+		// Job 2: the test panel polls the box radio and shows what the remote transmits.
+		[Fact]
+		public void TestPanelShowsTheReceivedCodeButtonAndRnd()
+		{
+			OnSlot(new SimulatedRemote("FLOR", 0x0123456, 1, 500));
+			BaseForm form = new BaseForm();
+			BasePanel owner = new BasePanel(form, data);
+			TestRemotePanel test = new TestRemotePanel();
+			owner.Controls.Add(test);
+			form.Controls.Add(owner);
+			form.CreateControl();
+			IntPtr handle = test.Handle;
+			FlorRemote received = null;
+			test.RemoteReceivedUpdate = r => received = (FlorRemote)r;
+			test.Init(owner, data, RemotesFactory.getRemoteFromDataRow(data.DataAccessManager.GetRemote("FLOR")));
+
+			test.Open();
+			bool got = WaitFor(() => received != null, 5000);
+			test.Close();
+			Assert.True(got);
+			Assert.Equal(0x0123456u, received.VirtualCode);
+			Assert.True(received.Buttons[0]);
+			Assert.True(received.Rnd >= 500);
+			Assert.Equal("" + 0x0123456, Find<Label>(test, "txtCode").Text);
+			form.Dispose();
+		}
+
+		// Job 6: the MOTRX panel reads the Moon radio remote in reach on opening; with none, the
+		// user is told and the catalogue model stays shown.
+		[Theory]
+		[InlineData(true)]
+		[InlineData(false)]
+		public void MotrxPanelReadsTheRemoteInReach(bool inReach)
+		{
+			OnSlot(inReach ? new SimulatedRemote("MOTRX", 0x0765432, 1, 3) : null);
+			FlorRemote model = (FlorRemote)RemotesFactory.getRemoteFromDataRow(data.DataAccessManager.GetRemote("MOTRX"));
+			BaseForm form = new BaseForm();
+			DialogAnswerer answers = new DialogAnswerer(Ok);
+			MOTRXRemotePanel panel;
+			using (answers)
+				panel = new MOTRXRemotePanel(form, data, model);
+			Assert.Equal(inReach ? 0 : 1, answers.Seen.Count);
+			Assert.Equal(inReach ? "" + 0x0765432 : "0", Find<Label>(panel, "lblRemoteCode").Text);
+			form.Dispose();
+		}
+
+		// Job 7: the sniffer form puts the box in listen mode for the chosen coding and takes it
+		// out when closed.
+		[Fact]
+		public void SnifferListensUntilTheFormCloses()
+		{
+			SnifferDevice sniffer = new SnifferDevice();
+			TestApp.Server.Add(9, sniffer);
+			RemoteSnifferForm form = new RemoteSnifferForm();
+			form.Show();
+			Find<ComboBox>(form, "cbCodingType").SelectedIndex = 3;
+			Find<Button>(form, "btnStart").PerformClick();
+			// the box sends no reply: wait for it to take the request
+			Assert.True(WaitFor(() => sniffer.Listening == (int)CodingTypeEnum.BIO, 2000));
+			form.Close();
+			Assert.True(WaitFor(() => sniffer.Listening == -1, 2000));
+		}
+
+		// Job 5: Moon card codes in a sequence, as the card panel's OK runs it: the range 100..120
+		// by 10 gives three codes; each card read gets the next one and the sequence ends after
+		// the last.
 		[Fact]
 		public void TransponderSequenceWritesEachCardTheNextCode()
 		{
-			byte[] card = new byte[10];
+			byte[] card = new byte[TransponderDevice.CARD_SIZE];
 			card[0] = 1;
-			ApplicationData data = Data(card);
+			TestApp.Server.Add(5, new TransponderDevice(card));
 			TransponderRemoteController controller = new TransponderRemoteController(new BasePanel(), data, new TransponderRemoteSettings());
-			controller.CurrentSettings.Remote = new TransponderRemote();
 			controller.CurrentSettings.SequenceProgEnabled = true;
 			controller.CurrentSettings.NewCode = 100;
 			controller.CurrentSettings.ToCode = 120;
@@ -80,8 +155,11 @@ namespace Nice.Tests.Remotes
 			for (int i = 0; i < 3; i++)
 			{
 				Assert.True(more);
+				TransponderRemote r = controller.SearchRemote(false);
+				Assert.True(r.IsProgrammable);
+				controller.CurrentSettings.Remote = r;
 				Assert.True(controller.ChangeCodeRND(1));
-				written[i] = CardCode(data);
+				written[i] = controller.SearchRemote(false).Code;
 				more = controller.ContinueSequenceProgramming;
 				controller.UpdateNewCode();
 			}
