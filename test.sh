@@ -5,4 +5,4 @@ cd "$(dirname "$0")"
 export MONO_IOMAP=all
 dotnet build Nice.sln -c Debug -nologo -v q
 runner="$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe"
-mono "$runner" tests/Nice.Tests/bin/Debug/net48/Nice.Tests.dll -noshadow -parallel none -xml TestResults/results.xml "$@"
+timeout 1800 mono "$runner" tests/Nice.Tests/bin/Debug/net48/Nice.Tests.dll -noshadow -parallel none -xml TestResults/results.xml "$@"
