@@ -75,6 +75,28 @@ namespace OBox
 		}
 
 		/// <summary>
+		/// The frame the remote transmits while button 1 is pressed, as the box's radio receives it
+		/// in the Opera coding: [buttons, code 28 bits (4 bytes, high first), RND (2 bytes, FFFF
+		/// while RND is disabled), certificate type and number (4 bytes, 28 bits), message,
+		/// priority | certificate priority &lt;&lt; 4 | repeater enabled &lt;&lt; 7]. The certificate
+		/// is the first one stored for button 1, its function the message. Each frame advances the
+		/// RND.
+		/// </summary>
+		public byte[] RadioFrame()
+		{
+			const ushort BUTTON = 0x01;
+			Certificate cert = Certificates.Find(c => (c.ButtonsMask & BUTTON) != 0);
+			uint number = cert != null ? cert.Number : 0;
+			ushort rnd = (Flags & 0x01) != 0 ? (ushort)0xFFFF : Rnd;
+			if ((Flags & 0x01) == 0)
+				Rnd = (ushort)((Rnd + 1) % 0xFFFF);
+			uint code = Code;
+			return new byte[] { (byte)BUTTON, (byte)(code >> 24 & 0x0F), (byte)(code >> 16), (byte)(code >> 8), (byte)code,
+				(byte)(rnd >> 8), (byte)rnd, (byte)(number >> 24 & 0x0F), (byte)(number >> 16), (byte)(number >> 8), (byte)number,
+				cert != null ? cert.Function : (byte)0, (byte)((Priority & 0x0F) | ((Flags & 0x02) == 0 ? 0x80 : 0)) };
+		}
+
+		/// <summary>
 		/// Keys back to "none": the remote then needs its keys set from null before it obeys.
 		/// </summary>
 		public void ResetKeys()

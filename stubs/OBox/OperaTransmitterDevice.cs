@@ -9,12 +9,17 @@ namespace OBox
 	/// 868 MHz; requests with another first parameter are left to the other parts of device 2.
 	/// Every reply is result 0 followed by the remote's ACK (0x0A OK) and the data of the command.
 	/// The remote obeys only a box holding the same four keys as the remote; a remote without keys
-	/// answers "null keys" until the box sets them.
+	/// answers "null keys" until the box sets them. Frame reads in the Opera coding (command 0,
+	/// coding 5) receive what the remote on the slot transmits.
 	/// </summary>
 	public class OperaTransmitterDevice : IDevice
 	{
 		public const byte TX_433 = 4;
 		public const byte TX_868 = 9;
+
+		public const byte CMD_READ_FRAME = 0x00;
+		/// <summary>Radio coding of the Opera remotes (the program's certified FLOR coding).</summary>
+		public const byte CODING_OPERA = 5;
 
 		public const byte CMD_SET_KEY = 0x01;
 		public const byte CMD_SET_FRAME_NUMBER = 0x02;
@@ -52,6 +57,10 @@ namespace OBox
 
 		public byte[] Execute(byte command, byte[] parameters)
 		{
+			// A frame read in the Opera coding hears the remote on the slot; with the slot empty
+			// the frame reads of the other remotes answer.
+			if (command == CMD_READ_FRAME && parameters.Length == 1 && parameters[0] == CODING_OPERA)
+				return Remote != null ? Reply.Ok(Remote.RadioFrame()) : Reply.Unknown();
 			if (parameters.Length < 1 || (parameters[0] != TX_433 && parameters[0] != TX_868))
 				return Reply.Unknown();
 

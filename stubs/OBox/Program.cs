@@ -26,9 +26,9 @@
 //   --rx-cert  its certificate, the one the program must type to reach it by radio (default 1234567)
 //   --rx-pin   its PIN, 0 = none (default 0)
 //   --rx-mac   its MAC address, 0 = never programmed (default 0x00A1B2C3)
-//   --opera    Opera (One) remote on the programming slot for the transmitter commands: model
-//              1-7, band, original code in hex, e.g. 3:868:1234567; it starts with the box's
-//              default keys (default none)
+//   --opera    Opera (One) remote on the programming slot for the transmitter commands and the
+//              frame reads in the Opera coding: model 1-7, band, original code in hex, e.g.
+//              3:868:1234567; it starts with the box's default keys (default none)
 //
 // Devices: 0 the box, 1 the programming slot, 2 radio (frame reads, Opera remote and receiver
 // commands), 3 optical reader, 4 SMX receiver, 5 transponder cards, 7 plug-in memory, 8 DNP bus

@@ -1,21 +1,17 @@
 using System;
 using System.Collections.Generic;
-using System.Net;
-using System.Net.Sockets;
-using System.Threading;
 using System.Windows.Forms;
 using Nice.BluePC;
-using Nice.BluePC.Common;
-using Nice.BluePC.Data;
-using Nice.BluePC.IO;
 using Nice.BluePC.Remotes.Opera;
+using Nice.Tests.App;
 using OBox;
 
 namespace Nice.Tests.RemotesOpera
 {
 	/// <summary>
-	/// The O-Box stand-in served in this process (box and radio transmitter part), the program's
-	/// application data talking to it over TCP, and a bare panel on a form for the controllers.
+	/// The program's shared application data with its O-Box stand-in given a box and a radio whose
+	/// transmitter part holds the Opera remote on the slot, and a bare panel on a form for the
+	/// controllers.
 	/// </summary>
 	public class OperaBoxFixture : IDisposable
 	{
@@ -27,30 +23,11 @@ namespace Nice.Tests.RemotesOpera
 
 		public OperaBoxFixture()
 		{
-			TcpListener free = new TcpListener(IPAddress.Loopback, 0);
-			free.Start();
-			int port = ((IPEndPoint)free.LocalEndpoint).Port;
-			free.Stop();
-
-			OBoxServer server = new OBoxServer(port);
+			AppData = TestApp.Data;
 			Box = new BoxDevice(6.9, 1);
 			Transmitter = new OperaTransmitterDevice(Box);
-			server.Add(OBox.Program.DEVICE_BOX, Box);
-			server.Add(OBox.Program.DEVICE_RADIO, new CompositeDevice(Transmitter));
-			Thread thread = new Thread(server.Run);
-			thread.IsBackground = true;
-			thread.Start();
-
-			AppData = ApplicationData.GetInstance() ?? ApplicationData.Initialize(new DataDirectoryManager());
-			ApplicationProfile profile = new ApplicationProfile();
-			profile.Connectors = new ConnectionsSettings();
-			profile.Connectors.Current = ConnectionsSettings.TCPIP;
-			profile.Connectors.TcpIp = new TCPIPConnectorSettings();
-			profile.Connectors.TcpIp.Address = "127.0.0.1";
-			profile.Connectors.TcpIp.Port = port;
-			profile.Connectors.TcpIp.Timeout = 1000;
-			AppData.Client = new BluePCClient(profile);
-			AppData.Client.InitConnector(false);
+			TestApp.Server.Add(OBox.Program.DEVICE_BOX, Box);
+			TestApp.Server.Add(OBox.Program.DEVICE_RADIO, new CompositeDevice(Transmitter, new RadioFrameDevice(null)));
 
 			OwnerForm = new BaseForm();
 			Panel = new BasePanel(OwnerForm, AppData);
@@ -118,6 +95,7 @@ namespace Nice.Tests.RemotesOpera
 		public void Dispose()
 		{
 			OwnerForm.Dispose();
+			TestApp.Server.Add(OBox.Program.DEVICE_BOX, new BoxDevice(6.9, 1));
 		}
 	}
 }

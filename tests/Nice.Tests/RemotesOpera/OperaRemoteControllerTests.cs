@@ -1,7 +1,9 @@
+using System;
 using System.Diagnostics;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using Nice.BluePC.Remotes;
 using Nice.BluePC.Remotes.Opera;
 using Nice.Systems.Remotes;
 using OBox;
@@ -54,21 +56,74 @@ namespace Nice.Tests.RemotesOpera
 		}
 
 		[Fact]
-		public void CertificateWrittenIsCountedInTheConfiguration()
+		public void CertificateIsWrittenAndCleared()
 		{
 			OperaRemote remote = fx.PutRemote(3, 0x123456);
-			remote.Certificates.Add(new OperaRemote.Certificate { Number = 1, ButtonsMask = 1 });
 			OperaRemoteController controller = fx.Controller();
 
 			Assert.True(controller.WriteCertificate((OneRemote)controller.CurrentSettings.Remote, Certificate(1234567, 0x3, 0), true));
-			controller.ReadTXSettings();
 
-			Assert.Equal(1, controller.OneCurrentSettings.CertificatesNumber);
 			Assert.Equal(1234567u, remote.Certificates[0].Number);
 			Assert.Equal(0x3, remote.Certificates[0].ButtonsMask);
 
 			Assert.True(controller.RemoveCertificates(false));
 			Assert.Empty(remote.Certificates);
+		}
+
+		[Fact]
+		public void InfoPopupReadsTheCertificatesOfTheRemote()
+		{
+			OperaRemote remote = fx.PutRemote(3, 0x123456);
+			OperaRemotesPanel panel = new OperaRemotesPanel(fx.OwnerForm, fx.AppData, (OneRemote)fx.Controller().CurrentSettings.Remote);
+			OperaRemoteController controller = (OperaRemoteController)Field(panel, "controller");
+			remote.Certificates.Add(new OperaRemote.Certificate { Number = 1, ButtonsMask = 1 });
+			remote.Certificates.Add(new OperaRemote.Certificate { Number = 2, ButtonsMask = 2 });
+
+			int dialogs = OperaBoxFixture.Answer(() => Invoke(panel, "imageBox_Click", null, System.EventArgs.Empty), DialogResult.OK);
+
+			Assert.Equal(1, dialogs);
+			Assert.Equal(2, controller.OneCurrentSettings.CertificatesNumber);
+		}
+
+		/// <summary>
+		/// The remote test of the Opera panel shows what the remote on the slot transmits: its
+		/// code now and the certificate of button 1.
+		/// </summary>
+		[Fact]
+		public void TestRemoteReceivesTheFramesOfTheRemote()
+		{
+			OperaRemote remote = fx.PutRemote(3, 0x123456);
+			OperaRemotesPanel panel = new OperaRemotesPanel(fx.OwnerForm, fx.AppData, (OneRemote)fx.Controller().CurrentSettings.Remote);
+			OneRemote shown = (OneRemote)((OperaRemoteController)Field(panel, "controller")).CurrentSettings.Remote;
+			remote.Code2 = 5000 | CODE2_FLAG;
+			remote.Certificates.Add(new OperaRemote.Certificate { Number = 1234567, ButtonsMask = 1 });
+			IntPtr handle = ((Control)Field(panel, "testRemotePanel")).Handle;
+
+			Call(panel, "SelectFunctionPanel", "TestRemote");
+			Stopwatch watch = Stopwatch.StartNew();
+			while (shown.Certificate == 0 && watch.ElapsedMilliseconds < 5000)
+			{
+				Application.DoEvents();
+				Thread.Sleep(20);
+			}
+			Call(panel, "SelectFunctionPanel", "Empty");
+
+			Assert.Equal(5000 | CODE2_FLAG, shown.Code);
+			Assert.Equal(1234567, shown.Certificate);
+		}
+
+		/// <summary>
+		/// The remote selection page reads the remote on the slot at once and selects its model.
+		/// </summary>
+		[Fact]
+		public void SelectRemotePageDetectsTheRemoteOnTheSlot()
+		{
+			fx.PutRemote(5, 0x123456);
+
+			Remote selected = (Remote)Field(new SelectRemotePanel(fx.OwnerForm, fx.AppData), "remote");
+
+			Assert.Equal("ONE5", selected.Id);
+			Assert.Equal(0x123456u, selected.Code);
 		}
 
 		[Fact]
@@ -298,6 +353,11 @@ namespace Nice.Tests.RemotesOpera
 		private static object Field(object target, string name)
 		{
 			return target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target);
+		}
+
+		private static void Invoke(object target, string name, params object[] args)
+		{
+			target.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
 		}
 
 		private static void Call(object target, string name, params object[] args)
