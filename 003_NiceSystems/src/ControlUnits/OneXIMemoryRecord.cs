@@ -79,6 +79,21 @@ namespace Nice.Systems.ControlUnits
 			return bits;
 		}
 
+		/// <summary>
+		/// The same remote on a button set that is the same or shares a button: one remote can
+		/// hold several records, one per button (as an Excel import adds them), and a record with
+		/// no button equals only another with no button.
+		/// </summary>
+		public override bool Equals(MemoryRecord rec)
+		{
+			OneXIMemoryRecord r = rec as OneXIMemoryRecord;
+			if (!base.Equals(rec) || r == null)
+				return base.Equals(rec);
+			int mine = ToMask(buttons);
+			int other = ToMask(r.buttons);
+			return mine == other || (mine & other) != 0;
+		}
+
 		public override void Decode(byte[] data, int start)
 		{
 			if (data[start] == 0xff && data[start + 1] == 0xff && data[start + 2] == 0xff && data[start + 3] == 0xff)

@@ -17,7 +17,7 @@ namespace Nice.Tests.ControlUnitsOpera
 	public class OperaControllerTests
 	{
 		// Code 0x123456 on button 1, Rnd 0, function 2, priority 1.
-		private static readonly byte[] RECORD = { 0x11, 0x12, 0x34, 0x56, 0x00, 0x00, 0x12, 0x00 };
+		private static readonly byte[] RECORD = { 0x10, 0x12, 0x34, 0x56, 0x00, 0x00, 0x12, 0x00 };
 
 		private static Remote Code(uint code)
 		{
@@ -31,7 +31,7 @@ namespace Nice.Tests.ControlUnitsOpera
 		{
 			using (OperaReceiverFixture fx = new OperaReceiverFixture())
 			{
-				fx.Receiver.SetRecord(3, RECORD);
+				fx.Receiver.SetRecord(0, RECORD);
 				fx.Receiver.Configuration = new byte[] { 0x00, 0x11 };
 				var c = fx.Radio();
 				OneXIControlUnit cu = (OneXIControlUnit)c.CurrentSettings.SelectedCU;
@@ -39,7 +39,7 @@ namespace Nice.Tests.ControlUnitsOpera
 				Assert.Equal(0xA1B2C3u, cu.MACAddress);
 
 				Assert.True(OperaReceiverFixture.Answering(() => c.ReadMemory()));
-				MemoryRecord rec = c.CurrentSettings.InternalMemory.GetMemoryRecord(3);
+				MemoryRecord rec = c.CurrentSettings.InternalMemory.GetMemoryRecord(0);
 				Assert.Equal(0x123456u, rec.Remote.Code);
 				OneXIControlUnit read = (OneXIControlUnit)c.CurrentSettings.InternalCU;
 				Assert.True(read.LockMemory && read.OnlyOriginals && !read.DisableRnd);
@@ -51,8 +51,7 @@ namespace Nice.Tests.ControlUnitsOpera
 		{
 			using (OperaReceiverFixture fx = new OperaReceiverFixture())
 			{
-				var c = fx.Radio();
-				c.AdvancedMode = false;
+				var c = fx.Radio(false);
 				Assert.True(c.AddRemote(Code(0x123456), null, 0, "Gate", "", new bool[] { true, false, false, false }, 2, 0, 1, new bool[4]));
 				Assert.Equal(0, fx.Receiver.Find(RECORD));
 
@@ -112,7 +111,7 @@ namespace Nice.Tests.ControlUnitsOpera
 		{
 			using (OperaReceiverFixture fx = new OperaReceiverFixture())
 			{
-				fx.Receiver.SetRecord(1, RECORD);
+				fx.Receiver.SetRecord(0, RECORD);
 				DNPDeviceManager device = fx.Data.Client.DNPDeviceManager;
 				device.DMPClient.Open(new T4Device { Address = new DNPAddress(DNPAddress.BROADCAST, DNPAddress.BROADCAST) });
 				StandardProfileProxy std = new StandardProfileProxy(device);
@@ -124,7 +123,7 @@ namespace Nice.Tests.ControlUnitsOpera
 				OneXIMemory memory = ControlUnitsFactory.getOneXIMemory(CodingTypeEnum.Era64k);
 				memory.MemoryManager = new RadioDeviceProxy(device);
 				Assert.True(memory.Load(memory.ReadWriteBlockSize * 2));
-				Assert.Equal(0x123456u, memory.GetMemoryRecord(1).Remote.Code);
+				Assert.Equal(0x123456u, memory.GetMemoryRecord(0).Remote.Code);
 			}
 		}
 
@@ -135,16 +134,18 @@ namespace Nice.Tests.ControlUnitsOpera
 			{
 				string xls = Path.Combine(Path.GetTempPath(), "opera_import_" + Guid.NewGuid().ToString("N") + ".xls");
 				string script = "import xlwt\nw=xlwt.Workbook()\ns=w.add_sheet('Codes')\n" +
-					"for c,v in enumerate(['1193046','Gate','north','1,2;3,4','5','2','X','','x','']): s.write(0,c,v)\n" +
+					"for r,row in enumerate([['Code','Name','Notes','Buttons','Group','Priority','F1','F2','F3','F4'],\n" +
+					"  ['1193046','Gate','north','1,2;3,4','5','2','X','','x','']]):\n" +
+					" for c,v in enumerate(row): s.write(r,c,v)\n" +
 					"w.save('" + xls + "')\n";
 				string py = xls + ".py";
 				File.WriteAllText(py, script);
-				Process.Start(new ProcessStartInfo("/usr/bin/python3", py) { UseShellExecute = false }).WaitForExit();
+				Process.Start(new ProcessStartInfo("/usr/bin/python3", py) { UseShellExecute = false }).WaitForExit(30000);
 				File.Delete(py);
 
 				var c = fx.Radio();
 				c.NewMemory(false);
-				c.LoadFromExcel(xls);
+				OperaReceiverFixture.Answering(() => { c.LoadFromExcel(xls); return true; });
 				Memory m = c.CurrentSettings.InternalMemory;
 				Assert.Equal(2, m.CodesCount);
 				OneXIMemoryRecord r = (OneXIMemoryRecord)m.GetMemoryRecord(1);

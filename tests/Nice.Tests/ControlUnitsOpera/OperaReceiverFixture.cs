@@ -1,20 +1,18 @@
 using System;
-using System.Net;
-using System.Net.Sockets;
-using System.Threading;
+using System.Collections.Generic;
 using System.Windows.Forms;
 using Nice.BluePC;
-using Nice.BluePC.Common;
 using Nice.BluePC.ControlUnits.Opera;
-using Nice.BluePC.Data;
-using Nice.BluePC.IO;
+using Nice.Systems.ControlUnits;
+using Nice.Tests.App;
 using OBox;
 
 namespace Nice.Tests.ControlUnitsOpera
 {
 	/// <summary>
-	/// The program joined to the O-Box stand-in on a free port, with an OX4 receiver (certificate
-	/// 1234567, MAC 0xA1B2C3) on its radio and on its DNP bus. Each test gets a fresh receiver.
+	/// The program's shared data (TestApp) with an OX4 receiver (certificate 1234567, MAC 0xA1B2C3)
+	/// on the stand-in's radio (device 2) and DNP bus (device 8). Each test gets a fresh receiver;
+	/// Dispose takes it off the stand-in again.
 	/// </summary>
 	public class OperaReceiverFixture : IDisposable
 	{
@@ -25,40 +23,28 @@ namespace Nice.Tests.ControlUnitsOpera
 		public ApplicationData Data;
 		public BaseForm Form;
 		public BasePanel Panel;
-		private OBoxServer server;
+		private List<OperaCUPanel> panels = new List<OperaCUPanel>();
 
 		public OperaReceiverFixture(uint pin = 0)
 		{
 			Receiver = new OperaReceiver(false, TYPE_OX4, "OX40", CERTIFICATE, pin, 0xA1B2C3);
-			TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-			probe.Start();
-			int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-			probe.Stop();
-			server = new OBoxServer(port);
-			server.Add(0, new BoxDevice(6.9, 1));
-			server.Add(2, new CompositeDevice(new ReceiverDevice(Receiver)));
-			server.Add(8, new DnpDevice(Receiver, 1, 2));
-			Thread t = new Thread(server.Run);
-			t.IsBackground = true;
-			t.Start();
-
-			Data = ApplicationData.Initialize(new DataDirectoryManager());
-			Data.CurrentProfile.Connectors.Current = ConnectionsSettings.TCPIP;
-			Data.CurrentProfile.Connectors.TcpIp = new TCPIPConnectorSettings();
-			Data.CurrentProfile.Connectors.TcpIp.Address = "127.0.0.1";
-			Data.CurrentProfile.Connectors.TcpIp.Port = port;
-			Data.CurrentProfile.Connectors.TcpIp.Timeout = 1000;
-			Data.Client = new BluePCClient(Data.CurrentProfile);
+			TestApp.Server.Add(2, new CompositeDevice(new ReceiverDevice(Receiver)));
+			TestApp.Server.Add(8, new DnpDevice(Receiver, 1, 2));
+			Data = TestApp.Data;
 			Data.Client.Connect();
 			Form = new BaseForm();
 			Panel = new BasePanel(Form, Data);
 		}
 
-		public OperaCURadioController Radio()
+		/// <summary>
+		/// A radio controller on the receiver as the selection panel joins it: search, then the
+		/// receiver panel (advanced for the full editor, else the quick memory edit) takes it over.
+		/// </summary>
+		public OperaCURadioController Radio(bool advanced = true)
 		{
 			OperaCURadioController c = new OperaCURadioController(Panel, Data, new OperaCUSettings(), CERTIFICATE);
-			c.CurrentSettings.SelectedCU = c.SearchControlUnit();
-			c.InitMemory();
+			OneXIControlUnit cu = c.SearchControlUnit();
+			panels.Add(Answering(() => new OperaCUPanel(Form, Data, cu, c, advanced, !advanced, false)));
 			return c;
 		}
 
@@ -86,6 +72,12 @@ namespace Nice.Tests.ControlUnitsOpera
 		public void Dispose()
 		{
 			Data.Client.Disconnect();
+			TestApp.Server.Add(2, new CompositeDevice());
+			TestApp.Server.Add(8, new CompositeDevice());
+			foreach (OperaCUPanel p in panels)
+				p.Dispose();
+			Panel.Dispose();
+			Form.Dispose();
 		}
 	}
 }
