@@ -61,18 +61,43 @@ namespace Nice.Tests.Installations
 		}
 
 		/// <summary>
-		/// Answers the next modal window (message box, dialog) with result.
+		/// Answers the modal windows (message box, dialog) that open next, one step each, in order.
 		/// </summary>
-		private static void Answer(DialogResult result)
+		private static void Answer(params Action<Form>[] steps)
 		{
 			Timer timer = new Timer();
 			timer.Interval = 100;
+			int next = 0;
+			Form last = null;
 			timer.Tick += delegate
 			{
 				foreach (Form f in Application.OpenForms)
-					if (f.Modal) { timer.Stop(); f.DialogResult = result; return; }
+					if (f.Modal && f != last && !f.IsDisposed)
+					{
+						last = f;
+						steps[next++](f);
+						if (next == steps.Length) timer.Stop();
+						return;
+					}
 			};
 			timer.Start();
+		}
+
+		private static void Answer(DialogResult result)
+		{
+			Answer(f => f.DialogResult = result);
+		}
+
+		/// <summary>
+		/// Types the path into an open/save file dialog and accepts it.
+		/// </summary>
+		private static Action<Form> PickFile(string path)
+		{
+			return f =>
+			{
+				f.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+				f.AcceptButton.PerformClick();
+			};
 		}
 
 		private static void SelectRow(CustomerListControl list, DataRow row)
@@ -190,41 +215,74 @@ namespace Nice.Tests.Installations
 		public void KeysAreEditableOnlyWhileNoUnitIsAttached(int units, bool editable)
 		{
 			DataRow row = NewCustomer("Neri " + Guid.NewGuid().ToString("N"), units == 0 ? new ControlUnit[0] : new ControlUnit[] { Unit("Bar", 4713) });
+			CustomerDetailPanel panel = EditPanel(row);
+			bool enabled = Find<GroupBox>(panel, "gbKeys").Enabled;
+			fx.Form.PopAll();
+
+			Assert.Equal(editable, enabled);
+		}
+
+		/// <summary>
+		/// Opens the detail panel of the row in Edit mode on the form.
+		/// </summary>
+		private CustomerDetailPanel EditPanel(DataRow row)
+		{
 			CustomerListControl list = NewList();
 			SelectRow(list, row);
-
 			CustomerDetailPanel panel = new CustomerDetailPanel(fx.Form, fx.AppData, list.BindingSource, DetailMode.Edit);
-
-			Assert.Equal(editable, Find<GroupBox>(panel, "gbKeys").Enabled);
-			panel.Dispose();
+			fx.Form.PushPanel(panel);
+			return panel;
 		}
 
 		[Fact]
-		public void UnitFileExportedAndImportedIntoAnInstallationIsStored()
+		public void UnitExportedToFileIsImportedIntoAnotherInstallation()
 		{
-			string file = Path.Combine(fx.DataDir, "unit.bm");
-			new CUSerializer().WriteToFile(file, Unit("Garage", 4714));
-			DataRow row = NewCustomer("Gialli " + Guid.NewGuid().ToString("N"), new CUSerializer().ReadFromFile(file));
+			string file = Path.Combine(fx.DataDir, Guid.NewGuid().ToString("N") + ".bm");
+			DataRow source = NewCustomer("Gialli " + Guid.NewGuid().ToString("N"), Unit("Garage", 4714));
+			CustomerDetailPanel panel = EditPanel(source);
+			Find<ListView>(panel, "lwControlUnits").Items[0].Selected = true;
+			Answer(PickFile(file));
+			panel.MainToolStrip.Items["toolBtnWriteFile"].PerformClick();
+			fx.Form.PopAll();
 
-			OBoxInstallation inst = controller.ReadOBoxInstallation((string)row["DeviceId"], (int)row["Id"]);
-			ControlUnit cu = Assert.Single(inst.ControlUnits);
+			DataRow target = NewCustomer("Arancio " + Guid.NewGuid().ToString("N"));
+			panel = EditPanel(target);
+			Answer(PickFile(file));
+			panel.MainToolStrip.Items["toolBtnReadFile"].PerformClick();
+			bool keysEnabled = Find<GroupBox>(panel, "gbKeys").Enabled;
+			panel.MainToolStrip.Items["toolBtnSave"].PerformClick();
+			fx.Form.PopAll();
+
+			Assert.False(keysEnabled);
+			ControlUnit cu = Assert.Single(controller.ReadOBoxInstallation((string)target["DeviceId"], (int)target["Id"]).ControlUnits);
 			Assert.Equal("Garage", cu.Description);
 			Assert.Equal(2, cu.InternalMemory.CodesCount);
 		}
 
 		/// <summary>
-		/// Import refuses a unit whose description the installation has already, and one whose model the
-		/// catalogue does not know (the store answers null for it).
+		/// Import refuses, with a warning, a unit whose description the installation has already and
+		/// one whose model the catalogue does not know.
 		/// </summary>
-		[Fact]
-		public void ImportRulesRestOnDescriptionLookupAndUnknownModel()
+		[Theory]
+		[InlineData("Gate", "Smart4Qube")]
+		[InlineData("Other", "NO_SUCH_MODEL")]
+		public void ImportRefusesDuplicateDescriptionAndUnknownModel(string description, string model)
 		{
-			OBoxInstallation inst = new OBoxInstallation();
-			inst.AddControlUnit(Unit("Gate", 4715));
-			Assert.True(inst.FindCUByDescription("Gate") >= 0);
-			Assert.True(inst.FindCUByDescription("Other") < 0);
-			Assert.NotNull(fx.AppData.DataAccessManager.GetControlUnit("Smart4Qube"));
-			Assert.Null(fx.AppData.DataAccessManager.GetControlUnit("NO_SUCH_MODEL"));
+			string file = Path.Combine(fx.DataDir, Guid.NewGuid().ToString("N") + ".bm");
+			BMControlUnit unit = Unit(description, 4715);
+			unit.Id = model;
+			new CUSerializer().WriteToFile(file, unit);
+			DataRow row = NewCustomer("Marroni " + Guid.NewGuid().ToString("N"), Unit("Gate", 4715));
+			CustomerDetailPanel panel = EditPanel(row);
+			bool warned = false;
+
+			Answer(PickFile(file), f => { warned = true; f.DialogResult = DialogResult.OK; });
+			panel.MainToolStrip.Items["toolBtnReadFile"].PerformClick();
+			panel.MainToolStrip.Items["toolBtnSave"].PerformClick();
+			fx.Form.PopAll();
+
+			Assert.True(warned);
+			Assert.Equal("Gate", Assert.Single(controller.ReadOBoxInstallation((string)row["DeviceId"], (int)row["Id"]).ControlUnits).Description);
 		}
 
 		[Fact]
