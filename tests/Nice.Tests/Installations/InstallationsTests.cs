@@ -178,7 +178,10 @@ namespace Nice.Tests.Installations
 			CustomerDetailPanel detail = (CustomerDetailPanel)fx.Form.Controls[0];
 			detail.MainToolStrip.Items["toolBtnSave"].PerformClick();
 			DataRow copy = ((DataRowView)list.BindingSource.Current).Row;
+			int gridRows = list.DataGridView.Rows.Count;
 			fx.Form.PopAll();
+
+			Assert.Equal(list.BindingSource.Count, gridRows);
 
 			Assert.NotEqual(source["Id"], copy["Id"]);
 			Assert.Equal(source["Name"], copy["Name"]);

@@ -176,6 +176,7 @@ namespace Nice.BluePC.Installations.Controls
             // bindingSource
             // 
             this.bindingSource.CurrentChanged += new System.EventHandler(this.bindingSource_CurrentChanged);
+            this.bindingSource.ListChanged += new System.ComponentModel.ListChangedEventHandler(this.bindingSource_ListChanged);
             // 
             // CustomerListControl
             // 

@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 
@@ -123,6 +124,16 @@ namespace Nice.BluePC.Installations.Controls
         {
             if (this.SelectionChanged != null)
                 this.SelectionChanged(this, EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// Mono's grid adds a second, empty row when a row added with Insert or Copy is saved; the
+        /// grid is bound again so that it shows the rows of the list (the position stays).
+        /// </summary>
+        private void bindingSource_ListChanged(object sender, ListChangedEventArgs e)
+        {
+            if (e.ListChangedType == ListChangedType.ItemAdded && this.DataGridView.Rows.Count > this.bindingSource.Count)
+                this.bindingSource.ResetBindings(false);
         }
 
         private void bindingSource_CurrentChanged(object sender, EventArgs e)
