@@ -21,9 +21,12 @@ namespace Nice.Tests.RemotesOpera
 		public BaseForm OwnerForm { get; private set; }
 		public BasePanel Panel { get; private set; }
 
+		private bool askTXKeyProg;
+
 		public OperaBoxFixture()
 		{
 			AppData = TestApp.Data;
+			askTXKeyProg = AppData.AskTXKeyProg;
 			Box = new BoxDevice(6.9, 1);
 			Transmitter = new OperaTransmitterDevice(Box);
 			TestApp.Server.Add(OBox.Program.DEVICE_BOX, Box);
@@ -96,6 +99,7 @@ namespace Nice.Tests.RemotesOpera
 		{
 			OwnerForm.Dispose();
 			TestApp.Server.Add(OBox.Program.DEVICE_BOX, new BoxDevice(6.9, 1));
+			AppData.AskTXKeyProg = askTXKeyProg;
 		}
 	}
 }
