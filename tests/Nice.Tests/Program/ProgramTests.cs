@@ -1,15 +1,21 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using System.Xml;
 using Nice.BluePC;
 using Nice.BluePC.Activation;
 using Nice.BluePC.Common;
+using Nice.BluePC.ControlUnits;
+using Nice.BluePC.Installations;
 using Nice.BluePC.Opera.Controls;
 using Nice.BluePC.Session;
 using Nice.Common.Activation;
-using Nice.Systems.Protocols.DNP;
+using Nice.Common.Utils;
+using Nice.Systems.Configurations.Installations;
+using Nice.Tests.App;
+using Nice.Windows.Controls;
 using OBox;
 using Xunit;
 
@@ -23,6 +29,36 @@ namespace Nice.Tests.Program
 		public ProgramTests(ProgramFixture fixture)
 		{
 			this.fixture = fixture;
+		}
+
+		[Fact]
+		public void StartOffersTheLastInstallationAndWorksOnIt()
+		{
+			OBoxInstController controller = new OBoxInstController(null, fixture.AppData);
+			OBoxInstallation last = new OBoxInstallation { Id = 41, DeviceId = "P", Description = "Last site", Customer = new Customer { DeviceId = "P", Id = 41 } };
+			Assert.True(controller.Save(last));
+			fixture.AppData.CurrentProfile.CurrentInstallationDeviceId = "P";
+			fixture.AppData.CurrentProfile.CurrentInstallationId = 41;
+			try
+			{
+				MainForm main = fixture.ShowMainForm(form =>
+				{
+					ProgramFixture.Get<RadioButton>(form, "rbLastSelected").Checked = true;
+					ProgramFixture.Call(form, "btnContinue_Click", null, EventArgs.Empty);
+				});
+
+				Assert.Equal("Last site", fixture.AppData.CurrentInstallation.Description);
+				Label label = ProgramFixture.Get<Label>(main, "lblInstallation");
+				main.Refresh();
+				ProgramFixture.Pump(() => label.Visible);
+				Assert.EndsWith(": Last site", label.Text);
+				fixture.Dispose(main);
+			}
+			finally
+			{
+				controller.Delete(last);
+				fixture.AppData.CurrentInstallation = null;
+			}
 		}
 
 		[Fact]
@@ -41,28 +77,74 @@ namespace Nice.Tests.Program
 			ToolTip toolTip = ProgramFixture.Get<ToolTip>(main, "toolTip");
 			Assert.EndsWith(" - 100%", toolTip.GetToolTip(ProgramFixture.Get<PictureBox>(main, "batteryBar")));
 			Assert.StartsWith("Nice O-Box v.", main.Text);
-			main.Dispose();
+			fixture.Dispose(main);
+		}
+
+		[Fact]
+		public void MainMenuOpensTheAreasAndTheBoxAreasOnlyWhenConnected()
+		{
+			MainForm main = fixture.ShowMainForm();
+			RenvaLiaMenuControl menu = ProgramFixture.Get<RenvaLiaMenuControl>(main, "MainMenu");
+			Func<string, NiceMenuItem> item = id => menu.Items.First(i => i.Id == id);
+
+			fixture.AppData.Client.Disconnect();
+			using (DialogCloser closer = new DialogCloser())
+			{
+				ProgramFixture.Call(main, "MainMenuControl_ClickItem", item("ControlUnits"));
+				Assert.Equal(1, closer.Closed);
+			}
+			Assert.False(main.Controls[0] is BasePanel);
+
+			// A click on the O-Box picture connects again.
+			ProgramFixture.Call(main, "pbOboxConn_Click", null, EventArgs.Empty);
+			ProgramFixture.Call(main, "MainMenuControl_ClickItem", item("ControlUnits"));
+			Assert.IsType<SelectControlUnitsPanel>(main.Controls[0]);
+			main.PopAll();
+			ProgramFixture.Call(main, "MainMenuControl_ClickItem", item("Installations"));
+			Assert.IsType<CustomerListPanel>(main.Controls[0]);
+			fixture.Dispose(main);
 		}
 
 		[Fact]
 		public void OptionsGoToTheProfileAndToConfigXmlAtExit()
 		{
-			MainForm main = fixture.ShowMainForm();
-			OptionsPanel options = new OptionsPanel(main, fixture.AppData, null);
-			main.PushPanel(options);
-			ProgramFixture.Get<ComboBox>(options, "cbSerialPort").Text = "COM7";
-			ProgramFixture.Get<ComboBox>(options, "cmbSoundEffects").SelectedValue = true;
+			ApplicationProfile profile = fixture.AppData.CurrentProfile;
+			string port = profile.Connectors.Serial.Port;
+			bool sounds = profile.SoundsEffects;
+			string[] files = { FileUtils.getFilePath("config.xml"), Path.ChangeExtension(FileUtils.getFilePath("config.xml"), ".bak") };
+			byte[][] before = files.Select(f => File.Exists(f) ? File.ReadAllBytes(f) : null).ToArray();
+			try
+			{
+				MainForm main = fixture.ShowMainForm();
+				OptionsPanel options = new OptionsPanel(main, fixture.AppData, null);
+				main.PushPanel(options);
+				ProgramFixture.Get<ComboBox>(options, "cbSerialPort").Text = "COM7";
+				ProgramFixture.Get<ComboBox>(options, "cmbSoundEffects").SelectedValue = true;
 
-			ProgramFixture.Call(options, "btnOptionsSave_Click", null, EventArgs.Empty);
-			Assert.Equal("COM7", fixture.AppData.CurrentProfile.Connectors.Serial.Port);
-			Assert.True(fixture.AppData.CurrentProfile.SoundsEffects);
-			// The connection type the list does not offer (TcpIp) is kept.
-			Assert.Equal("TcpIp", fixture.AppData.CurrentProfile.Connectors.Current);
+				ProgramFixture.Call(options, "btnOptionsSave_Click", null, EventArgs.Empty);
+				Assert.Equal("COM7", profile.Connectors.Serial.Port);
+				Assert.True(profile.SoundsEffects);
+				// The connection type the list does not offer (TcpIp) is kept.
+				Assert.Equal("TcpIp", profile.Connectors.Current);
 
-			main.Close();
-			ApplicationSettingsManager saved = new ApplicationSettingsManager(fixture.ConfigFile);
-			saved.Load();
-			Assert.Equal("COM7", saved.GetApplicationSettings().GetCurrentProfile().Connectors.Serial.Port);
+				main.Close();
+				ApplicationSettingsManager saved = new ApplicationSettingsManager(files[0]);
+				saved.Load();
+				Assert.Equal("COM7", saved.GetApplicationSettings().GetCurrentProfile().Connectors.Serial.Port);
+				main.Dispose();
+			}
+			finally
+			{
+				profile.Connectors.Serial.Port = port;
+				profile.SoundsEffects = sounds;
+				for (int i = 0; i < files.Length; i++)
+				{
+					if (before[i] != null)
+						File.WriteAllBytes(files[i], before[i]);
+					else
+						File.Delete(files[i]);
+				}
+			}
 		}
 
 		[Fact]
@@ -79,7 +161,7 @@ namespace Nice.Tests.Program
 			Assert.Equal(Reply.Ok(12345 >> 8, 12345 & 0xFF), fixture.Box.Execute(BoxDevice.CMD_GET_KEY, new byte[] { BoxDevice.KEY_INSTALLER }));
 			Assert.Equal(Reply.Ok(54321 >> 8, 54321 & 0xFF), fixture.Box.Execute(BoxDevice.CMD_GET_KEY, new byte[] { BoxDevice.KEY_INSTALLATION }));
 			Assert.Equal(Reply.Ok((4321 | 0xF000) >> 8, 4321 & 0xFF), fixture.Box.Execute(BoxDevice.CMD_GET_KEY, new byte[] { BoxDevice.KEY_ALTERA }));
-			main.Dispose();
+			fixture.Dispose(main);
 		}
 
 		[Fact]
@@ -99,7 +181,7 @@ namespace Nice.Tests.Program
 			Assert.Same(before, fixture.AppData.ActivationKey);
 			Assert.False(fixture.AppData.ActivationKey.OBoxTest);
 			File.Delete(file);
-			main.Dispose();
+			fixture.Dispose(main);
 		}
 
 		[Fact]
@@ -118,12 +200,13 @@ namespace Nice.Tests.Program
 			Assert.Equal(3, fixture.Box.FirmwareRows.Count);
 			Assert.Equal(new byte[] { 0x02, 0x00, 0x04, 0x00, 0xAA, 0xBB, 0x95 }, fixture.Box.FirmwareRows[1]);
 			File.Delete(file);
-			main.Dispose();
+			fixture.Dispose(main);
 		}
 
 		[Fact]
 		public void DmpRequestIsAnsweredThroughTheTunnel()
 		{
+			TestApp.Server.Add(8, new DnpDevice(new OperaReceiver(false, 6, "OX40", 1234567, 0, 0x00A1B2C3), 1, 2));
 			MainForm main = fixture.ShowMainForm();
 			DMPTestForm console = new DMPTestForm(fixture.AppData);
 
@@ -139,7 +222,7 @@ namespace Nice.Tests.Program
 			Assert.Equal(0x0B, response.Command);
 			Assert.Equal(Encoding.ASCII.GetBytes("OX40\0"), response.Data);
 			console.Dispose();
-			main.Dispose();
+			fixture.Dispose(main);
 		}
 	}
 }
