@@ -1,48 +1,19 @@
-using System.Net;
-using System.Net.Sockets;
-using System.Threading;
-using Nice.BluePC.Common;
 using Nice.BluePC.IO;
 using Nice.Systems;
 using Nice.Systems.ControlUnits;
 using Nice.Systems.Remotes;
+using Nice.Tests.App;
 using OBox;
 using Xunit;
 
 namespace Nice.Tests.ControlUnits
 {
 	/// <summary>
-	/// The plug-in memory socket of the box stand-in (device 7) through the client's memory
-	/// manager and the receiver memories, as the BM and Moon controllers drive them.
+	/// The plug-in memory socket of the box stand-in (device 7) through the program's client
+	/// memory manager and the receiver memories, as the BM and Moon controllers drive them.
 	/// </summary>
 	public class ControlUnitsDeviceTests
 	{
-		internal static BluePCClient Box(MemoryDevice memory)
-		{
-			TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-			probe.Start();
-			int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-			probe.Stop();
-
-			OBoxServer server = new OBoxServer(port);
-			server.Add(0, new BoxDevice(6.9, 1));
-			server.Add(7, memory);
-			Thread thread = new Thread(server.Run);
-			thread.IsBackground = true;
-			thread.Start();
-
-			ApplicationProfile profile = new ApplicationProfile();
-			profile.Connectors = new ConnectionsSettings();
-			profile.Connectors.Current = ConnectionsSettings.TCPIP;
-			profile.Connectors.TcpIp = new TCPIPConnectorSettings();
-			profile.Connectors.TcpIp.Address = "127.0.0.1";
-			profile.Connectors.TcpIp.Port = port;
-			profile.Connectors.TcpIp.Timeout = 2000;
-			BluePCClient client = new BluePCClient(profile);
-			client.InitConnector(false);
-			return client;
-		}
-
 		private static MemoryRecord Flor(Memory m, uint code, int rnd)
 		{
 			MemoryRecord r = new FlorMemoryRecord(m);
@@ -58,7 +29,8 @@ namespace Nice.Tests.ControlUnits
 		public void BanksAreWrittenAndReadOnTheMemoriesSwappedIn()
 		{
 			MemoryDevice socket = new MemoryDevice(new byte[] { 1, 1 }, new int[] { 128, 128 });
-			BluePCClient client = Box(socket);
+			TestApp.Server.Add(7, socket);
+			BluePCClient client = TestApp.Data.Client;
 			Assert.Equal(BMMemoryType.Eeprom, ((BluePCMemoryManager)(object)client.MemoryManager).GetMemoryType());
 
 			Memory written = ControlUnitsFactory.getBMMemory(CodingTypeEnum.Smart4Qube, 2, BMMemory.DEFAULT_BUFFER_SIZE_128);

@@ -30,17 +30,27 @@ namespace Nice.Tests.ControlUnits
 	/// against the box stand-in and the program's data store (needs the program project and a
 	/// display: the jobs ask through dialogs, answered in order by DialogAnswerer).
 	/// </summary>
-	public class ControlUnitsProgramTests
+	public class ControlUnitsProgramTests : IDisposable
 	{
 		private MemoryDevice socket = new MemoryDevice(new byte[] { 3, 3, 3, 3 }, new int[] { 2048, 2048, 2048, 2048 });
 		private ApplicationData data;
 		private BasePanel panel;
+		private DialogAnswerer unexpected = new DialogAnswerer();
 
 		public ControlUnitsProgramTests()
 		{
+			// The socket holds the chip of a Smart4Qube receiver: a FLOR header with the
+			// receiver's FLOR version (byte 10), no codes.
+			socket.Execute(MemoryDevice.CMD_WRITE_BLOCK, new byte[] { 0, 0, 8,
+				0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0x01, 0x15, 0xFF, 0xFF, 0x01, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF });
 			TestApp.Server.Add(7, socket);
 			data = TestApp.Data;
 			panel = new BasePanel(new BaseForm(), data);
+		}
+
+		public void Dispose()
+		{
+			unexpected.Dispose();
 		}
 
 		private ControlUnit Model(string id)
@@ -70,12 +80,12 @@ namespace Nice.Tests.ControlUnits
 		}
 
 		/// <summary>
-		/// Writes the BM memory of c: password (prefilled), "insert memory", and, when the chip is
-		/// not empty, the format prompt.
+		/// Writes the BM memory of c: password (prefilled), "insert memory", and the format
+		/// prompt for the chip that is not empty.
 		/// </summary>
-		private static bool WriteBM(BMController c, bool chipHasCodes)
+		private static bool WriteBM(BMController c)
 		{
-			using (chipHasCodes ? new DialogAnswerer(Ok, Ok, Ok) : new DialogAnswerer(Ok, Ok))
+			using (new DialogAnswerer(Ok, Ok, Ok))
 				return c.Save();
 		}
 
@@ -97,22 +107,23 @@ namespace Nice.Tests.ControlUnits
 			return c;
 		}
 
-		// Jobs 2, 3, 5: a new BM memory with a range of codes is written to the plug-in memory;
-		// the unit is detected and read back, one code edited and written again, and the second
-		// read shows the edit.
+		// Jobs 2, 3, 5: the receiver's memory is read, a range of codes added and written; the
+		// read-back holds the range; one code edited and written again, and the next read shows
+		// the edit.
 		[Fact]
 		public void BmReadEditWriteReadBack()
 		{
-			BMController c = NewBM();
+			BMController c = ReadBM();
+			Assert.Equal(0, c.CurrentSettings.InternalMemory.CodesCount);
 			Assert.True(c.AddRemote(Code(CodingTypeEnum.Flor, 100), Code(CodingTypeEnum.Flor, 104), 2, "gate", "n"));
-			Assert.True(WriteBM(c, false));
+			Assert.True(WriteBM(c));
 
 			c = ReadBM();
 			Assert.Equal(3, c.CurrentSettings.InternalMemory.CodesCount);
 			MemoryRecord rec = c.CurrentSettings.InternalMemory.GetMemoryRecord(c.CurrentSettings.InternalMemory.FindMemoryRecord(102u));
 			rec.Remote.Code = 777;
 			Assert.True(c.UpdateRemote(rec));
-			Assert.True(WriteBM(c, true));
+			Assert.True(WriteBM(c));
 
 			c = ReadBM();
 			Assert.True(c.CurrentSettings.InternalMemory.FindMemoryRecord(777u) >= 0);
@@ -120,7 +131,9 @@ namespace Nice.Tests.ControlUnits
 		}
 
 		// Job 6: each file format written and loaded back into a new configuration of the same
-		// model: BM unit file and .COR, Moon unit file and .MOT (loading asks what to paste).
+		// model: BM unit file and .COR, Moon unit file and .MOT (codes added as the insert panels
+		// add them; loading asks what to paste, then the loaded unit's password as the read
+		// dialog shows it).
 		[Theory]
 		[InlineData("Smart4Qube", ".bm")]
 		[InlineData("Smart4Qube", ".COR")]
@@ -131,11 +144,24 @@ namespace Nice.Tests.ControlUnits
 			string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + extension);
 			CUController writer = New(model);
 			writer.CurrentSettings.InternalCU.Description = "site";
-			writer.AddRemote(Code(writer.CurrentSettings.SelectedCU.CodingType, 1234), null, 0, "front", "");
+			Remote code = Code(writer.CurrentSettings.SelectedCU.CodingType, 1234);
+			Assert.True(writer is MoonController
+				? (bool)typeof(MoonController).GetMethod("AddRemote", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(writer, new object[] { code, null, 0, "front", "", 0, true, true, false, 0, 0 })
+				: writer.AddRemote(code, null, 0, "front", ""));
 			Assert.True(writer.WriteFile(file));
 
 			CUController reader = New(model);
-			using (new DialogAnswerer(Ok))
+			string password = writer.CurrentSettings.InternalMemory is BMMemory ? ((BMMemory)writer.CurrentSettings.InternalMemory).Password.ToString() : "";
+			using (new DialogAnswerer(Ok, f =>
+			{
+				if (f is InputPasswordForm)
+				{
+					((InputPasswordForm)f).Password = password;
+					f.AcceptButton.PerformClick();
+				}
+				else
+					f.DialogResult = DialogResult.OK;
+			}))
 				Assert.True(reader is BMController ? ((BMController)reader).ReadFile(file) : ((MoonController)reader).ReadFile(file));
 			Assert.True(reader.CurrentSettings.InternalMemory.FindMemoryRecord(1234u) >= 0);
 		}
@@ -166,6 +192,7 @@ namespace Nice.Tests.ControlUnits
 			settings.SelectedCU = Model("SMXI");
 			SMXIController smxi = new SMXIController(panel, data, settings);
 			smxi.InitMemory();
+			Assert.True(smxi.UpdateControlUnit((SMXIControlUnit)settings.SelectedCU));
 			Assert.True(smxi.IsPasteEnabled());
 			using (new DialogAnswerer(Ok, Ok))
 				Assert.True(smxi.Paste());
@@ -176,9 +203,9 @@ namespace Nice.Tests.ControlUnits
 		[Fact]
 		public void ReportOfReadMemoryListsItsCodes()
 		{
-			BMController c = NewBM();
+			BMController c = ReadBM();
 			c.AddRemote(Code(CodingTypeEnum.Flor, 10), Code(CodingTypeEnum.Flor, 12), 1, "", "");
-			Assert.True(WriteBM(c, false));
+			Assert.True(WriteBM(c));
 			c = ReadBM();
 
 			int rows = -1;
@@ -223,9 +250,9 @@ namespace Nice.Tests.ControlUnits
 		[Fact]
 		public void WrongPasswordIsRefused()
 		{
-			BMController c = NewBM();
+			BMController c = ReadBM();
 			c.AddRemote(Code(CodingTypeEnum.Flor, 9), null, 0, "", "");
-			Assert.True(WriteBM(c, false));
+			Assert.True(WriteBM(c));
 
 			BMCUSettings settings = new BMCUSettings();
 			settings.SelectedCU = Model("Smart4Qube");

@@ -7,13 +7,16 @@ namespace Nice.Tests.ControlUnits
 	/// <summary>
 	/// Answers the modal dialogs a job opens, in order: each new dialog (a form or a message box
 	/// that comes up over the others) is handed to the next answer, which closes it. A timer on the
-	/// test's thread keeps ticking inside the dialogs' loops.
+	/// test's thread keeps ticking inside the dialogs' loops. Only the newest answerer answers;
+	/// one with no answers left cancels what comes, so an unexpected dialog fails the test
+	/// instead of hanging it.
 	/// </summary>
 	internal class DialogAnswerer : IDisposable
 	{
 		private Queue<Action<Form>> answers;
 		private Timer timer = new Timer();
 		private Form last;
+		private static readonly List<DialogAnswerer> active = new List<DialogAnswerer>();
 
 		public List<string> Seen = new List<string>();
 
@@ -23,6 +26,7 @@ namespace Nice.Tests.ControlUnits
 			timer.Interval = 50;
 			timer.Tick += Tick;
 			timer.Start();
+			active.Add(this);
 		}
 
 		public int Left
@@ -32,7 +36,7 @@ namespace Nice.Tests.ControlUnits
 
 		private void Tick(object sender, EventArgs e)
 		{
-			if (Application.OpenForms.Count == 0)
+			if (Application.OpenForms.Count == 0 || active[active.Count - 1] != this)
 				return;
 			Form top = Application.OpenForms[Application.OpenForms.Count - 1];
 			if (top == last || !top.Visible || !top.Modal)
@@ -56,6 +60,7 @@ namespace Nice.Tests.ControlUnits
 		{
 			timer.Stop();
 			timer.Dispose();
+			active.Remove(this);
 		}
 	}
 }
