@@ -29,6 +29,11 @@ namespace Nice.BluePC.ControlUnits.BM
         private Control currentPanel;
         private bool workInProgress = false;
 
+        // The file dialogs offer what the controller reads and writes: the unit file (*.bm) and
+        // the old text file of the coding (.cod for BIO, .cor for Flor).
+        private const string FILEFILTER_BIO = "BM Memory (*.bm)|*.bm|BIO (*.cod)|*.cod";
+        private const string FILEFILTER_FLOR = "BM Memory (*.bm)|*.bm|Flor (Old BUBC Format *.cor)|*.cor";
+
         /// <summary>
         /// The controller is created after InitializeComponent because the panels it binds to exist
         /// only then. InitMemory runs before InitBindings so the memory is ready to bind. New shows
@@ -321,18 +326,18 @@ namespace Nice.BluePC.ControlUnits.BM
             switch(this.controller.CurrentSettings.InternalCU.CodingType)
             {
                 case CodingTypeEnum.Bin:
-                openFileDialog.Filter = ModuleResources.bm_bio_file_filter;
+                openFileDialog.Filter = FILEFILTER_BIO;
                     break;
 
                 case CodingTypeEnum.BinNoEncoding: 
                 case CodingTypeEnum.VDS:
                 case CodingTypeEnum.Flor:
                 case CodingTypeEnum.Flor16:
-                    openFileDialog.Filter = ModuleResources.bm_flor_file_filter;
+                    openFileDialog.Filter = FILEFILTER_FLOR;
                     break;
 
                 default:
-                    openFileDialog.Filter = ModuleResources.bm_flor_file_filter;
+                    openFileDialog.Filter = FILEFILTER_FLOR;
                     break;
             }
 
@@ -360,18 +365,18 @@ namespace Nice.BluePC.ControlUnits.BM
             switch (this.controller.CurrentSettings.InternalCU.CodingType)
             {
                 case CodingTypeEnum.Bin:
-                SaveFileDialog.Filter = ModuleResources.bm_bio_file_filter;
+                SaveFileDialog.Filter = FILEFILTER_BIO;
                     break;
 
                 case CodingTypeEnum.BinNoEncoding:
                 case CodingTypeEnum.VDS:
                 case CodingTypeEnum.Flor:
                 case CodingTypeEnum.Flor16:
-                    SaveFileDialog.Filter = ModuleResources.bm_flor_file_filter;
+                    SaveFileDialog.Filter = FILEFILTER_FLOR;
                     break;
 
                 default:
-                    SaveFileDialog.Filter = ModuleResources.bm_flor_file_filter;
+                    SaveFileDialog.Filter = FILEFILTER_FLOR;
                     break;
             }
 

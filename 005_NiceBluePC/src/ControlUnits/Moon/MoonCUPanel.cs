@@ -39,6 +39,10 @@ namespace Nice.BluePC.ControlUnits.Moon
         /// </summary>
         private bool workInProgress = false;
 
+        // The controller also reads and writes the unit file (*.moo), which the coding's filter
+        // does not offer.
+        private const string FILEFILTER_MOON = "|Moon (*.moo)|*.moo";
+
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.Panel CUDetailPanel;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel2;
@@ -303,13 +307,13 @@ namespace Nice.BluePC.ControlUnits.Moon
             // filter.
             switch (controller.CurrentSettings.InternalCU.CodingType) {
                 case CodingTypeEnum.NICE_BM_3_13:
-                    this.openFileDialog.Filter = ModuleResources.bm_mot_file_filter;
+                    this.openFileDialog.Filter = ModuleResources.bm_mot_file_filter + FILEFILTER_MOON;
                     break;
                 case CodingTypeEnum.NICE_BM_2_14:
-                    this.openFileDialog.Filter = ModuleResources.bm_mom_file_filter;
+                    this.openFileDialog.Filter = ModuleResources.bm_mom_file_filter + FILEFILTER_MOON;
                     break;
                 default:
-                    this.openFileDialog.Filter = ModuleResources.bm_mom_file_filter;
+                    this.openFileDialog.Filter = ModuleResources.bm_mom_file_filter + FILEFILTER_MOON;
                     break;
             }
 
@@ -328,13 +332,13 @@ namespace Nice.BluePC.ControlUnits.Moon
         private void SaveToFile() {
             switch (controller.CurrentSettings.InternalCU.CodingType) {
                 case CodingTypeEnum.NICE_BM_3_13:
-                    this.SaveFileDialog.Filter = ModuleResources.bm_mot_file_filter;
+                    this.SaveFileDialog.Filter = ModuleResources.bm_mot_file_filter + FILEFILTER_MOON;
                     break;
                 case CodingTypeEnum.NICE_BM_2_14:
-                    this.SaveFileDialog.Filter = ModuleResources.bm_mom_file_filter;
+                    this.SaveFileDialog.Filter = ModuleResources.bm_mom_file_filter + FILEFILTER_MOON;
                     break;
                 default:
-                    this.SaveFileDialog.Filter = ModuleResources.bm_mom_file_filter;
+                    this.SaveFileDialog.Filter = ModuleResources.bm_mom_file_filter + FILEFILTER_MOON;
                     break;
             }
 
