@@ -100,6 +100,15 @@ namespace Nice.Systems.ControlUnits
 		}
 
 		/// <summary>
+		/// A new memory carries FLOR version 0, so that it reads back as a FLOR memory.
+		/// </summary>
+		public override void ResetHeader()
+		{
+			base.ResetHeader();
+			this.FlorVersion = 0;
+		}
+
+		/// <summary>
 		/// A FLOR memory carries its FLOR version; an erased byte means no FLOR header.
 		/// </summary>
 		public override bool IsValid()

@@ -54,6 +54,8 @@ namespace Nice.Tests.App
 			{
 				if (data != null)
 					return;
+				// Mono's file dialogs open on the desktop folder and stop with a message where it is missing.
+				Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
 				dataDirectory = Path.Combine(Path.GetTempPath(), "nicetests" + Guid.NewGuid().ToString("N"));
 				Directory.CreateDirectory(Path.Combine(dataDirectory, "inst"));
 				AppDomain.CurrentDomain.SetData("DataDirectory", dataDirectory);
