@@ -53,9 +53,15 @@ namespace Nice.Common.IO
 			stream = null;
 		}
 
+		/// <summary>
+		/// False also for a link the device has closed: its socket reads as readable with nothing
+		/// to read.
+		/// </summary>
 		public bool IsOpen()
 		{
-			return client != null && client.Connected;
+			if (client == null || !client.Connected)
+				return false;
+			return !(client.Client.Poll(0, SelectMode.SelectRead) && client.Available == 0);
 		}
 
 		/// <summary>

@@ -23,10 +23,22 @@ namespace Nice.Tests.App
 		private static ApplicationData data;
 		private static OBoxServer server;
 		private static string dataDirectory;
+		private static int port;
 
+		/// <summary>
+		/// The profile's connector is pointed at the stand-in again on each use, since a test of
+		/// the options may have saved other connection settings into it.
+		/// </summary>
 		public static ApplicationData Data
 		{
-			get { Start(); return data; }
+			get
+			{
+				Start();
+				data.CurrentProfile.Connectors.Current = ConnectionsSettings.TCPIP;
+				data.CurrentProfile.Connectors.TcpIp.Address = "127.0.0.1";
+				data.CurrentProfile.Connectors.TcpIp.Port = port;
+				return data;
+			}
 		}
 
 		public static OBoxServer Server
@@ -62,7 +74,7 @@ namespace Nice.Tests.App
 				DataDirectoryManager directory = new DataDirectoryManager();
 				new DataMigration(directory).Start();
 
-				int port = FreePort();
+				port = FreePort();
 				server = new OBoxServer(port);
 				server.Add(0, new BoxDevice(6.9, 1));
 				Thread thread = new Thread(server.Run);
@@ -70,9 +82,6 @@ namespace Nice.Tests.App
 				thread.Start();
 
 				data = ApplicationData.Initialize(directory);
-				data.CurrentProfile.Connectors.Current = ConnectionsSettings.TCPIP;
-				data.CurrentProfile.Connectors.TcpIp.Address = "127.0.0.1";
-				data.CurrentProfile.Connectors.TcpIp.Port = port;
 				data.CurrentProfile.Connectors.TcpIp.Timeout = 1000;
 				data.Client = new BluePCClient(data.CurrentProfile);
 			}

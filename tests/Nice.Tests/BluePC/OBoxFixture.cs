@@ -87,6 +87,8 @@ namespace Nice.Tests.BluePC
 				try { box.Kill(); }
 				catch (InvalidOperationException) { }
 			}
+			// The connector is shared: the program's client of the other tests gets its own back.
+			Nice.Tests.App.TestApp.Data.Client.InitConnector(false);
 		}
 	}
 }

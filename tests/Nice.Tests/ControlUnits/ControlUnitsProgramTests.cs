@@ -44,7 +44,10 @@ namespace Nice.Tests.ControlUnits
 			socket.Execute(MemoryDevice.CMD_WRITE_BLOCK, new byte[] { 0, 0, 8,
 				0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0x01, 0x15, 0xFF, 0xFF, 0x01, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF });
 			TestApp.Server.Add(7, socket);
+			TestApp.Server.Add(0, new BoxDevice(6.9, 1));
 			data = TestApp.Data;
+			// The box's keys are read on connecting, as the main window does.
+			data.Client.ReadOperaKeys();
 			panel = new BasePanel(new BaseForm(), data);
 		}
 
