@@ -16,9 +16,13 @@ namespace OBox
 	/// command, flags, sequence, length (in a reply the error code, 0 = success), data, checksum
 	/// (XOR of all bytes before it).
 	/// The receiver answers the DMP requests the program sends: General (0x00) 0x04 find device
-	/// (also when broadcast to 255/255) and 0x0B firmware version (zero-terminated text); Radio
-	/// (0x0A) 0x26 enable radio and 0x25 get code (record index, high byte first; reply data =
-	/// the eight-byte record). Other requests get error code 1.
+	/// (also when broadcast to 255/255), 0x0B firmware version and 0x08 description (zero-terminated
+	/// text; data given write it) and 0x0E MAC address (four bytes, low first); Radio (0x0A) 0x26
+	/// enable radio, 0x25 get code (record index, high byte first; reply data = the eight-byte
+	/// record) and the receiver commands of the radio (device 2) under their numbers there, with a
+	/// set flag byte and that command's parameters as data and its reply without the status; the
+	/// coding type travels as the program's coding number (0xFF none). A refused or unknown
+	/// request gets error code 1.
 	/// </summary>
 	public class DnpDevice : IDevice
 	{
@@ -32,6 +36,8 @@ namespace OBox
 		public const byte PROFILE_RADIO = 0x0A;
 		public const byte GENERAL_FIND_DEVICE = 0x04;
 		public const byte GENERAL_FIRMWARE = 0x0B;
+		public const byte GENERAL_DESCRIPTION = 0x08;
+		public const byte GENERAL_MAC = 0x0E;
 		public const byte RADIO_GET_CODE = 0x25;
 		public const byte RADIO_ENABLE = 0x26;
 
@@ -137,13 +143,60 @@ namespace OBox
 				return new byte[0];
 			if (profile == PROFILE_GENERAL && command == GENERAL_FIRMWARE)
 				return Encoding.ASCII.GetBytes(rx.Firmware + "\0");
+			if (profile == PROFILE_GENERAL && command == GENERAL_DESCRIPTION)
+			{
+				if (data.Length > 0)
+					Array.Copy(data, rx.Description, Math.Min(data.Length, rx.Description.Length));
+				int end = Array.FindIndex(rx.Description, b => b == 0 || b == 0xFF);
+				return Encoding.ASCII.GetBytes(Encoding.ASCII.GetString(rx.Description, 0, end < 0 ? rx.Description.Length : end) + "\0");
+			}
+			if (profile == PROFILE_GENERAL && command == GENERAL_MAC)
+				return new byte[] { (byte)rx.MAC, (byte)(rx.MAC >> 8), (byte)(rx.MAC >> 16), (byte)(rx.MAC >> 24) };
 			if (profile == PROFILE_RADIO && command == RADIO_ENABLE && data.Length == 1)
 				return new byte[0];
 			if (profile == PROFILE_RADIO && command == RADIO_GET_CODE && data.Length == 2 &&
 				(data[0] << 8 | data[1]) < OperaReceiver.RECORDS)
 				return rx.GetRecord(data[0] << 8 | data[1]);
+			if (profile == PROFILE_RADIO && data.Length > 0)
+			{
+				byte[] x = new byte[data.Length - 1];
+				Array.Copy(data, 1, x, 0, x.Length);
+				if (command == ReceiverDevice.CMD_CODING && data[0] != 0)
+					x[0] = FlagsOf(x[0]);
+				byte[] reply = ReceiverDevice.Run(rx, command, data[0] != 0, x, false);
+				if (reply != null && reply[0] == ReceiverDevice.ST_OK)
+				{
+					if (command == ReceiverDevice.CMD_CODING)
+						reply[1] = NumberOf(reply[1]);
+					byte[] answer = new byte[reply.Length - 1];
+					Array.Copy(reply, 1, answer, 0, answer.Length);
+					return answer;
+				}
+			}
 			error = DMP_ERROR;
 			return new byte[0];
+		}
+
+		// The receiver keeps its coding as active-low bits (0x80 none set, 0x40 HCS, 0x20 FLOR,
+		// 0x10 FLO); the program's numbers are HCS 2, FLOR certified 5, FLO 1 and 0xFF for none.
+		private static byte NumberOf(byte flags)
+		{
+			if ((flags & 0x80) != 0) return 0xFF;
+			if ((flags & 0x40) == 0) return 2;
+			if ((flags & 0x20) == 0) return 5;
+			if ((flags & 0x10) == 0) return 1;
+			return 0xFF;
+		}
+
+		private static byte FlagsOf(byte number)
+		{
+			switch (number)
+			{
+				case 2: return 0x3F;
+				case 0: case 5: case 11: case 12: return 0x5F;
+				case 1: return 0x6F;
+				default: return 0xFF;
+			}
 		}
 
 		private static byte Xor(byte[] b, int count)

@@ -70,7 +70,7 @@ namespace OBox
 			byte[] d = new byte[data.Length + 1];
 			d[0] = status;
 			data.CopyTo(d, 1);
-			return Reply.Ok(d);
+			return d;
 		}
 
 		public byte[] Execute(byte command, byte[] p)
@@ -83,14 +83,14 @@ namespace OBox
 					return Reply.Error(RESULT_COMMUNICATION_ERROR);
 				uint pin = (uint)(p[1] << 24 | p[2] << 16 | p[3] << 8 | p[4]);
 				unlocked = pin == rx.PIN;
-				return Status(unlocked ? ST_OK : ST_ERROR);
+				return Reply.Ok(Status(unlocked ? ST_OK : ST_ERROR));
 			}
 			if (rx == null || p[0] != (rx.Is868 ? RX_868 : RX_433) || DecodeCertificate(p, 1) != (rx.Certificate & 0x0FFFFFFF))
 				return Reply.Error(RESULT_COMMUNICATION_ERROR);
 			if (command == CMD_FIRMWARE)
 			{
 				unlocked = false;
-				return Status(rx.PIN != 0 ? ST_PIN_SET : ST_OK, Encoding.ASCII.GetBytes(rx.Firmware));
+				return Reply.Ok(Status(rx.PIN != 0 ? ST_PIN_SET : ST_OK, Encoding.ASCII.GetBytes(rx.Firmware)));
 			}
 			if (p.Length < 7)
 				return Reply.Error(Reply.ERROR_BAD_PARAMETER);
@@ -102,8 +102,20 @@ namespace OBox
 			// With a PIN set only the firmware and the PIN itself can be read until the PIN is
 			// sent back (command 17) and requests carry the crypt flag.
 			if (rx.PIN != 0 && !(command == CMD_PIN && !set) && !(unlocked && crypt))
-				return Status(ST_ERROR);
+				return Reply.Ok(Status(ST_ERROR));
 
+			byte[] data = Run(rx, command, set, x, true);
+			return data != null ? Reply.Ok(data) : Reply.Unknown();
+		}
+
+		/// <summary>
+		/// Carries out receiver command (set = write) with parameters x, as the receiver does
+		/// whichever way the command came: the reply data (status first), or null for a command
+		/// not known. Certificates travel encoded on the radio, plain on the DNP bus, where index 0
+		/// is the receiver's own certificate.
+		/// </summary>
+		public static byte[] Run(OperaReceiver rx, byte command, bool set, byte[] x, bool radio)
+		{
 			switch (command)
 			{
 				case CMD_TYPE:
@@ -131,10 +143,12 @@ namespace OBox
 				case CMD_CERTIFICATE:
 				{
 					int index = x[0];
-					if (index < 1 || index > 3)
+					if (index < (radio ? 1 : 0) || index > 3 || (set && index == 0))
 						return Status(ST_INDEX_OUT_OF_BOUND);
-					if (set) rx.Certificates[index] = DecodeCertificate(x, 1);
-					int c = rx.Certificates[index];
+					if (set) rx.Certificates[index] = radio ? DecodeCertificate(x, 1) : x[1] << 24 | x[2] << 16 | x[3] << 8 | x[4];
+					int c = index == 0 ? rx.Certificate : rx.Certificates[index];
+					if (!radio)
+						return Status(ST_OK, (byte)(c >> 24), (byte)(c >> 16), (byte)(c >> 8), (byte)c);
 					return Status(ST_OK, (byte)(Encode((byte)(c >> 24)) & 0x0F), Encode((byte)(c >> 16)), Encode((byte)(c >> 8)), Encode((byte)c));
 				}
 				case CMD_DESCRIPTION:
@@ -148,7 +162,7 @@ namespace OBox
 					return Status(ST_OK, chunk);
 				}
 				case CMD_MEMORY:
-					return Memory(set, x[0] << 8 | x[1], x);
+					return Memory(rx, set, x[0] << 8 | x[1], x);
 				case CMD_FORMAT:
 					rx.Format();
 					return Status(ST_OK);
@@ -167,14 +181,14 @@ namespace OBox
 					}
 					return Status(ST_ERROR);
 			}
-			return Reply.Unknown();
+			return null;
 		}
 
 		/// <summary>
 		/// Address 65535 finds (get) or inserts (set) the record sent; other addresses read or
 		/// write that slot. Replies carry the slot address, high byte first, then the record.
 		/// </summary>
-		private byte[] Memory(bool set, int address, byte[] x)
+		private static byte[] Memory(OperaReceiver rx, bool set, int address, byte[] x)
 		{
 			byte[] record = null;
 			if (x.Length >= 2 + OperaReceiver.RECORD_SIZE)

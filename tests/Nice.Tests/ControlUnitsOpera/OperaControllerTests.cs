@@ -107,23 +107,32 @@ namespace Nice.Tests.ControlUnitsOpera
 		}
 
 		[Fact]
-		public void DirectDnpPathFindsTheReceiverAndReadsItsCodes()
+		public void DirectDnpPathReadsEditsAndWritesTheReceiver()
 		{
 			using (OperaReceiverFixture fx = new OperaReceiverFixture())
 			{
 				fx.Receiver.SetRecord(0, RECORD);
-				DNPDeviceManager device = fx.Data.Client.DNPDeviceManager;
-				device.DMPClient.Open(new T4Device { Address = new DNPAddress(DNPAddress.BROADCAST, DNPAddress.BROADCAST) });
-				StandardProfileProxy std = new StandardProfileProxy(device);
-				T4Device[] found = std.FindDevice(2000, 1);
-				Assert.Single(found);
-				device.DMPClient.Open(found[0]);
-				Assert.Equal("OX40", std.FirmwareVersion);
+				fx.Receiver.Configuration = new byte[] { 0x00, 0x11 };
+				var c = fx.Direct();
+				OneXIControlUnit cu = (OneXIControlUnit)c.CurrentSettings.SelectedCU;
+				Assert.Equal(RadioTypeEnum.OX4, cu.Type);
+				Assert.Equal(0xA1B2C3u, cu.MACAddress);
+				Assert.Equal(CodingTypeEnum.Era64k, cu.CodingType);
 
-				OneXIMemory memory = ControlUnitsFactory.getOneXIMemory(CodingTypeEnum.Era64k);
-				memory.MemoryManager = new RadioDeviceProxy(device);
-				Assert.True(memory.Load(memory.ReadWriteBlockSize * 2));
-				Assert.Equal(0x123456u, memory.GetMemoryRecord(0).Remote.Code);
+				Assert.True(OperaReceiverFixture.Answering(() => c.ReadMemory()));
+				Assert.Equal(0x123456u, c.CurrentSettings.InternalMemory.GetMemoryRecord(0).Remote.Code);
+				OneXIControlUnit read = (OneXIControlUnit)c.CurrentSettings.InternalCU;
+				Assert.True(read.LockMemory && read.OnlyOriginals && !read.DisableRnd);
+				Assert.Equal(OperaReceiverFixture.CERTIFICATE, read.Certificate0);
+
+				read.DisableRnd = true;
+				read.Description = "Garage";
+				Assert.True(c.AddRemote(Code(0x654321), null, 0, "Door", "", new bool[] { false, true, false, false }, 2, 0, 1, new bool[4]));
+				Assert.True(OperaReceiverFixture.Answering(() => c.Save()));
+				Assert.Equal(0x654321u, c.CurrentSettings.InternalMemory.GetMemoryRecord(1).Remote.Code);
+				Assert.Equal(1, fx.Receiver.Find(new byte[] { 0x20, 0x65, 0x43, 0x21, 0, 0, 0, 0 }));
+				Assert.Equal(0x02, fx.Receiver.Configuration[1] & 0x02);
+				Assert.Equal("Garage", Encoding.ASCII.GetString(fx.Receiver.Description, 0, 6));
 			}
 		}
 

@@ -49,6 +49,17 @@ namespace Nice.Tests.ControlUnitsOpera
 		}
 
 		/// <summary>
+		/// A controller on the receiver reached directly on the DNP bus, joined as Radio() does.
+		/// </summary>
+		public OperaCUController Direct()
+		{
+			OperaCUController c = new OperaCUController(Panel, Data, new OperaCUSettings());
+			OneXIControlUnit cu = c.SearchControlUnit();
+			panels.Add(Answering(() => new OperaCUPanel(Form, Data, cu, c, true, false, false)));
+			return c;
+		}
+
+		/// <summary>
 		/// Closes the dialogs the next call opens with OK (or the given answer), as the user would.
 		/// </summary>
 		public static T Answering<T>(Func<T> call, DialogResult answer = DialogResult.OK)

@@ -15,6 +15,12 @@ namespace Nice.Systems.Protocols.DNP.Profiles
         /// </summary>
         public const byte CMD_FIND_DEVICE = 0x04;
         public const byte CMD_FIRMWARE_VERSION = 0x0B;
+        /// <summary>
+        /// The code does not show these two numbers; they are those of the same receiver queries
+        /// on the O-Box radio, as the Radio profile's receiver commands (RadioDeviceProxy).
+        /// </summary>
+        public const byte CMD_DESCRIPTION = 0x08;
+        public const byte CMD_MAC_ADDRESS = 0x0E;
 
         public StandardProfileProxy(DNPDeviceManager deviceManager)
             : base(deviceManager, ProfileTypeEnum.General)
@@ -83,7 +89,7 @@ namespace Nice.Systems.Protocols.DNP.Profiles
             get { return StringUtils.GetZeroString(SendCommand(CMD_FIRMWARE_VERSION, new byte[] { }).Data); }
         }
 
-        // The code does not show the General commands for the queries below, so they throw
+        // The code does not show the General commands for the three queries below, so they throw
         // without sending anything.
 
         public string Producer
@@ -101,15 +107,25 @@ namespace Nice.Systems.Protocols.DNP.Profiles
             get { throw NotKnown("HardwareVersion"); }
         }
 
+        /// <summary>
+        /// Zero-terminated text; a request with data writes it.
+        /// </summary>
         public string Description
         {
-            get { throw NotKnown("Description"); }
-            set { throw NotKnown("Description"); }
+            get { return StringUtils.GetZeroString(SendCommand(CMD_DESCRIPTION, new byte[] { }).Data); }
+            set { SendCommand(CMD_DESCRIPTION, StringUtils.GetZeroString(value)); }
         }
 
+        /// <summary>
+        /// Four bytes, low byte first, as the O-Box radio gives it.
+        /// </summary>
         public uint MACAddress
         {
-            get { throw NotKnown("MACAddress"); }
+            get
+            {
+                byte[] data = SendCommand(CMD_MAC_ADDRESS, new byte[] { }).Data;
+                return data[0] + 256u * data[1] + 65536u * data[2] + 16777216u * data[3];
+            }
         }
 
         private static NotSupportedException NotKnown(string query)

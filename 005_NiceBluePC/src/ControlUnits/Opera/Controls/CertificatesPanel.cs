@@ -55,8 +55,8 @@ namespace Nice.BluePC.ControlUnits.Opera.Controls
             certificates[i].ReadOnly = true;
             certificates[i].Location = new Point(180, 22 + i * 35);
             certificates[i].Size = new Size(120, 20);
-            this.Controls.Add(labels[i]);
-            this.Controls.Add(certificates[i]);
+            this.groupBox.Controls.Add(labels[i]);
+            this.groupBox.Controls.Add(certificates[i]);
          }
          this.Name = "CertificatesPanel";
          this.ResumeLayout(false);
