@@ -18,7 +18,7 @@ if [ -z "$port" ]; then
   exit 1
 fi
 
-mono "$box" "$port" > /dev/null &
+mono "$box" "$port" ${OBOX_ARGS:-} > /dev/null &
 box_pid=$!
 trap 'kill "$box_pid" 2>/dev/null || true' EXIT
 

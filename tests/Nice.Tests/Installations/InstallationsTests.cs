@@ -307,6 +307,8 @@ namespace Nice.Tests.Installations
 			Assert.Equal("Park", result.ControlUnit.Description);
 			Assert.Equal(1, result.MemoryIndex);
 			Assert.Equal(2, ((DataRowView)found.DataBoundItem).Row["MemoryIndex"]);
+			// A text box of its tool strip left to the finalizer fails under Mono when the test domain unloads.
+			search.Dispose();
 		}
 
 		[Theory]
