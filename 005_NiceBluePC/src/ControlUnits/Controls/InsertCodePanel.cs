@@ -596,6 +596,10 @@ namespace Nice.BluePC.ControlUnits.Controls
                     {
                         bsSearch.Add(record);
                     }
+                    // Mono's grid reads the items' properties only when it is bound, so it is bound
+                    // again once the list holds its first items.
+                    dgMemory.DataSource = null;
+                    dgMemory.DataSource = bsSearch;
                 }
                 else
                 {
