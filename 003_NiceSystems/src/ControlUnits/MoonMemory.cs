@@ -188,7 +188,7 @@ namespace Nice.Systems.ControlUnits
 
 		public bool CheckPassword(int value)
 		{
-			return value == VirtualPassword;
+			return value == Password;
 		}
 		#endregion
 

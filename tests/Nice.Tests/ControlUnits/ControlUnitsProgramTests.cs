@@ -181,6 +181,76 @@ namespace Nice.Tests.ControlUnits
 			return c;
 		}
 
+		/// <summary>
+		/// A new MOT configuration holding code, added as the insert panel adds it, with the given
+		/// password, written to the socket (answers: "insert memory", then the format prompt).
+		/// </summary>
+		private void WriteMoon(uint code, int password)
+		{
+			MoonController c = (MoonController)New("MOT");
+			typeof(MoonController).GetMethod("AddRemote", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { Code(CodingTypeEnum.MOT, code), null, 0, "front", "", 0, true, true, false, 0, 0 });
+			((MoonMemory)c.CurrentSettings.InternalMemory).Password = password;
+			using (new DialogAnswerer(Ok, Ok))
+				Assert.True(c.Save());
+		}
+
+		/// <summary>
+		/// A MOT controller on the unit in the socket, as the Moon page joins it after its search.
+		/// </summary>
+		private MoonController ReadMoon()
+		{
+			MoonCUSettings settings = new MoonCUSettings();
+			settings.SelectedCU = Model("MOT");
+			MoonController c = new MoonController(panel, data, settings);
+			c.InitMemory();
+			Assert.True(c.UpdateControlUnit(c.SearchControlUnit(CUController.SearchModeEnum.Read)));
+			return c;
+		}
+
+		// Job 2 on a Moon unit: the memory page read from the unit shows each code in its grid.
+		[Fact]
+		public void MoonReadShowsTheCodesInTheMemoryGrid()
+		{
+			WriteMoon(4321, 0xFFFF);
+			BaseForm form = new BaseForm();
+			MoonCUPanel page = new MoonCUPanel(form, data, (MoonControlUnit)Model("MOT"), true);
+			form.Controls.Add(page);
+			form.Show();
+			using (new DialogAnswerer())
+				page.Read();
+			DataGridView grid = (DataGridView)page.Controls.Find("dgMemory", true)[0];
+			Assert.Equal("4321", grid.Rows[0].Cells["Code"].FormattedValue);
+			form.Dispose();
+		}
+
+		// Rule: an erased Moon password (0xFFFF) reads without the dialog; a set one is asked for,
+		// accepts what was set and refuses another.
+		[Fact]
+		public void MoonPasswordIsAskedOnlyWhenSetAndChecked()
+		{
+			WriteMoon(1, 0xFFFF);
+			using (DialogAnswerer a = new DialogAnswerer(Ok, Ok))
+			{
+				Assert.True(ReadMoon().ReadMemory());
+				Assert.DoesNotContain("InputPasswordForm", a.Seen);
+			}
+
+			WriteMoon(1, 1234);
+			foreach (string typed in new[] { "65535", "1234" })
+			{
+				bool stillOpen = false;
+				using (new DialogAnswerer(f =>
+				{
+					((InputPasswordForm)f).Password = typed;
+					f.AcceptButton.PerformClick();
+					stillOpen = f.Visible;
+					if (stillOpen) f.DialogResult = DialogResult.Cancel;
+				}, Ok, Ok))
+					Assert.Equal(typed == "1234", ReadMoon().ReadMemory());
+				Assert.Equal(typed != "1234", stillOpen);
+			}
+		}
+
 		// Job 7: a BM Flor configuration copied to the program's clipboard and pasted into an
 		// SMXI receiver is converted with its codes (paste type: codes, replace; then the pasted
 		// unit's password).

@@ -98,7 +98,11 @@ namespace Nice.Tests.Program
 			// A click on the O-Box picture connects again.
 			ProgramFixture.Call(main, "pbOboxConn_Click", null, EventArgs.Empty);
 			ProgramFixture.Call(main, "MainMenuControl_ClickItem", item("ControlUnits"));
-			Assert.IsType<SelectControlUnitsPanel>(main.Controls[0]);
+			SelectControlUnitsPanel units = Assert.IsType<SelectControlUnitsPanel>(main.Controls[0]);
+			// The page opens on the selection view; the first Forward shows the function list.
+			ProgramFixture.Call(units, "OnButtonForwardClick");
+			Assert.True(ProgramFixture.Get<TableLayoutPanel>(units, "FunctionsPanel").Visible);
+			Assert.False(ProgramFixture.Get<Control>(units, "STDPanel").Visible);
 			main.PopAll();
 			ProgramFixture.Call(main, "MainMenuControl_ClickItem", item("Installations"));
 			Assert.IsType<CustomerListPanel>(main.Controls[0]);

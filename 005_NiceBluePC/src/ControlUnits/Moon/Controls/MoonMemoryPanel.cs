@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Nice.Windows.Controls;
@@ -160,7 +161,9 @@ namespace Nice.BluePC.ControlUnits.Moon.Controls
 
                 this.Id.Visible = memory is MOTMemory;
 
-                this.bsMemory.Clear();
+                // A typed list, as BMMemoryPanel has, so that the grid finds the record columns.
+                if (memory is MOTMemory) this.bsMemory.DataSource = new BindingList<MOTMemoryRecord>();
+                else this.bsMemory.DataSource = new BindingList<MoonMemoryRecord>();
                 for (int i = 0; i <= memory.LastCodeIndex; i++)
                 {
                     this.bsMemory.Add(memory.GetMemoryRecord(i));
