@@ -77,8 +77,8 @@ namespace Nice.BluePC.Remotes
         /// <returns>if the settings are coherent</returns>
         public bool VerifyCodeChangeSettings()
         {
-            // Fills in whichever of CodesAmount or ToCode is missing from the other inputs; with
-            // none of the three combinations, nothing is changed.
+            // Fills in whichever of CodesAmount, ToCode or CodeStep is missing from the other
+            // inputs; with none of the three combinations, nothing is changed.
             if (currentSettings.NewCode > 0 && currentSettings.ToCode > 0 && currentSettings.CodeStep > 0)
             {
                 // Integer division counts only whole steps, e.g. NewCode 100, ToCode 120, step 5
@@ -93,9 +93,11 @@ namespace Nice.BluePC.Remotes
                 // 120.
                 currentSettings.ToCode = (uint)(currentSettings.NewCode + (currentSettings.CodeStep * (currentSettings.CodesAmount - 1)));
             }
-            else if (currentSettings.NewCode > 0 && currentSettings.ToCode > 0 && currentSettings.CodesAmount > 0)
+            else if (currentSettings.NewCode > 0 && currentSettings.ToCode > 0 && currentSettings.CodesAmount > 1)
             {
-                currentSettings.CodeStep = (int)(((currentSettings.ToCode - currentSettings.NewCode) / currentSettings.CodesAmount) + 1);
+                // The inverse of the two above, e.g. 5 codes from 100 to 120 give a step of
+                // 20 / (5 - 1) = 5.
+                currentSettings.CodeStep = (int)((currentSettings.ToCode - currentSettings.NewCode) / (currentSettings.CodesAmount - 1));
             }
 
             // Always reports success; the coherence checks are in CheckCodeChangeSettings.

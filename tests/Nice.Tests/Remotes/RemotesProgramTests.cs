@@ -167,6 +167,22 @@ namespace Nice.Tests.Remotes
 			Assert.False(more);
 		}
 
+		// Rule: the sequence fields fill in the one left out: the number of codes, the last code or
+		// the step (3 codes from 6000000 to 6000020 go by 10); a single code gives no step.
+		[Theory]
+		[InlineData(100u, 120u, 5, 0, 120u, 5, 5)]
+		[InlineData(100u, 0u, 5, 5, 120u, 5, 5)]
+		[InlineData(6000000u, 6000020u, 0, 3, 6000020u, 10, 3)]
+		[InlineData(100u, 120u, 0, 1, 120u, 0, 1)]
+		public void SequenceFillsInTheMissingField(uint from, uint to, int step, int amount, uint lastCode, int codeStep, int codes)
+		{
+			TransponderRemoteController controller = Sequence(from, to, step);
+			controller.CurrentSettings.CodesAmount = amount;
+			Assert.True(controller.VerifyCodeChangeSettings());
+			Assert.Equal(new object[] { lastCode, codeStep, codes },
+				new object[] { controller.CurrentSettings.ToCode, controller.CurrentSettings.CodeStep, controller.CurrentSettings.CodesAmount });
+		}
+
 		// A sequence without a step, or ending below its first code, is refused before any card
 		// is written.
 		[Theory]
@@ -174,12 +190,18 @@ namespace Nice.Tests.Remotes
 		[InlineData(100u, 90u, 10)]
 		public void IncoherentSequenceIsRefused(uint from, uint to, int step)
 		{
-			TransponderRemoteController controller = new TransponderRemoteController(new BasePanel(), null, new TransponderRemoteSettings());
+			TransponderRemoteController controller = Sequence(from, to, step);
 			controller.CurrentSettings.SequenceProgEnabled = true;
+			Assert.False(controller.CheckCodeChangeSettings());
+		}
+
+		private static TransponderRemoteController Sequence(uint from, uint to, int step)
+		{
+			TransponderRemoteController controller = new TransponderRemoteController(new BasePanel(), null, new TransponderRemoteSettings());
 			controller.CurrentSettings.NewCode = from;
 			controller.CurrentSettings.ToCode = to;
 			controller.CurrentSettings.CodeStep = step;
-			Assert.False(controller.CheckCodeChangeSettings());
+			return controller;
 		}
 	}
 }
