@@ -9,6 +9,7 @@ using Nice.Systems.Remotes;
 using Nice.Systems.Utils;
 using Nice.Tests.App;
 using Nice.Tests.ControlUnits;
+using Nice.Tests.Program;
 using OBox;
 using Xunit;
 using static Nice.Tests.ControlUnits.DialogAnswerer;
@@ -35,20 +36,6 @@ namespace Nice.Tests.Remotes
 		private static T Find<T>(Control parent, string name) where T : Control
 		{
 			return (T)parent.Controls.Find(name, true)[0];
-		}
-
-		/// <summary>
-		/// Pumps the test thread's messages until done holds or the time is up.
-		/// </summary>
-		private static bool WaitFor(Func<bool> done, int milliseconds)
-		{
-			DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
-			while (!done() && DateTime.Now < end)
-			{
-				Application.DoEvents();
-				System.Threading.Thread.Sleep(20);
-			}
-			return done();
 		}
 
 		// Job 1: the remote screen opens (no remote answers the detection, silently), the family and
@@ -86,9 +73,8 @@ namespace Nice.Tests.Remotes
 			test.Init(owner, data, RemotesFactory.getRemoteFromDataRow(data.DataAccessManager.GetRemote("FLOR")));
 
 			test.Open();
-			bool got = WaitFor(() => received != null, 5000);
+			ProgramFixture.Pump(() => received != null);
 			test.Close();
-			Assert.True(got);
 			Assert.Equal(0x0123456u, received.VirtualCode);
 			Assert.True(received.Buttons[0]);
 			Assert.True(received.Rnd >= 500);
@@ -127,9 +113,9 @@ namespace Nice.Tests.Remotes
 			Find<ComboBox>(form, "cbCodingType").SelectedIndex = 3;
 			Find<Button>(form, "btnStart").PerformClick();
 			// the box sends no reply: wait for it to take the request
-			Assert.True(WaitFor(() => sniffer.Listening == (int)CodingTypeEnum.BIO, 2000));
+			ProgramFixture.Pump(() => sniffer.Listening == (int)CodingTypeEnum.BIO);
 			form.Close();
-			Assert.True(WaitFor(() => sniffer.Listening == -1, 2000));
+			ProgramFixture.Pump(() => sniffer.Listening == -1);
 		}
 
 		// Job 5: Moon card codes in a sequence, as the card panel's OK runs it: the range 100..120

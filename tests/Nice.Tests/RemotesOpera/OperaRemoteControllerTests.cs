@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using Nice.BluePC.Remotes;
 using Nice.BluePC.Remotes.Opera;
 using Nice.Systems.Remotes;
+using Nice.Tests.Program;
 using OBox;
 using Xunit;
 
@@ -79,7 +80,7 @@ namespace Nice.Tests.RemotesOpera
 			remote.Certificates.Add(new OperaRemote.Certificate { Number = 1, ButtonsMask = 1 });
 			remote.Certificates.Add(new OperaRemote.Certificate { Number = 2, ButtonsMask = 2 });
 
-			int dialogs = OperaBoxFixture.Answer(() => Invoke(panel, "imageBox_Click", null, System.EventArgs.Empty), DialogResult.OK);
+			int dialogs = OperaBoxFixture.Answer(() => ProgramFixture.Call(panel, "imageBox_Click", null, System.EventArgs.Empty), DialogResult.OK);
 
 			Assert.Equal(1, dialogs);
 			Assert.Equal(2, controller.OneCurrentSettings.CertificatesNumber);
@@ -100,12 +101,7 @@ namespace Nice.Tests.RemotesOpera
 			IntPtr handle = ((Control)Field(panel, "testRemotePanel")).Handle;
 
 			Call(panel, "SelectFunctionPanel", "TestRemote");
-			Stopwatch watch = Stopwatch.StartNew();
-			while (shown.Certificate == 0 && watch.ElapsedMilliseconds < 5000)
-			{
-				Application.DoEvents();
-				Thread.Sleep(20);
-			}
+			ProgramFixture.Pump(() => shown.Certificate != 0);
 			Call(panel, "SelectFunctionPanel", "Empty");
 
 			Assert.Equal(5000 | CODE2_FLAG, shown.Code);
@@ -353,11 +349,6 @@ namespace Nice.Tests.RemotesOpera
 		private static object Field(object target, string name)
 		{
 			return target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target);
-		}
-
-		private static void Invoke(object target, string name, params object[] args)
-		{
-			target.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
 		}
 
 		private static void Call(object target, string name, params object[] args)
