@@ -188,9 +188,10 @@ namespace Nice.BluePC.Data
                     // Update the Row Version only if the user is using an xml Server
                     if (this.Mode == DataAccessModeEnum.Server)
                     {
-                        // The version goes up on the caller's row only after the values are
-                        // copied, so the stored row keeps the old version.
+                        // The version goes up on the caller's row after the values are
+                        // copied, so the stored row takes the new version as well.
                         customer["RowVersion"] = (int)customer["RowVersion"] + 1;
+                        customerOrigRow["RowVersion"] = customer["RowVersion"];
                     }
                 }
                 // Accepting changes first writes plain current values without diff state.
