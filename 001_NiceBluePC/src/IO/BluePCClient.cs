@@ -555,10 +555,10 @@ namespace Nice.BluePC.IO
                     {
                         try
                         {
-                            WriteData(packet);
+                            _WriteData(packet);
 
                             response = new ByteArrayResponsePacket(2);
-                            ReadData(response);
+                            _ReadData(response);
 
                             return response;
                         }
@@ -601,10 +601,10 @@ namespace Nice.BluePC.IO
             {
                 try
                 {
-                    WriteData(packet);
+                    _WriteData(packet);
 
                     response = new ByteArrayResponsePacket(2);
-                    ReadData(response);
+                    _ReadData(response);
 
                     return response;
                 }
