@@ -1229,7 +1229,10 @@ namespace Nice.BluePC.IO
 				ByteArrayResponsePacket byteArrayResponsePacket = new ByteArrayResponsePacket(2);
 				this.SetHeader(ref request, 15, true);
 				request.AppendByteParam((byte)formatType);
-				this.SendCommand(request, 1);
+				if (this.SendCommand(request, 1) == null)
+				{
+					throw new Exception("Memory format command failed");
+				}
 				return true;
 			}
 			finally
