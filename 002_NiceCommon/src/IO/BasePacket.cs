@@ -106,23 +106,22 @@ namespace Nice.Common.IO
 		}
 
 		/// <summary>
-		/// BlockCopy counts bytes, while a char is two bytes, so length bytes fill only length/2
-		/// chars and the rest stay '\0'. Each char is built from two little-endian buffer bytes.
+		/// BlockCopy counts bytes, while a char is two bytes, so length bytes fill length/2
+		/// chars. Each char is built from two little-endian buffer bytes.
 		/// </summary>
 		public string getStringParam(int offset, int length)
 		{
-			char[] value = new char[length];
-			Buffer.BlockCopy(buffer, offset, value, 0, length);
+			char[] value = new char[length / 2];
+			Buffer.BlockCopy(buffer, offset, value, 0, value.Length * 2);
 			return new String(value);
 		}
 
 		/// <summary>
-		/// Copies value.Length bytes of the UTF-16 chars, which is the first half of the
-		/// characters, two bytes each.
+		/// Copies all the UTF-16 chars of value, two bytes each.
 		/// </summary>
 		public void setStringParam(string value, int offset)
 		{
-			Buffer.BlockCopy(value.ToCharArray(), 0, buffer, offset, value.Length);
+			Buffer.BlockCopy(value.ToCharArray(), 0, buffer, offset, value.Length * 2);
 		}
 
 		/// <summary>
