@@ -118,9 +118,10 @@ namespace Nice.Common.Net
                                 request.Credentials = new NetworkCredential(proxy.AuthenticationUsername, proxy.AuthenticationPassword);
                             else
                                 request.Credentials = new NetworkCredential(proxy.AuthenticationUsername, proxy.AuthenticationPassword, proxy.AuthenticationDomain);
-                            // The same credentials go to both the target and the proxy, sent on
-                            // the first request without waiting for a challenge.
+                            // The credentials go only to the proxy, sent on the first request
+                            // without waiting for a challenge.
                             request.Proxy.Credentials = request.Credentials;
+                            request.Credentials = null;
                             request.PreAuthenticate = true;
                             break;
                         case ProxySettings.ProxyAuthenticationTypeEnum.NTLM:
