@@ -149,8 +149,8 @@ namespace Nice.Tests.ControlUnits
 			writer.CurrentSettings.InternalCU.Description = "site";
 			Remote code = Code(writer.CurrentSettings.SelectedCU.CodingType, 1234);
 			Assert.True(writer is MoonController
-				? (bool)typeof(MoonController).GetMethod("AddRemote", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(writer, new object[] { code, null, 0, "front", "", 0, true, true, false, 0, 0 })
-				: writer.AddRemote(code, null, 0, "front", ""));
+				? (bool)typeof(MoonController).GetMethod("AddRemote", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(writer, new object[] { code, null, 0, "front, gate", "", 0, true, true, false, 0, 0 })
+				: writer.AddRemote(code, null, 0, "front, gate", ""));
 			Assert.True(writer.WriteFile(file));
 
 			CUController reader = New(model);
@@ -166,7 +166,8 @@ namespace Nice.Tests.ControlUnits
 					f.DialogResult = DialogResult.OK;
 			}))
 				Assert.True(reader is BMController ? ((BMController)reader).ReadFile(file) : ((MoonController)reader).ReadFile(file));
-			Assert.True(reader.CurrentSettings.InternalMemory.FindMemoryRecord(1234u) >= 0);
+			int index = reader.CurrentSettings.InternalMemory.FindMemoryRecord(1234u);
+			Assert.Equal("front, gate", reader.CurrentSettings.InternalMemory.GetMemoryRecord(index).Description);
 		}
 
 		private CUController New(string model)

@@ -84,6 +84,24 @@ namespace Nice.Systems.Configurations.ControlUnits.IO
 			return "\"" + i.ToString() + "\"";
 		}
 
+		private string[] SplitFields(string line)
+		{
+			System.Collections.ArrayList fields=new System.Collections.ArrayList();
+			bool quoted=false;
+			int start=0;
+			for(int i=0; i<line.Length; i++)
+			{
+				if( line[i]=='"' ) quoted=!quoted;
+				else if( line[i]==',' && !quoted )
+				{
+					fields.Add(line.Substring(start, i-start));
+					start=i+1;
+				}
+			}
+			fields.Add(line.Substring(start));
+			return (string[])fields.ToArray(typeof(string));
+		}
+
 		#region FLOR
 		public FlorMemory ReadFlorMemory ( string fileName )
 		{
@@ -109,7 +127,7 @@ namespace Nice.Systems.Configurations.ControlUnits.IO
 				string line;
 				while( (line=f.ReadLine())!=null ) 
 				{
-					string[] par=line.Split(',');
+					string[] par=SplitFields(line);
 
 					MemoryRecord record=new FlorMemoryRecord(m);
 					Nice.Systems.Remotes.FlorRemote remote=new Nice.Systems.Remotes.FlorRemote();
@@ -243,7 +261,7 @@ namespace Nice.Systems.Configurations.ControlUnits.IO
 				string line;
 				while( (line=f.ReadLine())!=null ) 
 				{
-					string[] par=line.Split(',');
+					string[] par=SplitFields(line);
 
 					MemoryRecord record=new BIOMemoryRecord(m);
 					Nice.Systems.Remotes.BIORemote remote=new Nice.Systems.Remotes.BIORemote();
@@ -353,7 +371,7 @@ namespace Nice.Systems.Configurations.ControlUnits.IO
 				string line;
 				while( (line=f.ReadLine())!=null ) 
 				{
-					string[] par=line.Split(',');
+					string[] par=SplitFields(line);
 
 					MOTMemoryRecord record=new MOTMemoryRecord(m);
 					Nice.Systems.Remotes.MOTRemote remote=new Nice.Systems.Remotes.MOTRemote();
@@ -522,7 +540,7 @@ namespace Nice.Systems.Configurations.ControlUnits.IO
 				string line;
 				while( (line=f.ReadLine())!=null ) 
 				{
-					string[] par=line.Split(',');
+					string[] par=SplitFields(line);
 
 					TransponderMemoryRecord record=new TransponderMemoryRecord(m);
 					Nice.Systems.Remotes.TransponderRemote remote=new Nice.Systems.Remotes.TransponderRemote();
