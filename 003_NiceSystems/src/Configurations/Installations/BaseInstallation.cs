@@ -141,8 +141,13 @@ namespace Nice.Systems.Configurations.Installations
 			if (remote == null)
 				return false;
 
-			// Identity is the pair Id and DeviceId, but GetHashCode is not overridden to match.
+			// Identity is the pair Id and DeviceId, and GetHashCode is overridden to match.
 			return (Id == remote.Id && DeviceId == remote.DeviceId);
+		}
+
+		public override int GetHashCode()
+		{
+			return Id.GetHashCode() ^ (DeviceId == null ? 0 : DeviceId.GetHashCode());
 		}
 		
 
