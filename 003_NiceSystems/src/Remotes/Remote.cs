@@ -147,7 +147,7 @@ namespace Nice.Systems.Remotes
 
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			return Code.GetHashCode();
 		}
 
         #region Database
