@@ -91,6 +91,7 @@ namespace Nice.Windows.Controls
 
 			g.FillRectangle(brush,ClientRectangle);	
 
+			brush.Dispose();
 			if (img!=null)
 			{
 				int x = 0;
@@ -125,6 +126,7 @@ namespace Nice.Windows.Controls
 				// The top-left pixel colour of the image is drawn transparent.
 				imgAttr.SetColorKey(BackgroundImageColor(img), BackgroundImageColor(img));
 				g.DrawImage(img, imgRec, 0, 0, img.Width, img.Height, GraphicsUnit.Pixel, imgAttr);
+				imgAttr.Dispose();
 			}
 
 			if (bPushed)
@@ -134,8 +136,10 @@ namespace Nice.Windows.Controls
 				// client area.
 				ctlRec.Width -=1;
 				ctlRec.Height -=1;
-				g.DrawRectangle(new Pen(Color.Black),ctlRec);
+				using (Pen pen = new Pen(Color.Black))
+					g.DrawRectangle(pen,ctlRec);
 			}
+			g.Dispose();
 			e.Graphics.DrawImage(m_bmpOffscreen,0,0);
 			base.OnPaint (e);
 		}
