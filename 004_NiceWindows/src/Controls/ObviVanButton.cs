@@ -319,6 +319,7 @@ namespace Nice.Windows.Controls
 				offsetX=0;
 				offsetY=1;
 			}
+			brush.Dispose();
 			if (Enabled)
 			{
 				// The fill comes from ForeColor, with each channel clamped at 255. For example, R
@@ -395,6 +396,7 @@ namespace Nice.Windows.Controls
 				StringFormat sFormat = new StringFormat();
 				sFormat.Alignment = this.TextAlignment;
 				g.DrawString(Text, Font, fontBrush,recCross, sFormat);
+				sFormat.Dispose();
 			}
 			if(image != null)
 			{
@@ -421,6 +423,7 @@ namespace Nice.Windows.Controls
 				// transparent.
 				imgAttr.SetColorKey(BackgroundImageColor(image), BackgroundImageColor(image));
 				g.DrawImage(image, imgRec, 0, 0, image.Width, image.Height, GraphicsUnit.Pixel, imgAttr);
+				imgAttr.Dispose();
 			}
 
 			if(shape != null)
@@ -447,6 +450,10 @@ namespace Nice.Windows.Controls
 			}
 			// This is copied before base.OnPaint so that Paint handlers draw on top of the button.
 			e.Graphics.DrawImage(m_bmpOffscreen,0,0);
+			g.Dispose();
+			borderPen.Dispose();
+			brush.Dispose();
+			fontBrush.Dispose();
 			base.OnPaint(e);
 		}
 
