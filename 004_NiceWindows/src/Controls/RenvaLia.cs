@@ -738,6 +738,8 @@ namespace Nice.Windows.Controls
 		{
 			if (this.CanSelect)
 			{
+				lastMouseX = 0;
+				lastMouseY = 0;
 				this.OnClick(EventArgs.Empty);
 			}
 		}

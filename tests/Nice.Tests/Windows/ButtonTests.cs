@@ -106,6 +106,11 @@ namespace Nice.Tests.Windows
 				b.Key(' ');
 				b.Key('a');
 				Assert.Equal(3, clicks);
+				// The form's accept or cancel key still clicks after a mouse click.
+				b.Press(30, 15);
+				b.Release(30, 15);
+				b.PerformClick();
+				Assert.Equal(5, clicks);
 			}
 		}
 
