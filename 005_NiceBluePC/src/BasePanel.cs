@@ -115,8 +115,19 @@ namespace Nice.BluePC
         /// </summary>
         protected void TimerTick(object state)
         {
-            iFrame = (iFrame + 1) % 8;
-            this.Draw(state);
+            try
+            {
+                if (this.IsHandleCreated && !this.IsDisposed)
+                {
+                    this.BeginInvoke(new MethodInvoker(delegate
+                    {
+                        if (this.waitTimer == null || this.IsDisposed) return;
+                        iFrame = (iFrame + 1) % 8;
+                        this.Draw(state);
+                    }));
+                }
+            }
+            catch (InvalidOperationException) { }
         }
 
         /// <summary>
