@@ -28,6 +28,7 @@ namespace Nice.BluePC.ControlUnits.BM
 
         private Control currentPanel;
         private bool workInProgress = false;
+        private bool performCompleted = false;
 
         // The file dialogs offer what the controller reads and writes: the unit file (*.bm) and
         // the old text file of the coding (.cod for BIO, .cor for Flor).
@@ -402,7 +403,10 @@ namespace Nice.BluePC.ControlUnits.BM
             {
                 SelectFunctionPanel("MemoryCodes");
                 Perform();
-                CUDataSourceAcceptChanges(ControlUnitDataSources.Device);
+                if (performCompleted == true)
+                {
+                    CUDataSourceAcceptChanges(ControlUnitDataSources.Device);
+                }
             }
         }
 
@@ -600,6 +604,7 @@ namespace Nice.BluePC.ControlUnits.BM
         {
             try
             {
+                this.performCompleted = false;
                 this.workInProgress = true;
                 this.StartPerform();
 
@@ -635,6 +640,8 @@ namespace Nice.BluePC.ControlUnits.BM
                             Application.DoEvents();
                             System.Threading.Thread.Sleep(250);
                         }
+
+                        this.performCompleted = ok;
                     }
 
                     ok = false;
