@@ -639,9 +639,11 @@ namespace Nice.BluePC.ControlUnits.BM {
                     // and not just part of it.
                     CurrentSettings.InternalCU.InternalMemory.IsNew = true; // se lascio IsNew = false,scrivo solo parte della memoria
                     CurrentSettings.InternalCU.InternalMemory.MemoryManager = applicationData.Client.MemoryManager;
-                    // Handlers are added on every call, so repeated loads into the same memory add
-                    // them again.
+                    // Handlers are removed before being added, so repeated loads into the same
+                    // memory keep a single subscription.
+                    CurrentSettings.InternalCU.InternalMemory.SelectBank -= new Memory.SelectBankEventHandler(this.MemorySelectBank);
                     CurrentSettings.InternalCU.InternalMemory.SelectBank += new Memory.SelectBankEventHandler(this.MemorySelectBank);
+                    CurrentSettings.InternalCU.InternalMemory.Progress -= new Memory.ProgressEventHandler(this.ParentPanel.Progress);
                     CurrentSettings.InternalCU.InternalMemory.Progress += new Memory.ProgressEventHandler(this.ParentPanel.Progress);
                     return true;
                 }
