@@ -38,6 +38,10 @@ namespace Nice.BluePC.ControlUnits.Moon
         /// returning to the default menu item.
         /// </summary>
         private bool workInProgress = false;
+        /// <summary>
+        /// Set by Perform when the current panel ran its operation and Cancel did not clear ok.
+        /// </summary>
+        private bool performed = false;
 
         // The controller also reads and writes the unit file (*.moo), which the coding's filter
         // does not offer.
@@ -367,8 +371,9 @@ namespace Nice.BluePC.ControlUnits.Moon
             SelectFunctionPanel("MemoryCodes");
             this.Perform();
 
-            // Runs even when Perform wrote nothing because StartPerform returned false.
-            CUDataSourceAcceptChanges(ControlUnitDataSources.Device);
+            // Changes are accepted only when the write ran and EndPerform reported success.
+            if (performed && ok)
+                CUDataSourceAcceptChanges(ControlUnitDataSources.Device);
         }
 
         public override void New()
@@ -568,6 +573,7 @@ namespace Nice.BluePC.ControlUnits.Moon
 
             try {
                 workInProgress = true;
+                performed = false;
                 // If the panel refuses to start, or the current panel is not a CUFunctionPanel, ok
                 // becomes false and the loop body never runs.
                 StartPerform();
@@ -586,6 +592,7 @@ namespace Nice.BluePC.ControlUnits.Moon
                     if (currentPanel is CUFunctionPanel) {
                         if (this.CUController.WizardStatus == WizardStatusEnum.None) {
                             ((CUFunctionPanel)currentPanel).Perform();
+                            performed = ok;
                         }
 
                         // Pumping messages and pausing 250 ms gives a pending Cancel click the
@@ -1046,6 +1053,7 @@ namespace Nice.BluePC.ControlUnits.Moon
             this.btnCancel.ToggleButton = false;
             this.btnCancel.UseDisabledImage = false;
             this.btnCancel.UseStyle = true;
+            this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
             // 
             // btnNext
             // 
@@ -1100,6 +1108,7 @@ namespace Nice.BluePC.ControlUnits.Moon
             this.btnOK.ToggleButton = false;
             this.btnOK.UseDisabledImage = false;
             this.btnOK.UseStyle = true;
+            this.btnOK.Click += new System.EventHandler(this.btnOK_Click);
             // 
             // btnPrevious
             // 
