@@ -132,6 +132,7 @@ namespace Nice.BluePC.ControlUnits.Opera.Controls
             this.txtAlteraKey.Name = "txtAlteraKey";
             this.txtAlteraKey.PasswordChar = '*';
             this.txtAlteraKey.UIntValue = ((uint)(0u));
+            this.txtAlteraKey.Validating += new System.ComponentModel.CancelEventHandler(this.txtAlteraKey_Validating);
             // 
             // txtDistrKey
             // 
@@ -250,8 +251,8 @@ namespace Nice.BluePC.ControlUnits.Opera.Controls
             int intValue = ((NumericTextBox)sender).IntValue;
             // Once IntValue is -1 the check is skipped, so the next validation passes the short
             // text instead of warning again. Example: "123" is 3 characters, so it is flagged,
-            // while "00123" is 5 and passes.
-            if (intValue != -1 && text.Length < 5)
+            // while "00123" is 5 and passes; a key above 65535 does not fit the unit's 16 bits.
+            if (intValue != -1 && (text.Length < 5 || intValue > ushort.MaxValue))
             {
                 ((NumericTextBox)sender).IntValue = -1;
                 this.baseForm.ShowMessage(MessageTypeEnum.WARNING, System.Windows.Forms.MessageBoxButtons.OK, 
