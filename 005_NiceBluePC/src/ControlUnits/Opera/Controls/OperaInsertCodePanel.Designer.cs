@@ -113,6 +113,7 @@ namespace Nice.BluePC.ControlUnits.Opera.Controls
             this.FunctionSettingsPanel.Controls.Add(this.cbFunction, 4, 0);
             this.FunctionSettingsPanel.Controls.Add(this.ButtonsPanel, 1, 0);
             this.FunctionSettingsPanel.Controls.Add(this.panel2, 0, 0);
+            this.FunctionSettingsPanel.Controls.Add(this.panel6, 2, 0);
            
             this.FunctionSettingsPanel.Name = "FunctionSettingsPanel";
             // 
