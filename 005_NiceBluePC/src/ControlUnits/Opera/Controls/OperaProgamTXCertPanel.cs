@@ -285,25 +285,26 @@ namespace Nice.BluePC.ControlUnits.Opera.Controls
                                 ((Remote)recordedRemote).Code = currentRecord.Remote.Code;
                                 ((RollingCodeRemote)recordedRemote).Rnd = ((RollingCodeRemote)(OneRemote)currentRecord.Remote).Rnd;
 
+                                done = oneConfigControl1.IsColumnChecked(1) || oneConfigControl1.IsColumnChecked(2) || oneConfigControl1.IsColumnChecked(3);
+
                                 if (oneConfigControl1.IsColumnChecked(1))
                                 {
                                     ((Remote)recordedRemote).Code = currentRecord.Remote.Code;
-                                    // done is overwritten by each AddRemote, so it reflects only
-                                    // the last checked column. If no column is checked, it keeps
-                                    // the certificate write result.
-                                    done = controller.AddRemote((Remote)recordedRemote, null, 0, txtDescription.Text, txtNotes.Text, functionAction1, function, notSpecified1, notSpecified2, functionAction2);
+                                    // done combines every AddRemote result, so any failed column
+                                    // makes it false. If no column is checked, it is false.
+                                    done &= controller.AddRemote((Remote)recordedRemote, null, 0, txtDescription.Text, txtNotes.Text, functionAction1, function, notSpecified1, notSpecified2, functionAction2);
                                 }
                                 
                                 if (oneConfigControl1.IsColumnChecked(2))
                                 {
                                     ((Remote)recordedRemote).Code = currentRecord.Remote.Code + 1;
-                                    done = controller.AddRemote((Remote)recordedRemote, null, 0, txtDescription.Text, txtNotes.Text, functionAction1, function, notSpecified1, notSpecified2, functionAction2);
+                                    done &= controller.AddRemote((Remote)recordedRemote, null, 0, txtDescription.Text, txtNotes.Text, functionAction1, function, notSpecified1, notSpecified2, functionAction2);
                                 }
                                 
                                 if (oneConfigControl1.IsColumnChecked(3))
                                 {
                                     ((Remote)recordedRemote).Code = currentRecord.Remote.Code + 2;
-                                    done = controller.AddRemote((Remote)recordedRemote, null, 0, txtDescription.Text, txtNotes.Text, functionAction1, function, notSpecified1, notSpecified2,  functionAction2);
+                                    done &= controller.AddRemote((Remote)recordedRemote, null, 0, txtDescription.Text, txtNotes.Text, functionAction1, function, notSpecified1, notSpecified2,  functionAction2);
                                 }
                         }
                         else
