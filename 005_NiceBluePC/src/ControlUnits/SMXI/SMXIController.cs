@@ -193,9 +193,13 @@ namespace Nice.BluePC.ControlUnits.SMXI
 				if (formatNeeded)
 				{
 					// After formatting, the unit is detected again. SearchControlUnit can return
-					// null, and that null is then stored as the selected unit.
+					// null, and then the update fails without changing the settings.
 					mem.Format(true);
 					cu = SearchControlUnit();
+					if (cu == null)
+					{
+						return false;
+					}
 				}
 
 				// The old contents are copied into a fresh memory that is wired to this
@@ -400,7 +404,9 @@ namespace Nice.BluePC.ControlUnits.SMXI
 					// without them.
 					this.currentSettings.InternalCU.InternalMemory.IsNew = true;
 					this.currentSettings.InternalCU.InternalMemory.MemoryManager = this.memoryManager;
+					this.currentSettings.InternalCU.InternalMemory.SelectBank -= new Memory.SelectBankEventHandler(MemorySelectBank);
 					this.currentSettings.InternalCU.InternalMemory.SelectBank += new Memory.SelectBankEventHandler(MemorySelectBank);
+					this.currentSettings.InternalCU.InternalMemory.Progress -= new Memory.ProgressEventHandler(this.ParentPanel.Progress);
 					this.currentSettings.InternalCU.InternalMemory.Progress += new Memory.ProgressEventHandler(this.ParentPanel.Progress);
 					return true;
 				}
