@@ -470,8 +470,10 @@ namespace Nice.BluePC.ControlUnits
                     break;
                 case "OPERA":
                 case "OPERA_868":
+                    OperaCUController viewController = GetOperaController();
+                    viewController.Is868 = cu.Family.Equals("OPERA_868");
                     cuPanel = new OperaCUPanel(ParentBaseForm, applicationData,
-                       (OneXIControlUnit)cu, GetOperaController(), true, false, false
+                       (OneXIControlUnit)cu, viewController, true, false, false
                         );
                     break;
             }
