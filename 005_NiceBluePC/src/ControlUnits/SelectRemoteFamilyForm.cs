@@ -81,7 +81,7 @@ namespace Nice.BluePC.ControlUnits
 			{
 				try
 				{
-					// SMXS, Other and None have no case here and select the first family.
+					// Other and None have no case here and select the first family.
 					switch (value)
 					{
 						case CodingTypeEnum.BiDi:
@@ -101,6 +101,9 @@ namespace Nice.BluePC.ControlUnits
 							break;
 						case CodingTypeEnum.SMXI:
 							cbRemoteFamily.SelectedValue = "MOON";
+							break;
+						case CodingTypeEnum.SMXS:
+							cbRemoteFamily.SelectedValue = "SMILO";
 							break;
 						default:
 							cbRemoteFamily.SelectedIndex = 0;
