@@ -164,6 +164,9 @@ namespace Nice.BluePC
         private void UpdateDevice()
         {
 
+            DNPAddress newSrcAddress = new DNPAddress(byte.Parse(txtSrc.Text), byte.Parse(txtSrcInterface.Text));
+            DNPAddress newDestAddress = new DNPAddress(byte.Parse(txtDest.Text), byte.Parse(txtDestInterface.Text));
+
             // The old manager is closed before it is replaced, so no two managers stay open at
             // once.
             if (deviceManager !=null)
@@ -171,8 +174,8 @@ namespace Nice.BluePC
                 deviceManager.Close();
             }
 
-            srcAddress = new DNPAddress(byte.Parse(txtSrc.Text), byte.Parse(txtSrcInterface.Text));
-            destAddress = new DNPAddress(byte.Parse(txtDest.Text), byte.Parse(txtDestInterface.Text));
+            srcAddress = newSrcAddress;
+            destAddress = newDestAddress;
             
 
             deviceManager = new DNPDeviceManager(applicationData.Client.DNPManager, srcAddress);
@@ -245,7 +248,18 @@ namespace Nice.BluePC
 
         private void txtSrc_Validated(object sender, EventArgs e)
         {
-            UpdateDevice();
+            try
+            {
+                UpdateDevice();
+            }
+            catch (FormatException ex)
+            {
+                textBox1.Text += ex.Message + Console.Out.NewLine;
+            }
+            catch (OverflowException ex)
+            {
+                textBox1.Text += ex.Message + Console.Out.NewLine;
+            }
         }
 
         private void renvaLia3_Click(object sender, EventArgs e)
