@@ -369,6 +369,7 @@ namespace Nice.BluePC.Data
                 }
 
                 // Se è arrivato qui è filato via liscio tutto
+                bool moved = false;
                 try
                 {
                     // Effettua il backup file
@@ -379,6 +380,7 @@ namespace Nice.BluePC.Data
                     // The working file is renamed first so it can be restored if the copy fails.
                     // File.Move throws if a .BACKUP file is already present.
                     File.Move(fileOld, fileOld + ".BACKUP");
+                    moved = true;
 
                     // Effettua l'aggiornamento
                     if (log.IsDebugEnabled)
@@ -395,9 +397,9 @@ namespace Nice.BluePC.Data
                 }
                 catch(Exception ex)
                 {
-                    // The backup exists only if the Move succeeded. In that case it is restored,
-                    // even when only deleting the backup failed after a good copy.
-                    if(File.Exists(fileOld + ".BACKUP"))
+                    // The backup is restored only if the Move succeeded, even when only deleting
+                    // the backup failed after a good copy.
+                    if(moved && File.Exists(fileOld + ".BACKUP"))
                     {
                         File.Delete(fileOld);
                         File.Move(fileOld + ".BACKUP", fileOld);
