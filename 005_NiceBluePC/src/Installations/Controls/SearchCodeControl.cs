@@ -45,12 +45,12 @@ namespace Nice.BluePC.Installations.Controls
 
             public SearchMemoryRecordFilter(string code, string name, string notes)
             {
-                // Empty or "0" both mean no code filter; any other text must parse as uint, or the
-                // constructor throws before the search starts.
+                // Empty or "0" both mean no code filter; text that does not parse as uint also
+                // leaves the code filter off.
                 if (string.IsNullOrEmpty(code) || code.Equals("0"))
                     this.code = 0;
                 else
-                    this.code = uint.Parse(code);
+                    uint.TryParse(code, out this.code);
                 this.codeEnabled = (this.code != 0);
 
                 // name and notes must not be null because ToLower is called before the emptiness
