@@ -38,9 +38,18 @@ namespace Nice.BluePC.Installations
 
 			BindingSource oldBinding = new BindingSource(oldRow.Table, "");
 			oldBinding.Position = oldRow.Table.Rows.IndexOf(oldRow);
-			// This binds to newRow's whole table, not the row itself, so the editor works on
-			// whichever row that binding holds as current.
+			// This binds to newRow's whole table, so the binding's current row is moved onto
+			// newRow before the editor takes it.
 			BindingSource newBinding = new BindingSource(newRow.Table, "");
+			for (int i = 0; i < newBinding.Count; i++)
+			{
+				DataRowView rowView = newBinding[i] as DataRowView;
+				if (rowView != null && rowView.Row == newRow)
+				{
+					newBinding.Position = i;
+					break;
+				}
+			}
 
             customerDetailOld.Init(parentBaseForm, applicationData);
             customerDetailOld.View(oldBinding);
