@@ -546,12 +546,13 @@ namespace Nice.BluePC.Installations
                             cu.Model = (String)rowControlUnit["Description"];
 
                             String fileImage = (String)rowControlUnit["ImageFile"];
+                            String imageKey = (fileImage != null && fileImage.Length > 0) ? fileImage : "?";
                             System.Drawing.Bitmap bm = null;
 
                             // Images are cached in the image list by file name, so each bitmap is
                             // loaded from disk only once per panel. A model with an empty image
-                            // file name gets the help icon, stored under that empty key.
-                            idx = this.imageList.Images.IndexOfKey(fileImage);
+                            // file name gets the help icon, stored under a key no file name can have.
+                            idx = this.imageList.Images.IndexOfKey(imageKey);
 
                             if (idx < 0)
                             {
@@ -564,8 +565,8 @@ namespace Nice.BluePC.Installations
                                     bm = Resources.help;
                                 }
 
-                                this.imageList.Images.Add(fileImage, bm);
-                                idx = this.imageList.Images.IndexOfKey(fileImage);
+                                this.imageList.Images.Add(imageKey, bm);
+                                idx = this.imageList.Images.IndexOfKey(imageKey);
                             }
                         }
 
