@@ -131,6 +131,7 @@ namespace Nice.BluePC {
             this.txtAlteraKey.Name = "txtAlteraKey";
             this.txtAlteraKey.PasswordChar = '*';
             this.txtAlteraKey.UIntValue = uint.MaxValue;
+            this.txtAlteraKey.Validating += new System.ComponentModel.CancelEventHandler(this.txtInstallerKey_Validating);
             // 
             // lblNewKey4
             // 

@@ -110,9 +110,9 @@ namespace Nice.BluePC {
             string text = ((NumericTextBox)sender).Text;
             int temp = ((NumericTextBox)sender).IntValue;
 
-            // A typed key must have exactly five digits, so 42 is rejected while 00042 passes; the
-            // field is reset to -1 so OK skips it and focus stays until corrected.
-            if ((temp != -1) && (text.Length < 5)) {
+            // A typed key must have exactly five digits and fit in 16 bits, so 42 is rejected while
+            // 00042 passes; the field is reset to -1 so OK skips it and focus stays until corrected.
+            if ((temp != -1) && ((text.Length < 5) || (temp > UInt16.MaxValue))) {
                 ((NumericTextBox)sender).IntValue = -1;
                 this.parentBaseForm.ShowMessage(MessageTypeEnum.Error, MessageBoxButtons.OK, ModuleResources.error_key_length);
                 e.Cancel = true;
