@@ -162,7 +162,7 @@ namespace Nice.BluePC.Opera.Controls {
 				}
 			}
 
-			if (result != this.certificate) {
+			if (result != this.certificate && !(result == 0 && this.certificate == NULL_CERT)) {
 				this.certificate = result;
 				if (certificate == 0) {
 					// Zero is stored as NULL_CERT only after the comparison with the previous
