@@ -161,7 +161,7 @@ namespace Nice.BluePC.Opera.Controls
                 base.OnValidating(e);
                 // The base validation runs first, then focus stays in the control if a min or max
                 // limit was refused.
-                e.Cancel = !CheckMinMax();
+                e.Cancel = !CheckMinMax() || e.Cancel;
             }
         }
 
