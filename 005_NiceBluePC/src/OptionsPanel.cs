@@ -228,12 +228,12 @@ namespace Nice.BluePC
             // uses it for that field.
             valid = ParentBaseForm.CheckRequiredValue(this.lblOut.Text, this.cbBluetoothPort);
 
-            // The default directory is not checked. A custom one that checks as Error or Partial
-            // fails the whole save, not just the directory setting.
+            // The default directory is not checked. A custom one that checks as Error, or as Partial
+            // without overwrite chosen, fails the whole save, not just the directory setting.
             if (valid && this.txtDataDirectory.Text != DATA_DIRECTORY__DEFAULT)
             {
                 DataDirectoryManager.DataDirectoryCheckResults result = this._dataDirectoryManager.CheckDataDirectory(this.txtDataDirectory.Text);
-                if (result == DataDirectoryManager.DataDirectoryCheckResults.Error || result == DataDirectoryManager.DataDirectoryCheckResults.Partial)
+                if (result == DataDirectoryManager.DataDirectoryCheckResults.Error || (result == DataDirectoryManager.DataDirectoryCheckResults.Partial && !this.optDataDirectoryOverwrite.Checked))
                 {
                     valid = false;
                 }
