@@ -28,6 +28,8 @@ namespace Nice.BluePC.Remotes.Controls
         private bool stopThread = true;
         private bool threadStopped = true;
 
+        private readonly object syncRoot = new object();
+
         private ApplicationData applicationData;
 
         private Remote remote;
@@ -80,13 +82,21 @@ namespace Nice.BluePC.Remotes.Controls
                 return;
             }
             
-            // Each call starts a new thread and overwrites the static MainThread, so it always
-            // refers to the most recently started receiver.
-            stopThread = false;
-            ThreadStart threadStart = new ThreadStart(MainLoop); 
-            MainThread = new Thread(threadStart);
-            MainThread.Name = "Receiver Main Thread";
-			MainThread.Start();
+            // A thread that is still running keeps polling; otherwise a new thread is started and
+            // overwrites the static MainThread, so it refers to the most recently started receiver.
+            lock (syncRoot)
+            {
+                stopThread = false;
+                if (threadStopped == false)
+                {
+                    return;
+                }
+                threadStopped = false;
+                ThreadStart threadStart = new ThreadStart(MainLoop); 
+                MainThread = new Thread(threadStart);
+                MainThread.Name = "Receiver Main Thread";
+                MainThread.Start();
+            }
         }
 
         public void Stop()
@@ -106,9 +116,16 @@ namespace Nice.BluePC.Remotes.Controls
         private void MainLoop()
         {
             byte[] buffer = null;
-            threadStopped = false;
-            while (stopThread == false)
+            while (true)
             {
+                lock (syncRoot)
+                {
+                    if (stopThread)
+                    {
+                        threadStopped = true;
+                        return;
+                    }
+                }
                 try
                 {
                     DateTime dt = DateTime.Now;
@@ -156,7 +173,6 @@ namespace Nice.BluePC.Remotes.Controls
                     Thread.Sleep(interval);
                 }
             }
-            threadStopped = true;
         }
 
         #endregion
