@@ -4,6 +4,7 @@ using Nice.BluePC;
 using Nice.BluePC.Remotes;
 using Nice.BluePC.Remotes.Controls;
 using Nice.BluePC.Remotes.Moon;
+using Nice.BluePC.Remotes.Moon.Controls;
 using Nice.Systems;
 using Nice.Systems.Remotes;
 using Nice.Systems.Utils;
@@ -151,6 +152,24 @@ namespace Nice.Tests.Remotes
 			}
 			Assert.Equal(new uint[] { 100, 110, 120 }, written);
 			Assert.False(more);
+		}
+
+		// Rule: with a step and a number of codes set, typing a new last code on the card page
+		// clears the number of codes in the settings that verification and programming use.
+		[Fact]
+		public void TypingALastCodeClearsTheNumberOfCodes()
+		{
+			TransponderRemoteController controller = Sequence(100, 120, 10);
+			controller.CurrentSettings.CodesAmount = 3;
+			using (Form form = new Form())
+			{
+				TransponderCodesPanel page = new TransponderCodesPanel();
+				form.Controls.Add(page);
+				page.Init(new BasePanel(), data, controller);
+				form.Show();
+				ProgramFixture.Call(page, "txtToCode_KeyPress", null, new KeyPressEventArgs('5'));
+			}
+			Assert.Equal(0, controller.CurrentSettings.CodesAmount);
 		}
 
 		// Rule: the sequence fields fill in the one left out: the number of codes, the last code or

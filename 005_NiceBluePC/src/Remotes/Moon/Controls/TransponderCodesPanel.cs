@@ -128,7 +128,7 @@ namespace Nice.BluePC.Remotes.Moon.Controls
             // the values held before the key.
             if (txtCodeStep.IntValue != 0 && txtCodesAmount.IntValue !=0)
             {
-                txtCodesAmount.IntValue = 0;
+                controller.CurrentSettings.CodesAmount = 0;
             }
         }
 
@@ -138,7 +138,7 @@ namespace Nice.BluePC.Remotes.Moon.Controls
             // cleared.
             if (txtToCode.UIntValue != 0 && txtCodesAmount.UIntValue != 0)
             {
-                txtCodesAmount.IntValue = 0;
+                controller.CurrentSettings.CodesAmount = 0;
             }
         }
 
