@@ -612,7 +612,7 @@ namespace Nice.BluePC.Remotes.Opera
                                         // keeps the loop going; it moves to the next code so each
                                         // following remote gets a new one. Every other single
                                         // panel programs one remote and stops.
-                                        if (currentPanel is CodesPanel && controller.CurrentSettings.SequenceProgEnabled)
+                                        if (ok && currentPanel is CodesPanel && controller.CurrentSettings.SequenceProgEnabled)
                                         {
                                             ok = ok && controller.ContinueSequenceProgramming;
                                             controller.UpdateNewCode();
