@@ -147,7 +147,7 @@ namespace Nice.BluePC.Remotes.Opera.Controls
             // Any two of end code, step and count fix the sequence: typing the third clears it.
             if (txtCodeStep.IntValue != 0 && txtCodesAmount.IntValue != 0)
             {
-                txtCodesAmount.IntValue = 0;
+                controller.CurrentSettings.CodesAmount = 0;
             }
         }
 
@@ -155,7 +155,7 @@ namespace Nice.BluePC.Remotes.Opera.Controls
         {
             if (txtToCode.UIntValue != 0 && txtCodesAmount.UIntValue != 0)
             {
-                txtCodesAmount.IntValue = 0;
+                controller.CurrentSettings.CodesAmount = 0;
             }
         }
 
