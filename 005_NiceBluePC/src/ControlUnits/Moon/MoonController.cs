@@ -815,7 +815,9 @@ using Nice.Windows.Forms;
                     // on a freshly created memory.
                     this.currentSettings.InternalCU.InternalMemory.IsNew = true;
                     this.currentSettings.InternalCU.InternalMemory.MemoryManager = applicationData.Client.MemoryManager;
+                    this.currentSettings.InternalCU.InternalMemory.SelectBank -= new Memory.SelectBankEventHandler(this.MemorySelectBank);
                     this.currentSettings.InternalCU.InternalMemory.SelectBank += new Memory.SelectBankEventHandler(this.MemorySelectBank);
+                    this.currentSettings.InternalCU.InternalMemory.Progress -= new Memory.ProgressEventHandler(this.ParentPanel.Progress);
                     this.currentSettings.InternalCU.InternalMemory.Progress += new Memory.ProgressEventHandler(this.ParentPanel.Progress);
 
                     // A MOM memory in Normal mode is flagged for a first code insertion after a
