@@ -981,7 +981,9 @@ namespace Nice.BluePC.ControlUnits.Opera
                     currentSettings.InternalCU.InternalMemory.IsNew = true;
                     ((OneXIControlUnit)currentSettings.InternalCU).ControlUnitManager = this.controlUnitManager;
                     currentSettings.InternalCU.InternalMemory.MemoryManager = memoryManager;
+                    currentSettings.InternalCU.InternalMemory.SelectBank -= new Memory.SelectBankEventHandler(MemorySelectBank);
                     currentSettings.InternalCU.InternalMemory.SelectBank += new Memory.SelectBankEventHandler(MemorySelectBank);
+                    currentSettings.InternalCU.InternalMemory.Progress -= new Memory.ProgressEventHandler(Progress);
                     currentSettings.InternalCU.InternalMemory.Progress += new Memory.ProgressEventHandler(Progress);
                     return true;
                 }
