@@ -30,11 +30,11 @@ namespace Nice.BluePC
             this.txtSrcInterface = new System.Windows.Forms.TextBox();
             this.txtDestInterface = new System.Windows.Forms.TextBox();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
-            this.btnSend = new Nice.Windows.Controls.RenvaLia();
+            this.btnSend = new Nice.Windows.Controls.NiceButton();
             this.tabControl1 = new System.Windows.Forms.TabControl();
             this.tabPage1 = new System.Windows.Forms.TabPage();
-            this.renvaLia5 = new Nice.Windows.Controls.RenvaLia();
-            this.renvaLia4 = new Nice.Windows.Controls.RenvaLia();
+            this.niceButton5 = new Nice.Windows.Controls.NiceButton();
+            this.niceButton4 = new Nice.Windows.Controls.NiceButton();
             this.gvDmpLog = new System.Windows.Forms.DataGridView();
             this.dataGridViewTextBoxColumn1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dataGridViewTextBoxColumn2 = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -47,7 +47,7 @@ namespace Nice.BluePC
             this.ctxMenuDMP = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.Clear = new System.Windows.Forms.ToolStripMenuItem();
             this.comboBox1 = new System.Windows.Forms.ComboBox();
-            this.btnReceive = new Nice.Windows.Controls.RenvaLia();
+            this.btnReceive = new Nice.Windows.Controls.NiceButton();
             this.label6 = new System.Windows.Forms.Label();
             this.label3 = new System.Windows.Forms.Label();
             this.responsePanel = new Nice.BluePC.DMPCommandPanel();
@@ -61,12 +61,12 @@ namespace Nice.BluePC
             this.cbSet = new System.Windows.Forms.CheckBox();
             this.cbGet = new System.Windows.Forms.CheckBox();
             this.cbVis = new System.Windows.Forms.CheckBox();
-            this.renvaLia2 = new Nice.Windows.Controls.RenvaLia();
-            this.renvaLia1 = new Nice.Windows.Controls.RenvaLia();
+            this.niceButton2 = new Nice.Windows.Controls.NiceButton();
+            this.niceButton1 = new Nice.Windows.Controls.NiceButton();
             this.label8 = new System.Windows.Forms.Label();
             this.txtValue = new System.Windows.Forms.TextBox();
             this.panel1 = new System.Windows.Forms.Panel();
-            this.btnLoadParams = new Nice.Windows.Controls.RenvaLia();
+            this.btnLoadParams = new Nice.Windows.Controls.NiceButton();
             this.tabPage3 = new System.Windows.Forms.TabPage();
             this.gvDepLog = new System.Windows.Forms.DataGridView();
             this.Timestamp = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -76,10 +76,10 @@ namespace Nice.BluePC
             this.CheckSum = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.ctxMenuDep = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.Clera = new System.Windows.Forms.ToolStripMenuItem();
-            this.btnStopDEP = new Nice.Windows.Controls.RenvaLia();
+            this.btnStopDEP = new Nice.Windows.Controls.NiceButton();
             this.txtDEPLog = new System.Windows.Forms.TextBox();
-            this.btnStartDEP = new Nice.Windows.Controls.RenvaLia();
-            this.renvaLia3 = new Nice.Windows.Controls.RenvaLia();
+            this.btnStartDEP = new Nice.Windows.Controls.NiceButton();
+            this.niceButton3 = new Nice.Windows.Controls.NiceButton();
             this.DEPTimer = new System.Windows.Forms.Timer(this.components);
             this.DMPTimer = new System.Windows.Forms.Timer(this.components);
             this.groupBox1.SuspendLayout();
@@ -249,8 +249,8 @@ namespace Nice.BluePC
             // 
             // tabPage1
             // 
-            this.tabPage1.Controls.Add(this.renvaLia5);
-            this.tabPage1.Controls.Add(this.renvaLia4);
+            this.tabPage1.Controls.Add(this.niceButton5);
+            this.tabPage1.Controls.Add(this.niceButton4);
             this.tabPage1.Controls.Add(this.gvDmpLog);
             this.tabPage1.Controls.Add(this.comboBox1);
             this.tabPage1.Controls.Add(this.btnReceive);
@@ -268,63 +268,63 @@ namespace Nice.BluePC
             this.tabPage1.Text = "Test DMP  Protocol";
             this.tabPage1.UseVisualStyleBackColor = true;
             // 
-            // renvaLia5
+            // niceButton5
             // 
-            this.renvaLia5.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.renvaLia5.BackColor = System.Drawing.Color.White;
-            this.renvaLia5.BorderColor = System.Drawing.Color.Black;
-            this.renvaLia5.DialogResult = System.Windows.Forms.DialogResult.None;
-            this.renvaLia5.DisabledColor = System.Drawing.Color.LightGray;
-            this.renvaLia5.ExtraData = null;
-            this.renvaLia5.Focusable = true;
-            this.renvaLia5.FocusedBorderColor = System.Drawing.Color.Orange;
-            this.renvaLia5.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Bold);
-            this.renvaLia5.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(84)))), ((int)(((byte)(227)))));
-            this.renvaLia5.ImageIndex = 0;
-            this.renvaLia5.ImageList = null;
-            this.renvaLia5.IsDefault = false;
-            this.renvaLia5.KeyCode = System.Windows.Forms.Keys.None;
-            this.renvaLia5.Location = new System.Drawing.Point(380, 6);
-            this.renvaLia5.Name = "renvaLia5";
-            this.renvaLia5.RoundFactor = 3;
-            this.renvaLia5.ShapeStyle = default(Nice.Windows.Controls.ObviVanButtonShapeStyle);
-            this.renvaLia5.Size = new System.Drawing.Size(80, 25);
-            this.renvaLia5.TabIndex = 34;
-            this.renvaLia5.Text = "Load";
-            this.renvaLia5.TextAlignment = System.Drawing.StringAlignment.Center;
-            this.renvaLia5.TextColor = System.Drawing.Color.White;
-            this.renvaLia5.ToggleButton = false;
-            this.renvaLia5.UseStyle = true;
-            this.renvaLia5.Click += new System.EventHandler(this.renvaLia5_Click);
+            this.niceButton5.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.niceButton5.BackColor = System.Drawing.Color.White;
+            this.niceButton5.BorderColor = System.Drawing.Color.Black;
+            this.niceButton5.DialogResult = System.Windows.Forms.DialogResult.None;
+            this.niceButton5.DisabledColor = System.Drawing.Color.LightGray;
+            this.niceButton5.ExtraData = null;
+            this.niceButton5.Focusable = true;
+            this.niceButton5.FocusedBorderColor = System.Drawing.Color.Orange;
+            this.niceButton5.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Bold);
+            this.niceButton5.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(84)))), ((int)(((byte)(227)))));
+            this.niceButton5.ImageIndex = 0;
+            this.niceButton5.ImageList = null;
+            this.niceButton5.IsDefault = false;
+            this.niceButton5.KeyCode = System.Windows.Forms.Keys.None;
+            this.niceButton5.Location = new System.Drawing.Point(380, 6);
+            this.niceButton5.Name = "niceButton5";
+            this.niceButton5.RoundFactor = 3;
+            this.niceButton5.ShapeStyle = default(Nice.Windows.Controls.ObviVanButtonShapeStyle);
+            this.niceButton5.Size = new System.Drawing.Size(80, 25);
+            this.niceButton5.TabIndex = 34;
+            this.niceButton5.Text = "Load";
+            this.niceButton5.TextAlignment = System.Drawing.StringAlignment.Center;
+            this.niceButton5.TextColor = System.Drawing.Color.White;
+            this.niceButton5.ToggleButton = false;
+            this.niceButton5.UseStyle = true;
+            this.niceButton5.Click += new System.EventHandler(this.niceButton5_Click);
             // 
-            // renvaLia4
+            // niceButton4
             // 
-            this.renvaLia4.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.renvaLia4.BackColor = System.Drawing.Color.White;
-            this.renvaLia4.BorderColor = System.Drawing.Color.Black;
-            this.renvaLia4.DialogResult = System.Windows.Forms.DialogResult.None;
-            this.renvaLia4.DisabledColor = System.Drawing.Color.LightGray;
-            this.renvaLia4.ExtraData = null;
-            this.renvaLia4.Focusable = true;
-            this.renvaLia4.FocusedBorderColor = System.Drawing.Color.Orange;
-            this.renvaLia4.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Bold);
-            this.renvaLia4.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(84)))), ((int)(((byte)(227)))));
-            this.renvaLia4.ImageIndex = 0;
-            this.renvaLia4.ImageList = null;
-            this.renvaLia4.IsDefault = false;
-            this.renvaLia4.KeyCode = System.Windows.Forms.Keys.None;
-            this.renvaLia4.Location = new System.Drawing.Point(294, 6);
-            this.renvaLia4.Name = "renvaLia4";
-            this.renvaLia4.RoundFactor = 3;
-            this.renvaLia4.ShapeStyle = default(Nice.Windows.Controls.ObviVanButtonShapeStyle);
-            this.renvaLia4.Size = new System.Drawing.Size(80, 25);
-            this.renvaLia4.TabIndex = 33;
-            this.renvaLia4.Text = "Format";
-            this.renvaLia4.TextAlignment = System.Drawing.StringAlignment.Center;
-            this.renvaLia4.TextColor = System.Drawing.Color.White;
-            this.renvaLia4.ToggleButton = false;
-            this.renvaLia4.UseStyle = true;
-            this.renvaLia4.Click += new System.EventHandler(this.renvaLia4_Click);
+            this.niceButton4.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.niceButton4.BackColor = System.Drawing.Color.White;
+            this.niceButton4.BorderColor = System.Drawing.Color.Black;
+            this.niceButton4.DialogResult = System.Windows.Forms.DialogResult.None;
+            this.niceButton4.DisabledColor = System.Drawing.Color.LightGray;
+            this.niceButton4.ExtraData = null;
+            this.niceButton4.Focusable = true;
+            this.niceButton4.FocusedBorderColor = System.Drawing.Color.Orange;
+            this.niceButton4.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Bold);
+            this.niceButton4.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(84)))), ((int)(((byte)(227)))));
+            this.niceButton4.ImageIndex = 0;
+            this.niceButton4.ImageList = null;
+            this.niceButton4.IsDefault = false;
+            this.niceButton4.KeyCode = System.Windows.Forms.Keys.None;
+            this.niceButton4.Location = new System.Drawing.Point(294, 6);
+            this.niceButton4.Name = "niceButton4";
+            this.niceButton4.RoundFactor = 3;
+            this.niceButton4.ShapeStyle = default(Nice.Windows.Controls.ObviVanButtonShapeStyle);
+            this.niceButton4.Size = new System.Drawing.Size(80, 25);
+            this.niceButton4.TabIndex = 33;
+            this.niceButton4.Text = "Format";
+            this.niceButton4.TextAlignment = System.Drawing.StringAlignment.Center;
+            this.niceButton4.TextColor = System.Drawing.Color.White;
+            this.niceButton4.ToggleButton = false;
+            this.niceButton4.UseStyle = true;
+            this.niceButton4.Click += new System.EventHandler(this.niceButton4_Click);
             // 
             // gvDmpLog
             // 
@@ -566,8 +566,8 @@ namespace Nice.BluePC
             this.panel3.Controls.Add(this.cbSet);
             this.panel3.Controls.Add(this.cbGet);
             this.panel3.Controls.Add(this.cbVis);
-            this.panel3.Controls.Add(this.renvaLia2);
-            this.panel3.Controls.Add(this.renvaLia1);
+            this.panel3.Controls.Add(this.niceButton2);
+            this.panel3.Controls.Add(this.niceButton1);
             this.panel3.Controls.Add(this.label8);
             this.panel3.Controls.Add(this.txtValue);
             this.panel3.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -631,61 +631,61 @@ namespace Nice.BluePC
             this.cbVis.Text = "Vis";
             this.cbVis.UseVisualStyleBackColor = true;
             // 
-            // renvaLia2
+            // niceButton2
             // 
-            this.renvaLia2.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.renvaLia2.BackColor = System.Drawing.Color.White;
-            this.renvaLia2.BorderColor = System.Drawing.Color.Black;
-            this.renvaLia2.DialogResult = System.Windows.Forms.DialogResult.None;
-            this.renvaLia2.DisabledColor = System.Drawing.Color.LightGray;
-            this.renvaLia2.ExtraData = null;
-            this.renvaLia2.Focusable = true;
-            this.renvaLia2.FocusedBorderColor = System.Drawing.Color.Orange;
-            this.renvaLia2.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Bold);
-            this.renvaLia2.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(84)))), ((int)(((byte)(227)))));
-            this.renvaLia2.ImageIndex = 0;
-            this.renvaLia2.ImageList = null;
-            this.renvaLia2.IsDefault = false;
-            this.renvaLia2.KeyCode = System.Windows.Forms.Keys.None;
-            this.renvaLia2.Location = new System.Drawing.Point(428, 300);
-            this.renvaLia2.Name = "renvaLia2";
-            this.renvaLia2.RoundFactor = 3;
-            this.renvaLia2.ShapeStyle = default(Nice.Windows.Controls.ObviVanButtonShapeStyle);
-            this.renvaLia2.Size = new System.Drawing.Size(60, 20);
-            this.renvaLia2.TabIndex = 14;
-            this.renvaLia2.Text = "Get";
-            this.renvaLia2.TextAlignment = System.Drawing.StringAlignment.Center;
-            this.renvaLia2.TextColor = System.Drawing.Color.White;
-            this.renvaLia2.ToggleButton = false;
-            this.renvaLia2.UseStyle = true;
+            this.niceButton2.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.niceButton2.BackColor = System.Drawing.Color.White;
+            this.niceButton2.BorderColor = System.Drawing.Color.Black;
+            this.niceButton2.DialogResult = System.Windows.Forms.DialogResult.None;
+            this.niceButton2.DisabledColor = System.Drawing.Color.LightGray;
+            this.niceButton2.ExtraData = null;
+            this.niceButton2.Focusable = true;
+            this.niceButton2.FocusedBorderColor = System.Drawing.Color.Orange;
+            this.niceButton2.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Bold);
+            this.niceButton2.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(84)))), ((int)(((byte)(227)))));
+            this.niceButton2.ImageIndex = 0;
+            this.niceButton2.ImageList = null;
+            this.niceButton2.IsDefault = false;
+            this.niceButton2.KeyCode = System.Windows.Forms.Keys.None;
+            this.niceButton2.Location = new System.Drawing.Point(428, 300);
+            this.niceButton2.Name = "niceButton2";
+            this.niceButton2.RoundFactor = 3;
+            this.niceButton2.ShapeStyle = default(Nice.Windows.Controls.ObviVanButtonShapeStyle);
+            this.niceButton2.Size = new System.Drawing.Size(60, 20);
+            this.niceButton2.TabIndex = 14;
+            this.niceButton2.Text = "Get";
+            this.niceButton2.TextAlignment = System.Drawing.StringAlignment.Center;
+            this.niceButton2.TextColor = System.Drawing.Color.White;
+            this.niceButton2.ToggleButton = false;
+            this.niceButton2.UseStyle = true;
             // 
-            // renvaLia1
+            // niceButton1
             // 
-            this.renvaLia1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.renvaLia1.BackColor = System.Drawing.Color.White;
-            this.renvaLia1.BorderColor = System.Drawing.Color.Black;
-            this.renvaLia1.DialogResult = System.Windows.Forms.DialogResult.None;
-            this.renvaLia1.DisabledColor = System.Drawing.Color.LightGray;
-            this.renvaLia1.ExtraData = null;
-            this.renvaLia1.Focusable = true;
-            this.renvaLia1.FocusedBorderColor = System.Drawing.Color.Orange;
-            this.renvaLia1.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Bold);
-            this.renvaLia1.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(84)))), ((int)(((byte)(227)))));
-            this.renvaLia1.ImageIndex = 0;
-            this.renvaLia1.ImageList = null;
-            this.renvaLia1.IsDefault = false;
-            this.renvaLia1.KeyCode = System.Windows.Forms.Keys.None;
-            this.renvaLia1.Location = new System.Drawing.Point(362, 300);
-            this.renvaLia1.Name = "renvaLia1";
-            this.renvaLia1.RoundFactor = 3;
-            this.renvaLia1.ShapeStyle = default(Nice.Windows.Controls.ObviVanButtonShapeStyle);
-            this.renvaLia1.Size = new System.Drawing.Size(60, 20);
-            this.renvaLia1.TabIndex = 13;
-            this.renvaLia1.Text = "Set";
-            this.renvaLia1.TextAlignment = System.Drawing.StringAlignment.Center;
-            this.renvaLia1.TextColor = System.Drawing.Color.White;
-            this.renvaLia1.ToggleButton = false;
-            this.renvaLia1.UseStyle = true;
+            this.niceButton1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.niceButton1.BackColor = System.Drawing.Color.White;
+            this.niceButton1.BorderColor = System.Drawing.Color.Black;
+            this.niceButton1.DialogResult = System.Windows.Forms.DialogResult.None;
+            this.niceButton1.DisabledColor = System.Drawing.Color.LightGray;
+            this.niceButton1.ExtraData = null;
+            this.niceButton1.Focusable = true;
+            this.niceButton1.FocusedBorderColor = System.Drawing.Color.Orange;
+            this.niceButton1.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Bold);
+            this.niceButton1.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(84)))), ((int)(((byte)(227)))));
+            this.niceButton1.ImageIndex = 0;
+            this.niceButton1.ImageList = null;
+            this.niceButton1.IsDefault = false;
+            this.niceButton1.KeyCode = System.Windows.Forms.Keys.None;
+            this.niceButton1.Location = new System.Drawing.Point(362, 300);
+            this.niceButton1.Name = "niceButton1";
+            this.niceButton1.RoundFactor = 3;
+            this.niceButton1.ShapeStyle = default(Nice.Windows.Controls.ObviVanButtonShapeStyle);
+            this.niceButton1.Size = new System.Drawing.Size(60, 20);
+            this.niceButton1.TabIndex = 13;
+            this.niceButton1.Text = "Set";
+            this.niceButton1.TextAlignment = System.Drawing.StringAlignment.Center;
+            this.niceButton1.TextColor = System.Drawing.Color.White;
+            this.niceButton1.ToggleButton = false;
+            this.niceButton1.UseStyle = true;
             // 
             // label8
             // 
@@ -897,35 +897,35 @@ namespace Nice.BluePC
             this.btnStartDEP.TextColor = System.Drawing.Color.White;
             this.btnStartDEP.ToggleButton = false;
             this.btnStartDEP.UseStyle = true;
-            this.btnStartDEP.Click += new System.EventHandler(this.renvaLia3_Click);
+            this.btnStartDEP.Click += new System.EventHandler(this.niceButton3_Click);
             // 
-            // renvaLia3
+            // niceButton3
             // 
-            this.renvaLia3.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.renvaLia3.BackColor = System.Drawing.Color.White;
-            this.renvaLia3.BorderColor = System.Drawing.Color.Black;
-            this.renvaLia3.DialogResult = System.Windows.Forms.DialogResult.None;
-            this.renvaLia3.DisabledColor = System.Drawing.Color.LightGray;
-            this.renvaLia3.ExtraData = null;
-            this.renvaLia3.Focusable = true;
-            this.renvaLia3.FocusedBorderColor = System.Drawing.Color.Orange;
-            this.renvaLia3.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Bold);
-            this.renvaLia3.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(84)))), ((int)(((byte)(227)))));
-            this.renvaLia3.ImageIndex = 0;
-            this.renvaLia3.ImageList = null;
-            this.renvaLia3.IsDefault = false;
-            this.renvaLia3.KeyCode = System.Windows.Forms.Keys.None;
-            this.renvaLia3.Location = new System.Drawing.Point(253, 6);
-            this.renvaLia3.Name = "renvaLia3";
-            this.renvaLia3.RoundFactor = 3;
-            this.renvaLia3.ShapeStyle = default(Nice.Windows.Controls.ObviVanButtonShapeStyle);
-            this.renvaLia3.Size = new System.Drawing.Size(120, 34);
-            this.renvaLia3.TabIndex = 14;
-            this.renvaLia3.Text = "Send Command";
-            this.renvaLia3.TextAlignment = System.Drawing.StringAlignment.Center;
-            this.renvaLia3.TextColor = System.Drawing.Color.White;
-            this.renvaLia3.ToggleButton = false;
-            this.renvaLia3.UseStyle = true;
+            this.niceButton3.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.niceButton3.BackColor = System.Drawing.Color.White;
+            this.niceButton3.BorderColor = System.Drawing.Color.Black;
+            this.niceButton3.DialogResult = System.Windows.Forms.DialogResult.None;
+            this.niceButton3.DisabledColor = System.Drawing.Color.LightGray;
+            this.niceButton3.ExtraData = null;
+            this.niceButton3.Focusable = true;
+            this.niceButton3.FocusedBorderColor = System.Drawing.Color.Orange;
+            this.niceButton3.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Bold);
+            this.niceButton3.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(84)))), ((int)(((byte)(227)))));
+            this.niceButton3.ImageIndex = 0;
+            this.niceButton3.ImageList = null;
+            this.niceButton3.IsDefault = false;
+            this.niceButton3.KeyCode = System.Windows.Forms.Keys.None;
+            this.niceButton3.Location = new System.Drawing.Point(253, 6);
+            this.niceButton3.Name = "niceButton3";
+            this.niceButton3.RoundFactor = 3;
+            this.niceButton3.ShapeStyle = default(Nice.Windows.Controls.ObviVanButtonShapeStyle);
+            this.niceButton3.Size = new System.Drawing.Size(120, 34);
+            this.niceButton3.TabIndex = 14;
+            this.niceButton3.Text = "Send Command";
+            this.niceButton3.TextAlignment = System.Drawing.StringAlignment.Center;
+            this.niceButton3.TextColor = System.Drawing.Color.White;
+            this.niceButton3.ToggleButton = false;
+            this.niceButton3.UseStyle = true;
             // 
             // DEPTimer
             // 
@@ -967,7 +967,7 @@ namespace Nice.BluePC
 
         private System.Windows.Forms.Button button1;
         private System.Windows.Forms.TextBox textBox1;
-        private Nice.Windows.Controls.RenvaLia btnSend;
+        private Nice.Windows.Controls.NiceButton btnSend;
         private System.Windows.Forms.TextBox txtDest;
         private System.Windows.Forms.TextBox txtSrc;
         private System.Windows.Forms.Label label1;
@@ -986,9 +986,9 @@ namespace Nice.BluePC
         private System.Windows.Forms.Panel panel2;
         private System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.TreeView treeView1;
-        private Nice.Windows.Controls.RenvaLia btnLoadParams;
-        private Nice.Windows.Controls.RenvaLia renvaLia2;
-        private Nice.Windows.Controls.RenvaLia renvaLia1;
+        private Nice.Windows.Controls.NiceButton btnLoadParams;
+        private Nice.Windows.Controls.NiceButton niceButton2;
+        private Nice.Windows.Controls.NiceButton niceButton1;
         private System.Windows.Forms.Label label8;
         private System.Windows.Forms.TextBox txtValue;
         public System.Windows.Forms.CheckBox cbSys;
@@ -999,12 +999,12 @@ namespace Nice.BluePC
         private System.Windows.Forms.Label label3;
         private System.Windows.Forms.Label label6;
         private System.Windows.Forms.TabPage tabPage3;
-        private Nice.Windows.Controls.RenvaLia btnStopDEP;
+        private Nice.Windows.Controls.NiceButton btnStopDEP;
         private System.Windows.Forms.TextBox txtDEPLog;
-        private Nice.Windows.Controls.RenvaLia btnStartDEP;
-        private Nice.Windows.Controls.RenvaLia renvaLia3;
+        private Nice.Windows.Controls.NiceButton btnStartDEP;
+        private Nice.Windows.Controls.NiceButton niceButton3;
         private System.Windows.Forms.Timer DEPTimer;
-        private Nice.Windows.Controls.RenvaLia btnReceive;
+        private Nice.Windows.Controls.NiceButton btnReceive;
         private System.Windows.Forms.Timer DMPTimer;
         private System.Windows.Forms.ComboBox comboBox1;
         private System.Windows.Forms.DataGridView gvDepLog;
@@ -1026,7 +1026,7 @@ namespace Nice.BluePC
         private System.Windows.Forms.ToolStripMenuItem Clear;
         private System.Windows.Forms.ContextMenuStrip ctxMenuDep;
         private System.Windows.Forms.ToolStripMenuItem Clera;
-        private Nice.Windows.Controls.RenvaLia renvaLia4;
-        private Nice.Windows.Controls.RenvaLia renvaLia5;
+        private Nice.Windows.Controls.NiceButton niceButton4;
+        private Nice.Windows.Controls.NiceButton niceButton5;
     }
 }

@@ -262,7 +262,7 @@ namespace Nice.BluePC
             }
         }
 
-        private void renvaLia3_Click(object sender, EventArgs e)
+        private void niceButton3_Click(object sender, EventArgs e)
         {
         }
 
@@ -417,7 +417,7 @@ namespace Nice.BluePC
         /// Each found device is opened on the shared device manager before the proxy's properties
         /// are read, so the printed details belong to that device.
         /// </summary>
-        private void renvaLia4_Click(object sender, EventArgs e)
+        private void niceButton4_Click(object sender, EventArgs e)
         {
 
             StandardProfileProxy proxy = new StandardProfileProxy(deviceManager);
@@ -454,7 +454,7 @@ namespace Nice.BluePC
         /// Sends one fixed General 0x04 packet to the current destination address. It then reads
         /// replies until Read returns null or throws, printing each reply to the console.
         /// </summary>
-        private void renvaLia5_Click(object sender, EventArgs e)
+        private void niceButton5_Click(object sender, EventArgs e)
         {
             DMPPacket TEST_PACKET = new DMPPacket(ProfileTypeEnum.General, 0x04, DMPFlagsEnum.Mask, 0, new byte[] { });
 
@@ -502,7 +502,7 @@ namespace Nice.BluePC
 
         }
 
-        private void renvaLia6_Click(object sender, EventArgs e)
+        private void niceButton6_Click(object sender, EventArgs e)
         {
             try
             {
@@ -540,7 +540,7 @@ namespace Nice.BluePC
             }
         }
 
-        private void renvaLia7_Click(object sender, EventArgs e)
+        private void niceButton7_Click(object sender, EventArgs e)
         {
             try
             {
@@ -570,7 +570,7 @@ namespace Nice.BluePC
             }
         }
 
-        private void renvaLia8_Click(object sender, EventArgs e)
+        private void niceButton8_Click(object sender, EventArgs e)
         {
             try
             {

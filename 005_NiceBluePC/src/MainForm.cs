@@ -39,7 +39,7 @@ namespace Nice.BluePC
         private System.Windows.Forms.Panel WaitPanel;
         private System.Windows.Forms.Label label3;
         private System.Windows.Forms.Timer batteryTimer;
-        private Nice.Windows.Controls.RenvaLiaMenuControl MainMenu;
+        private Nice.Windows.Controls.NiceButtonMenuControl MainMenu;
         private System.Windows.Forms.ImageList LargeImageList;
         private System.Windows.Forms.Label lblOBoxDescription;
         private System.Windows.Forms.PictureBox batteryBar;
@@ -91,7 +91,7 @@ namespace Nice.BluePC
             this.toolTip = new System.Windows.Forms.ToolTip(this.components);
             this.WaitPanel = new System.Windows.Forms.Panel();
             this.label3 = new System.Windows.Forms.Label();
-            this.MainMenu = new Nice.Windows.Controls.RenvaLiaMenuControl();
+            this.MainMenu = new Nice.Windows.Controls.NiceButtonMenuControl();
             this.batteryTimer = new System.Windows.Forms.Timer(this.components);
             this.lblOBoxDescription = new System.Windows.Forms.Label();
             this.batteryBar = new System.Windows.Forms.PictureBox();
@@ -213,7 +213,7 @@ namespace Nice.BluePC
             niceMenuItem1.ImageSelectedIndex = 3;
             niceMenuItem1.Items = new Nice.Windows.Controls.NiceMenuItem[0];
             niceMenuItem2.Data = null;
-            niceMenuItem2.Description = "renvaLiaMenuControl1";
+            niceMenuItem2.Description = "niceButtonMenuControl1";
             niceMenuItem2.Enabled = true;
             niceMenuItem2.Id = "";
             niceMenuItem2.Image = null;
@@ -290,7 +290,7 @@ namespace Nice.BluePC
             this.MainMenu.NavigateAfterClick = false;
             this.MainMenu.OKButton = null;
             niceMenuItem7.Data = null;
-            niceMenuItem7.Description = "renvaLiaMenuControl1";
+            niceMenuItem7.Description = "niceButtonMenuControl1";
             niceMenuItem7.Enabled = true;
             niceMenuItem7.Id = "";
             niceMenuItem7.Image = null;

@@ -20,9 +20,9 @@ namespace Nice.BluePC {
         private System.Windows.Forms.Label lblNewKey2;
         private System.Windows.Forms.Label lblNewKey3;
         private System.Windows.Forms.Label lblNewKey4;
-        private RenvaLia btnRead;
-        private RenvaLia btnOK;
-        private RenvaLia btnCancel;
+        private NiceButton btnRead;
+        private NiceButton btnOK;
+        private NiceButton btnCancel;
         private Panel panel2;
         public Label label2;
         private Panel panel1;
@@ -61,9 +61,9 @@ namespace Nice.BluePC {
             this.lblNewKey2 = new System.Windows.Forms.Label();
             this.lblNewKey3 = new System.Windows.Forms.Label();
             this.label1 = new System.Windows.Forms.Label();
-            this.btnRead = new Nice.Windows.Controls.RenvaLia();
-            this.btnOK = new Nice.Windows.Controls.RenvaLia();
-            this.btnCancel = new Nice.Windows.Controls.RenvaLia();
+            this.btnRead = new Nice.Windows.Controls.NiceButton();
+            this.btnOK = new Nice.Windows.Controls.NiceButton();
+            this.btnCancel = new Nice.Windows.Controls.NiceButton();
             this.MenuPanel.SuspendLayout();
             this.MainPanel.SuspendLayout();
             this.WaitPanel.SuspendLayout();

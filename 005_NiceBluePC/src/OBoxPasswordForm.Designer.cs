@@ -21,8 +21,8 @@ namespace Nice.BluePC
             this.label1 = new System.Windows.Forms.Label();
             this.txtNewPassword = new System.Windows.Forms.TextBox();
             this.lblError = new System.Windows.Forms.Label();
-            this.btnCancel = new Nice.Windows.Controls.RenvaLia();
-            this.btnOK = new Nice.Windows.Controls.RenvaLia();
+            this.btnCancel = new Nice.Windows.Controls.NiceButton();
+            this.btnOK = new Nice.Windows.Controls.NiceButton();
             this.SuspendLayout();
             // 
             // label1
@@ -120,8 +120,8 @@ namespace Nice.BluePC
 
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.TextBox txtNewPassword;
-        private Nice.Windows.Controls.RenvaLia btnCancel;
-        private Nice.Windows.Controls.RenvaLia btnOK;
+        private Nice.Windows.Controls.NiceButton btnCancel;
+        private Nice.Windows.Controls.NiceButton btnOK;
         private System.Windows.Forms.Label lblError;
     }
 }

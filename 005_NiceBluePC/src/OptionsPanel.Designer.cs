@@ -49,15 +49,15 @@ namespace Nice.BluePC
 			this.lblOut = new System.Windows.Forms.Label();
 			this.cbBluetoothPort = new System.Windows.Forms.ComboBox();
 			this.openFileDialog = new System.Windows.Forms.OpenFileDialog();
-			this.renvaLia2 = new Nice.Windows.Controls.RenvaLia();
-			this.btnUpdateFirmware = new Nice.Windows.Controls.RenvaLia();
+			this.niceButton2 = new Nice.Windows.Controls.NiceButton();
+			this.btnUpdateFirmware = new Nice.Windows.Controls.NiceButton();
 			this.txtFWFileName = new System.Windows.Forms.TextBox();
 			this.OBoxOptionsPanel = new System.Windows.Forms.Panel();
 			this.OBoxSystemSettingsPanel = new System.Windows.Forms.Panel();
 			this.txtOBoxMAC = new Nice.Windows.Controls.NumericTextBox();
 			this.label13 = new System.Windows.Forms.Label();
 			this.OBoxSystemSettingsHeader = new System.Windows.Forms.Label();
-			this.bntOBoxOptionsSave = new Nice.Windows.Controls.RenvaLia();
+			this.bntOBoxOptionsSave = new Nice.Windows.Controls.NiceButton();
 			this.panel1 = new System.Windows.Forms.Panel();
 			this.label5 = new System.Windows.Forms.Label();
 			this.UpdateFirmwarePanel = new System.Windows.Forms.Panel();
@@ -67,7 +67,7 @@ namespace Nice.BluePC
 			this.txtDistributorKey = new OperaKeyControl();
 			this.txtOBoxDescription = new System.Windows.Forms.TextBox();
 			this.label10 = new System.Windows.Forms.Label();
-			this.btnUpdateDistributor = new Nice.Windows.Controls.RenvaLia();
+			this.btnUpdateDistributor = new Nice.Windows.Controls.NiceButton();
 			this.lblDistributorKey = new System.Windows.Forms.Label();
 			this.label9 = new System.Windows.Forms.Label();
 			this.ApplicationOptionsPanel = new System.Windows.Forms.Panel();
@@ -76,12 +76,12 @@ namespace Nice.BluePC
 			this.cmbInstallationKeys = new System.Windows.Forms.ComboBox();
 			this.optDataDirectoryKeep = new System.Windows.Forms.RadioButton();
 			this.optDataDirectoryOverwrite = new System.Windows.Forms.RadioButton();
-			this.btnDefaultDataDirectory = new Nice.Windows.Controls.RenvaLia();
-			this.btnCustomDataDirectory = new Nice.Windows.Controls.RenvaLia();
+			this.btnDefaultDataDirectory = new Nice.Windows.Controls.NiceButton();
+			this.btnCustomDataDirectory = new Nice.Windows.Controls.NiceButton();
 			this.txtDataDirectory = new System.Windows.Forms.TextBox();
 			this.label15 = new System.Windows.Forms.Label();
 			this.label16 = new System.Windows.Forms.Label();
-			this.btnApplicationOptions = new Nice.Windows.Controls.RenvaLia();
+			this.btnApplicationOptions = new Nice.Windows.Controls.NiceButton();
 			this.panel3 = new System.Windows.Forms.Panel();
 			this.lblSoundEffects = new System.Windows.Forms.Label();
 			this.cmbSoundEffects = new System.Windows.Forms.ComboBox();
@@ -367,33 +367,33 @@ namespace Nice.BluePC
 			this.openFileDialog.FileName = "openFileDialog1";
 			resources.ApplyResources(this.openFileDialog, "openFileDialog");
 			// 
-			// renvaLia2
+			// niceButton2
 			// 
-			resources.ApplyResources(this.renvaLia2, "renvaLia2");
-			this.renvaLia2.BackColor = System.Drawing.Color.White;
-			this.renvaLia2.BorderColor = System.Drawing.Color.Black;
-			this.renvaLia2.DialogResult = System.Windows.Forms.DialogResult.None;
-			this.renvaLia2.DisabledColor = System.Drawing.Color.LightGray;
-			this.renvaLia2.ExtraData = null;
-			this.renvaLia2.Focusable = true;
-			this.renvaLia2.FocusedBorderColor = System.Drawing.Color.Orange;
-			this.renvaLia2.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(84)))), ((int)(((byte)(227)))));
-			this.renvaLia2.GlassEffect = false;
-			this.renvaLia2.ImageIndex = 0;
-			this.renvaLia2.ImageList = null;
-			this.renvaLia2.IsDefault = false;
-			this.renvaLia2.IsTabButton = false;
-			this.renvaLia2.KeyCode = System.Windows.Forms.Keys.None;
-			this.renvaLia2.Name = "renvaLia2";
-			this.renvaLia2.RoundFactor = 3;
-			this.renvaLia2.ShadowColor = System.Drawing.Color.Empty;
-			this.renvaLia2.ShapeStyle = Nice.Windows.Controls.ObviVanButtonShapeStyle.Round;
-			this.renvaLia2.TextAlignment = System.Drawing.StringAlignment.Center;
-			this.renvaLia2.TextColor = System.Drawing.Color.White;
-			this.renvaLia2.ToggleButton = false;
-			this.renvaLia2.UseDisabledImage = false;
-			this.renvaLia2.UseStyle = true;
-			this.renvaLia2.Click += new System.EventHandler(this.renvaLia2_Click);
+			resources.ApplyResources(this.niceButton2, "niceButton2");
+			this.niceButton2.BackColor = System.Drawing.Color.White;
+			this.niceButton2.BorderColor = System.Drawing.Color.Black;
+			this.niceButton2.DialogResult = System.Windows.Forms.DialogResult.None;
+			this.niceButton2.DisabledColor = System.Drawing.Color.LightGray;
+			this.niceButton2.ExtraData = null;
+			this.niceButton2.Focusable = true;
+			this.niceButton2.FocusedBorderColor = System.Drawing.Color.Orange;
+			this.niceButton2.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(84)))), ((int)(((byte)(227)))));
+			this.niceButton2.GlassEffect = false;
+			this.niceButton2.ImageIndex = 0;
+			this.niceButton2.ImageList = null;
+			this.niceButton2.IsDefault = false;
+			this.niceButton2.IsTabButton = false;
+			this.niceButton2.KeyCode = System.Windows.Forms.Keys.None;
+			this.niceButton2.Name = "niceButton2";
+			this.niceButton2.RoundFactor = 3;
+			this.niceButton2.ShadowColor = System.Drawing.Color.Empty;
+			this.niceButton2.ShapeStyle = Nice.Windows.Controls.ObviVanButtonShapeStyle.Round;
+			this.niceButton2.TextAlignment = System.Drawing.StringAlignment.Center;
+			this.niceButton2.TextColor = System.Drawing.Color.White;
+			this.niceButton2.ToggleButton = false;
+			this.niceButton2.UseDisabledImage = false;
+			this.niceButton2.UseStyle = true;
+			this.niceButton2.Click += new System.EventHandler(this.niceButton2_Click);
 			// 
 			// btnUpdateFirmware
 			// 
@@ -421,7 +421,7 @@ namespace Nice.BluePC
 			this.btnUpdateFirmware.ToggleButton = false;
 			this.btnUpdateFirmware.UseDisabledImage = false;
 			this.btnUpdateFirmware.UseStyle = true;
-			this.btnUpdateFirmware.Click += new System.EventHandler(this.renvaLia1_Click_1);
+			this.btnUpdateFirmware.Click += new System.EventHandler(this.niceButton1_Click_1);
 			// 
 			// txtFWFileName
 			// 
@@ -522,7 +522,7 @@ namespace Nice.BluePC
 			// UpdateFirmwarePanel
 			// 
 			this.UpdateFirmwarePanel.Controls.Add(this.label8);
-			this.UpdateFirmwarePanel.Controls.Add(this.renvaLia2);
+			this.UpdateFirmwarePanel.Controls.Add(this.niceButton2);
 			this.UpdateFirmwarePanel.Controls.Add(this.label7);
 			this.UpdateFirmwarePanel.Controls.Add(this.btnUpdateFirmware);
 			this.UpdateFirmwarePanel.Controls.Add(this.txtFWFileName);
@@ -878,21 +878,21 @@ namespace Nice.BluePC
 		private System.Windows.Forms.ComboBox cbCurrentConn;
 		private System.Windows.Forms.Label lblUsbDevice;
 		private System.Windows.Forms.OpenFileDialog openFileDialog;
-		private Nice.Windows.Controls.RenvaLia renvaLia2;
-		private Nice.Windows.Controls.RenvaLia btnUpdateFirmware;
+		private Nice.Windows.Controls.NiceButton niceButton2;
+		private Nice.Windows.Controls.NiceButton btnUpdateFirmware;
 		private System.Windows.Forms.TextBox txtFWFileName;
 		private System.Windows.Forms.Panel OBoxOptionsPanel;
 		private System.Windows.Forms.Panel UpdateFirmwarePanel;
 		public System.Windows.Forms.Label label7;
 		private System.Windows.Forms.Panel panel1;
 		public System.Windows.Forms.Label label5;
-		private RenvaLia bntOBoxOptionsSave;
+		private NiceButton bntOBoxOptionsSave;
 		private System.Windows.Forms.Label label8;
 		private System.Windows.Forms.Panel DistributorCustomizationPanel;
 		public System.Windows.Forms.Label label9;
 		private System.Windows.Forms.TextBox txtOBoxDescription;
 		private System.Windows.Forms.Label label10;
-		private RenvaLia btnUpdateDistributor;
+		private NiceButton btnUpdateDistributor;
 		private System.Windows.Forms.Label lblDistributorKey;
 		private System.Windows.Forms.Panel OBoxSystemSettingsPanel;
 		private NumericTextBox txtOBoxMAC;
@@ -906,10 +906,10 @@ namespace Nice.BluePC
 		private System.Windows.Forms.TextBox txtPassword;
 		private System.Windows.Forms.Label label12;
 		public System.Windows.Forms.Label label14;
-		private RenvaLia btnApplicationOptions;
+		private NiceButton btnApplicationOptions;
 		private System.Windows.Forms.Panel panel4;
-		private RenvaLia btnDefaultDataDirectory;
-		private RenvaLia btnCustomDataDirectory;
+		private NiceButton btnDefaultDataDirectory;
+		private NiceButton btnCustomDataDirectory;
 		private System.Windows.Forms.TextBox txtDataDirectory;
 		private System.Windows.Forms.Label label15;
 		public System.Windows.Forms.Label label16;

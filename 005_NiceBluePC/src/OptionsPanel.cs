@@ -261,7 +261,7 @@ namespace Nice.BluePC
 
         #region private events
 
-		private void renvaLia2_Click(object sender, EventArgs e)
+		private void niceButton2_Click(object sender, EventArgs e)
 		{
 			if (this.openFileDialog.ShowDialog() == DialogResult.OK)
 			{
@@ -269,7 +269,7 @@ namespace Nice.BluePC
 			}
 		}
 
-		private void renvaLia1_Click_1(object sender, EventArgs e)
+		private void niceButton1_Click_1(object sender, EventArgs e)
 		{
 			try
 			{

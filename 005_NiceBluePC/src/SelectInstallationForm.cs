@@ -21,9 +21,9 @@ namespace Nice.BluePC
     private System.Windows.Forms.RadioButton rbLastSelected;
     private System.Windows.Forms.RadioButton rbSelect;
     private System.Windows.Forms.TableLayoutPanel WizardToolbar;
-    private Nice.Windows.Controls.RenvaLia btnContinue;
+    private Nice.Windows.Controls.NiceButton btnContinue;
     private System.Windows.Forms.Label label1;
-    private Nice.Windows.Controls.RenvaLia btnCancel;
+    private Nice.Windows.Controls.NiceButton btnCancel;
 
 
     private ApplicationData applicationData;
@@ -47,8 +47,8 @@ namespace Nice.BluePC
     {
       System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(SelectInstallationForm));
       this.WizardToolbar = new System.Windows.Forms.TableLayoutPanel();
-      this.btnCancel = new Nice.Windows.Controls.RenvaLia();
-      this.btnContinue = new Nice.Windows.Controls.RenvaLia();
+      this.btnCancel = new Nice.Windows.Controls.NiceButton();
+      this.btnContinue = new Nice.Windows.Controls.NiceButton();
       this.panel1 = new System.Windows.Forms.Panel();
       this.label1 = new System.Windows.Forms.Label();
       this.rbContinue = new System.Windows.Forms.RadioButton();

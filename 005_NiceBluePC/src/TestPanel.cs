@@ -11,7 +11,7 @@ namespace Nice.BluePC
 	{
     private System.ComponentModel.IContainer components;
 
-    public Nice.Windows.Controls.RenvaLiaMenuControl niceMenuControl1;
+    public Nice.Windows.Controls.NiceButtonMenuControl niceMenuControl1;
     private System.Windows.Forms.ImageList imageList1;
     private System.Windows.Forms.TextBox textBox1;
 
@@ -89,7 +89,7 @@ private bool MainMenuControl_ClickItem(NiceMenuItem item)
 			Nice.Windows.Controls.NiceMenuItem niceMenuItem17 = new Nice.Windows.Controls.NiceMenuItem();
 			Nice.Windows.Controls.NiceMenuItem niceMenuItem18 = new Nice.Windows.Controls.NiceMenuItem();
 			Nice.Windows.Controls.NiceMenuItem niceMenuItem20 = new Nice.Windows.Controls.NiceMenuItem();
-			this.niceMenuControl1 = new Nice.Windows.Controls.RenvaLiaMenuControl();
+			this.niceMenuControl1 = new Nice.Windows.Controls.NiceButtonMenuControl();
 			this.textBox1 = new System.Windows.Forms.TextBox();
 			this.MenuPanel.SuspendLayout();
 			this.MainPanel.SuspendLayout();

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 namespace Nice.Windows.Controls
 {
 	/// <summary>
-	/// On-screen keyboard for touch screens. Its keys are RenvaLia buttons that never take the
+	/// On-screen keyboard for touch screens. Its keys are NiceButton buttons that never take the
 	/// focus, so each key is typed (through SendKeys) into the control that has it. The OK key
 	/// closes the keyboard; with ValidateOnConfirm it first validates the focused control and
 	/// stays open when that control refuses its value. The keys fill the whole control, in rows of
@@ -49,7 +49,7 @@ namespace Nice.Windows.Controls
 		private Color			buttonsBorderColor	= BaseStyle.BUTTON_BORDER_COLOR;
 		private bool			buttonsUseStyle;
 		private bool			validateOnConfirm;
-		private List<RenvaLia>	keys				= new List<RenvaLia>();
+		private List<NiceButton>	keys				= new List<NiceButton>();
 		#endregion
 
 		#region Properties
@@ -130,7 +130,7 @@ namespace Nice.Windows.Controls
 		private void CreateKeys()
 		{
 			SuspendLayout();
-			foreach (RenvaLia key in keys)
+			foreach (NiceButton key in keys)
 			{
 				Controls.Remove(key);
 				key.Dispose();
@@ -139,7 +139,7 @@ namespace Nice.Windows.Controls
 			foreach (string[] row in Rows)
 				foreach (string text in row)
 				{
-					RenvaLia key	= new RenvaLia();
+					NiceButton key	= new NiceButton();
 					key.Focusable	= false;
 					key.TabStop		= false;
 					key.Text		= text;
@@ -154,7 +154,7 @@ namespace Nice.Windows.Controls
 
 		private void StyleKeys()
 		{
-			foreach (RenvaLia key in keys)
+			foreach (NiceButton key in keys)
 			{
 				key.UseStyle = buttonsUseStyle;
 				if (!buttonsUseStyle)

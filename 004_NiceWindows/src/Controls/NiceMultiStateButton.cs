@@ -4,7 +4,7 @@ using System.ComponentModel;
 
 namespace Nice.Windows.Controls
 {
-	public class NiceMultiStateButton : RenvaLia, INotifyPropertyChanged
+	public class NiceMultiStateButton : NiceButton, INotifyPropertyChanged
 	{
 		#region Member Components
 		private System.ComponentModel.IContainer components = null;

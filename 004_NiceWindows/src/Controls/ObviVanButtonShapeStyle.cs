@@ -1,7 +1,7 @@
 namespace Nice.Windows.Controls
 {
 	/// <summary>
-	/// Symbol that ObviVanButton and RenvaLia draw in the middle of the button, in the text colour.
+	/// Symbol that ObviVanButton and NiceButton draw in the middle of the button, in the text colour.
 	/// The body of the button is shaped by RoundFactor, not by this value, so every name that
 	/// describes a body shape (rectangular, rounded, box...) means "no symbol" and has the value of
 	/// None.

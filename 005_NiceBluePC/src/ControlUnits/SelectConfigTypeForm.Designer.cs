@@ -33,8 +33,8 @@ namespace Nice.BluePC.ControlUnits
             this.rbAll = new System.Windows.Forms.RadioButton();
             this.rbMemory = new System.Windows.Forms.RadioButton();
             this.lblMsg = new System.Windows.Forms.Label();
-            this.btnCancel = new Nice.Windows.Controls.RenvaLia();
-            this.btnOK = new Nice.Windows.Controls.RenvaLia();
+            this.btnCancel = new Nice.Windows.Controls.NiceButton();
+            this.btnOK = new Nice.Windows.Controls.NiceButton();
             this.SuspendLayout();
             // 
             // rbSettings
@@ -141,7 +141,7 @@ namespace Nice.BluePC.ControlUnits
         private System.Windows.Forms.RadioButton rbAll;
         private System.Windows.Forms.RadioButton rbMemory;
         private System.Windows.Forms.Label lblMsg;
-        private Nice.Windows.Controls.RenvaLia btnCancel;
-        private Nice.Windows.Controls.RenvaLia btnOK;
+        private Nice.Windows.Controls.NiceButton btnCancel;
+        private Nice.Windows.Controls.NiceButton btnOK;
     }
 }

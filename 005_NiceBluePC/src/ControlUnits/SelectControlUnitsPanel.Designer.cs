@@ -34,12 +34,12 @@ namespace Nice.BluePC.ControlUnits
             this.cbConnMode = new System.Windows.Forms.ComboBox();
             this.label6 = new System.Windows.Forms.Label();
             this.tableLayoutPanel3 = new System.Windows.Forms.TableLayoutPanel();
-            this.btnConnect = new Nice.Windows.Controls.RenvaLia();
+            this.btnConnect = new Nice.Windows.Controls.NiceButton();
             this.txtCertificate = new Nice.BluePC.Opera.Controls.OperaCertificateControl();
             this.lblCertificate = new System.Windows.Forms.Label();
             this.lblConnection = new System.Windows.Forms.Label();
             this.STDPanel = new System.Windows.Forms.Panel();
-            this.renvaLia1 = new Nice.Windows.Controls.RenvaLia();
+            this.niceButton1 = new Nice.Windows.Controls.NiceButton();
             this.pbIllustration = new System.Windows.Forms.PictureBox();
             this.FunctionsPanel = new System.Windows.Forms.TableLayoutPanel();
             this.label8 = new System.Windows.Forms.Label();
@@ -310,7 +310,7 @@ namespace Nice.BluePC.ControlUnits
             // 
             // STDPanel
             // 
-            this.STDPanel.Controls.Add(this.renvaLia1);
+            this.STDPanel.Controls.Add(this.niceButton1);
             this.STDPanel.Controls.Add(this.pbIllustration);
             this.STDPanel.Controls.Add(this.ConnectionPanel);
             this.STDPanel.Controls.Add(this.lblConnection);
@@ -321,33 +321,33 @@ namespace Nice.BluePC.ControlUnits
             resources.ApplyResources(this.STDPanel, "STDPanel");
             this.STDPanel.Name = "STDPanel";
             // 
-            // renvaLia1
+            // niceButton1
             // 
-            this.renvaLia1.BackColor = System.Drawing.Color.White;
-            this.renvaLia1.BorderColor = System.Drawing.Color.Black;
-            this.renvaLia1.DialogResult = System.Windows.Forms.DialogResult.None;
-            this.renvaLia1.DisabledColor = System.Drawing.Color.LightGray;
-            this.renvaLia1.ExtraData = null;
-            this.renvaLia1.Focusable = true;
-            this.renvaLia1.FocusedBorderColor = System.Drawing.Color.Orange;
-            resources.ApplyResources(this.renvaLia1, "renvaLia1");
-            this.renvaLia1.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(84)))), ((int)(((byte)(227)))));
-            this.renvaLia1.GlassEffect = false;
-            this.renvaLia1.ImageIndex = 3;
-            this.renvaLia1.ImageList = null;
-            this.renvaLia1.IsDefault = false;
-            this.renvaLia1.IsTabButton = false;
-            this.renvaLia1.KeyCode = System.Windows.Forms.Keys.None;
-            this.renvaLia1.Name = "renvaLia1";
-            this.renvaLia1.RoundFactor = 3;
-            this.renvaLia1.ShadowColor = System.Drawing.Color.Empty;
-            this.renvaLia1.ShapeStyle = Nice.Windows.Controls.ObviVanButtonShapeStyle.Rectangle;
-            this.renvaLia1.TextAlignment = System.Drawing.StringAlignment.Center;
-            this.renvaLia1.TextColor = System.Drawing.Color.White;
-            this.renvaLia1.ToggleButton = false;
-            this.renvaLia1.UseDisabledImage = false;
-            this.renvaLia1.UseStyle = true;
-            this.renvaLia1.Click += new System.EventHandler(this.renvaLia1_Click);
+            this.niceButton1.BackColor = System.Drawing.Color.White;
+            this.niceButton1.BorderColor = System.Drawing.Color.Black;
+            this.niceButton1.DialogResult = System.Windows.Forms.DialogResult.None;
+            this.niceButton1.DisabledColor = System.Drawing.Color.LightGray;
+            this.niceButton1.ExtraData = null;
+            this.niceButton1.Focusable = true;
+            this.niceButton1.FocusedBorderColor = System.Drawing.Color.Orange;
+            resources.ApplyResources(this.niceButton1, "niceButton1");
+            this.niceButton1.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(84)))), ((int)(((byte)(227)))));
+            this.niceButton1.GlassEffect = false;
+            this.niceButton1.ImageIndex = 3;
+            this.niceButton1.ImageList = null;
+            this.niceButton1.IsDefault = false;
+            this.niceButton1.IsTabButton = false;
+            this.niceButton1.KeyCode = System.Windows.Forms.Keys.None;
+            this.niceButton1.Name = "niceButton1";
+            this.niceButton1.RoundFactor = 3;
+            this.niceButton1.ShadowColor = System.Drawing.Color.Empty;
+            this.niceButton1.ShapeStyle = Nice.Windows.Controls.ObviVanButtonShapeStyle.Rectangle;
+            this.niceButton1.TextAlignment = System.Drawing.StringAlignment.Center;
+            this.niceButton1.TextColor = System.Drawing.Color.White;
+            this.niceButton1.ToggleButton = false;
+            this.niceButton1.UseDisabledImage = false;
+            this.niceButton1.UseStyle = true;
+            this.niceButton1.Click += new System.EventHandler(this.niceButton1_Click);
             // 
             // pbIllustration
             // 
@@ -492,8 +492,8 @@ namespace Nice.BluePC.ControlUnits
         private System.Windows.Forms.PictureBox pictureBox2;
         private System.Windows.Forms.LinkLabel lblReadConfig;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel3;
-        private Nice.Windows.Controls.RenvaLia btnConnect;
+        private Nice.Windows.Controls.NiceButton btnConnect;
         private System.Windows.Forms.PictureBox pbIllustration;
-        private Nice.Windows.Controls.RenvaLia renvaLia1;
+        private Nice.Windows.Controls.NiceButton niceButton1;
     }
 }

@@ -593,7 +593,7 @@ namespace Nice.BluePC.ControlUnits
             OnButtonRefreshClick();
         }
 
-        private void renvaLia1_Click(object sender, EventArgs e)
+        private void niceButton1_Click(object sender, EventArgs e)
         {
             TransponderMemory mem = new TransponderMemory(4, 128);
             mem.MemoryManager = applicationData.Client.MemoryManager;

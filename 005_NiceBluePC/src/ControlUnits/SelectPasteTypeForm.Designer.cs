@@ -11,8 +11,8 @@ namespace Nice.BluePC.ControlUnits
     {
         private System.ComponentModel.IContainer components = null;
         private System.Windows.Forms.Panel panel1;
-        private RenvaLia btnCancel;
-        private RenvaLia btnOK;
+        private NiceButton btnCancel;
+        private NiceButton btnOK;
         private System.Windows.Forms.Label lblMsg;
         private System.Windows.Forms.GroupBox gbLoadType;
         private System.Windows.Forms.RadioButton rbMemory;
@@ -36,8 +36,8 @@ namespace Nice.BluePC.ControlUnits
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(SelectPasteTypeForm));
             this.panel1 = new System.Windows.Forms.Panel();
-            this.btnCancel = new Nice.Windows.Controls.RenvaLia();
-            this.btnOK = new Nice.Windows.Controls.RenvaLia();
+            this.btnCancel = new Nice.Windows.Controls.NiceButton();
+            this.btnOK = new Nice.Windows.Controls.NiceButton();
             this.lblMsg = new System.Windows.Forms.Label();
             this.gbLoadType = new System.Windows.Forms.GroupBox();
             this.rbMemory = new System.Windows.Forms.RadioButton();

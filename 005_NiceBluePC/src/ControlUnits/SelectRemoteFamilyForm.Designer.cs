@@ -29,8 +29,8 @@ namespace Nice.BluePC.ControlUnits
 		private void InitializeComponent()
 		{
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(SelectRemoteFamilyForm));
-			this.cancelBtn = new Nice.Windows.Controls.RenvaLia();
-			this.selectBtn = new Nice.Windows.Controls.RenvaLia();
+			this.cancelBtn = new Nice.Windows.Controls.NiceButton();
+			this.selectBtn = new Nice.Windows.Controls.NiceButton();
 			this.lblMsg = new System.Windows.Forms.Label();
 			this.cbRemoteFamily = new System.Windows.Forms.ComboBox();
 			this.SuspendLayout();
@@ -127,8 +127,8 @@ namespace Nice.BluePC.ControlUnits
 
 		#endregion
 
-		private Nice.Windows.Controls.RenvaLia cancelBtn;
-		private Nice.Windows.Controls.RenvaLia selectBtn;
+		private Nice.Windows.Controls.NiceButton cancelBtn;
+		private Nice.Windows.Controls.NiceButton selectBtn;
 		private System.Windows.Forms.Label lblMsg;
 		private System.Windows.Forms.ComboBox cbRemoteFamily;
 	}

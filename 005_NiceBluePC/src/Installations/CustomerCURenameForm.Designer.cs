@@ -13,8 +13,8 @@ namespace Nice.BluePC.Installations {
 		#region Windows Form Designer generated code
 
 		private void InitializeComponent() {
-			this.btnCancel = new Nice.Windows.Controls.RenvaLia();
-			this.btnSave = new Nice.Windows.Controls.RenvaLia();
+			this.btnCancel = new Nice.Windows.Controls.NiceButton();
+			this.btnSave = new Nice.Windows.Controls.NiceButton();
 			this.txtDescription = new System.Windows.Forms.TextBox();
 			this.lblDescription = new System.Windows.Forms.Label();
 			this.SuspendLayout();
@@ -125,8 +125,8 @@ namespace Nice.BluePC.Installations {
 
 		#endregion
 
-		private Nice.Windows.Controls.RenvaLia btnCancel;
-		private Nice.Windows.Controls.RenvaLia btnSave;
+		private Nice.Windows.Controls.NiceButton btnCancel;
+		private Nice.Windows.Controls.NiceButton btnSave;
 		private System.Windows.Forms.TextBox txtDescription;
 		private System.Windows.Forms.Label lblDescription;
 	}

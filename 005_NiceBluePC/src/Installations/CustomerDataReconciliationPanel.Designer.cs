@@ -27,8 +27,8 @@ namespace Nice.BluePC.Installations
 			this.tabPage2 = new System.Windows.Forms.TabPage();
 			this.customerDetailNew = new Nice.BluePC.Installations.Controls.CustomerDetailControl();
 			this.WizardToolbar = new System.Windows.Forms.TableLayoutPanel();
-			this.btnCancel = new Nice.Windows.Controls.RenvaLia();
-			this.btnOK = new Nice.Windows.Controls.RenvaLia();
+			this.btnCancel = new Nice.Windows.Controls.NiceButton();
+			this.btnOK = new Nice.Windows.Controls.NiceButton();
 			this.MenuPanel.SuspendLayout();
 			this.MainPanel.SuspendLayout();
 			this.WaitPanel.SuspendLayout();
@@ -280,7 +280,7 @@ namespace Nice.BluePC.Installations
 		private Nice.BluePC.Installations.Controls.CustomerDetailControl customerDetailNew;
 		private System.Windows.Forms.Label label1;
 		private System.Windows.Forms.TableLayoutPanel WizardToolbar;
-		private Nice.Windows.Controls.RenvaLia btnCancel;
-		private Nice.Windows.Controls.RenvaLia btnOK;
+		private Nice.Windows.Controls.NiceButton btnCancel;
+		private Nice.Windows.Controls.NiceButton btnOK;
 	}
 }

@@ -18,8 +18,8 @@ namespace Nice.BluePC.Library
 		private TextBox txtNewPin;
 		private Label lblOldPin;
 		private Label lblNewPin;
-		private RenvaLia btnOK;
-		private RenvaLia btnCancel;
+		private NiceButton btnOK;
+		private NiceButton btnCancel;
 		private uint oldPIN;
 		private uint newPIN;
 
@@ -63,8 +63,8 @@ namespace Nice.BluePC.Library
 			this.lblNewPin = new Label();
 			this.txtOldPin = new TextBox();
 			this.txtNewPin = new TextBox();
-			this.btnOK = new RenvaLia();
-			this.btnCancel = new RenvaLia();
+			this.btnOK = new NiceButton();
+			this.btnCancel = new NiceButton();
 			this.SuspendLayout();
 			this.lblOldPin.Text = "PIN";
 			this.lblOldPin.Location = new Point(15, 18);

@@ -16,8 +16,8 @@ namespace Nice.BluePC.Library
 		private RadioButton rbFlor;
 		private RadioButton rbFlo;
 		private RadioButton rbHcs;
-		private RenvaLia btnOK;
-		private RenvaLia btnCancel;
+		private NiceButton btnOK;
+		private NiceButton btnCancel;
 		private CodingTypeEnum codingType = CodingTypeEnum.Era64k;
 
 		public SelectCodyngTypeForm()
@@ -52,8 +52,8 @@ namespace Nice.BluePC.Library
 			this.rbFlor = new RadioButton();
 			this.rbFlo = new RadioButton();
 			this.rbHcs = new RadioButton();
-			this.btnOK = new RenvaLia();
-			this.btnCancel = new RenvaLia();
+			this.btnOK = new NiceButton();
+			this.btnCancel = new NiceButton();
 			this.SuspendLayout();
 			this.rbFlor.Text = "FLOR";
 			this.rbFlor.Location = new Point(20, 15);

@@ -60,8 +60,8 @@ namespace Nice.BluePC.Remotes
         public Label label5;
         private TableLayoutPanel tableLayoutPanel2;
         public Label label6;
-        private RenvaLia btnSelect;
-        private RenvaLia btnSniffer;
+        private NiceButton btnSelect;
+        private NiceButton btnSniffer;
         private System.ComponentModel.IContainer components;
 
         private CodingTypeEnum codingType = (CodingTypeEnum)0xff;
@@ -424,14 +424,14 @@ namespace Nice.BluePC.Remotes
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(SelectRemotePanel));
             this.panel1 = new System.Windows.Forms.Panel();
             this.tableLayoutPanel2 = new System.Windows.Forms.TableLayoutPanel();
-            this.btnSelect = new Nice.Windows.Controls.RenvaLia();
+            this.btnSelect = new Nice.Windows.Controls.NiceButton();
             this.lblRemoteChannels = new System.Windows.Forms.Label();
             this.label1 = new System.Windows.Forms.Label();
             this.cbRemoteModel = new System.Windows.Forms.ComboBox();
             this.label7 = new System.Windows.Forms.Label();
             this.lblCodeRnd = new System.Windows.Forms.Label();
             this.lblCode = new System.Windows.Forms.Label();
-            this.btnSniffer = new Nice.Windows.Controls.RenvaLia();
+            this.btnSniffer = new Nice.Windows.Controls.NiceButton();
             this.label6 = new System.Windows.Forms.Label();
             this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
             this.lblfamilyDescr = new System.Windows.Forms.Label();

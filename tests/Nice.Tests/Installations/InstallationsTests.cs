@@ -297,7 +297,7 @@ namespace Nice.Tests.Installations
 			search.Init(fx.Form, fx.AppData);
 
 			Find<TextBox>(search, "txtCode").Text = "7654321";
-			Find<Nice.Windows.Controls.RenvaLia>(search, "btnSearch").PerformClick();
+			Find<Nice.Windows.Controls.NiceButton>(search, "btnSearch").PerformClick();
 			DataGridViewRow found = Assert.Single(search.DataGridView.Rows.Cast<DataGridViewRow>());
 			found.Selected = true;
 			SearchCodeControl.SearchResult result = search.GetCurrentResult();

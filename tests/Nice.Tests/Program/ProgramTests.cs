@@ -84,7 +84,7 @@ namespace Nice.Tests.Program
 		public void MainMenuOpensTheAreasAndTheBoxAreasOnlyWhenConnected()
 		{
 			MainForm main = fixture.ShowMainForm();
-			RenvaLiaMenuControl menu = ProgramFixture.Get<RenvaLiaMenuControl>(main, "MainMenu");
+			NiceButtonMenuControl menu = ProgramFixture.Get<NiceButtonMenuControl>(main, "MainMenu");
 			Func<string, NiceMenuItem> item = id => menu.Items.First(i => i.Id == id);
 
 			fixture.AppData.Client.Disconnect();

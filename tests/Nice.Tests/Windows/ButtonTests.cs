@@ -10,7 +10,7 @@ namespace Nice.Tests.Windows
 	public class ButtonTests
 	{
 		/// <summary> Presses with the mouse in the order Windows Forms raises the events, and draws itself. </summary>
-		class TestRenvaLia : RenvaLia
+		class TestNiceButton : NiceButton
 		{
 			public void Press(int x, int y)
 			{
@@ -48,9 +48,9 @@ namespace Nice.Tests.Windows
 			}
 		}
 
-		private static TestRenvaLia Button(bool toggle)
+		private static TestNiceButton Button(bool toggle)
 		{
-			TestRenvaLia b = new TestRenvaLia();
+			TestNiceButton b = new TestNiceButton();
 			b.Size = new Size(60, 30);
 			b.Focusable = false;
 			b.ForeColor = Color.FromArgb(0, 84, 227);
@@ -61,7 +61,7 @@ namespace Nice.Tests.Windows
 		[Fact]
 		public void PlainButtonLooksPushedOnlyWhileHeld()
 		{
-			using (TestRenvaLia b = Button(false))
+			using (TestNiceButton b = Button(false))
 			{
 				Assert.Equal(Color.FromArgb(0, 84, 227).ToArgb(), b.CentreColour().ToArgb());
 				b.Press(30, 15);
@@ -75,7 +75,7 @@ namespace Nice.Tests.Windows
 		[Fact]
 		public void ToggleButtonFlipsOnEachPressAndKeepsItAfterRelease()
 		{
-			using (TestRenvaLia b = Button(true))
+			using (TestNiceButton b = Button(true))
 			{
 				b.Press(30, 15);
 				b.Release(30, 15);
@@ -89,7 +89,7 @@ namespace Nice.Tests.Windows
 		[Fact]
 		public void ClickCountsOnlyAfterAPressInsideOrEnterOrSpace()
 		{
-			using (TestRenvaLia b = Button(false))
+			using (TestNiceButton b = Button(false))
 			{
 				int clicks = 0;
 				b.Click += delegate { clicks++; };
@@ -119,7 +119,7 @@ namespace Nice.Tests.Windows
 		{
 			using (Form form = new Form())
 			{
-				TestRenvaLia b = Button(false);
+				TestNiceButton b = Button(false);
 				b.DialogResult = DialogResult.Retry;
 				form.Controls.Add(b);
 				b.Key('\r');
@@ -130,7 +130,7 @@ namespace Nice.Tests.Windows
 		[Fact]
 		public void StyleSetsTheProgramLookAndGlassDropsTheRoundCorners()
 		{
-			using (RenvaLia b = new RenvaLia())
+			using (NiceButton b = new NiceButton())
 			{
 				b.UseStyle = false;
 				b.ForeColor = Color.Red;

@@ -243,7 +243,7 @@ namespace Nice.Tests.Windows
 
 			using (Form form = new Form())
 			{
-				RenvaLiaMenuControl menu = new RenvaLiaMenuControl();
+				NiceButtonMenuControl menu = new NiceButtonMenuControl();
 				menu.Size = new Size(302, 200);
 				menu.ItemWidth = 100;
 				menu.ItemHeight = 40;
@@ -257,7 +257,7 @@ namespace Nice.Tests.Windows
 				form.Show();
 
 				Assert.Equal(6, menu.Controls.Count);
-				RenvaLia fifth = (RenvaLia)menu.Controls[4];
+				NiceButton fifth = (NiceButton)menu.Controls[4];
 				Assert.Equal("item 4", fifth.Text);
 				Assert.Equal(new Rectangle(101, 41, 100, 40), fifth.Bounds);
 

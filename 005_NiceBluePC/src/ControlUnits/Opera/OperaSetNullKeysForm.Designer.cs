@@ -31,8 +31,8 @@ namespace Nice.BluePC.ControlUnits.Opera
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(OperaSetNullKeysForm));
 			this.label1 = new System.Windows.Forms.Label();
 			this.cbDontAskAgain = new System.Windows.Forms.CheckBox();
-			this.btnCancel = new Nice.Windows.Controls.RenvaLia();
-			this.btnOK = new Nice.Windows.Controls.RenvaLia();
+			this.btnCancel = new Nice.Windows.Controls.NiceButton();
+			this.btnOK = new Nice.Windows.Controls.NiceButton();
 			this.label2 = new System.Windows.Forms.Label();
 			this.SuspendLayout();
 			// 
@@ -139,8 +139,8 @@ namespace Nice.BluePC.ControlUnits.Opera
 
 		private System.Windows.Forms.Label label1;
 		private System.Windows.Forms.CheckBox cbDontAskAgain;
-		private Nice.Windows.Controls.RenvaLia btnCancel;
-		private Nice.Windows.Controls.RenvaLia btnOK;
+		private Nice.Windows.Controls.NiceButton btnCancel;
+		private Nice.Windows.Controls.NiceButton btnOK;
 		private System.Windows.Forms.Label label2;
 	}
 }

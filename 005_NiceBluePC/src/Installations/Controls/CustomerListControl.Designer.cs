@@ -33,8 +33,8 @@ namespace Nice.BluePC.Installations.Controls
             this.txtName = new System.Windows.Forms.TextBox();
             this.lblCity = new System.Windows.Forms.Label();
             this.txtCity = new System.Windows.Forms.TextBox();
-            this.btnSearch = new Nice.Windows.Controls.RenvaLia();
-            this.btnSearchCode = new Nice.Windows.Controls.RenvaLia();
+            this.btnSearch = new Nice.Windows.Controls.NiceButton();
+            this.btnSearchCode = new Nice.Windows.Controls.NiceButton();
             this.DataGridView = new System.Windows.Forms.DataGridView();
             this.nameDataGridViewTextBoxColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.addressDataGridViewTextBoxColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -204,8 +204,8 @@ namespace Nice.BluePC.Installations.Controls
         private System.Windows.Forms.TextBox txtName;
         private System.Windows.Forms.Label lblCity;
         private System.Windows.Forms.TextBox txtCity;
-        private Nice.Windows.Controls.RenvaLia btnSearch;
-        private Nice.Windows.Controls.RenvaLia btnSearchCode;
+        private Nice.Windows.Controls.NiceButton btnSearch;
+        private Nice.Windows.Controls.NiceButton btnSearchCode;
         public System.Windows.Forms.DataGridView DataGridView;
         private System.Windows.Forms.DataGridViewTextBoxColumn nameDataGridViewTextBoxColumn;
         private System.Windows.Forms.DataGridViewTextBoxColumn addressDataGridViewTextBoxColumn;

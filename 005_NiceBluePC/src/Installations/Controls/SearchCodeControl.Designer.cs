@@ -34,13 +34,13 @@ namespace Nice.BluePC.Installations.Controls
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
             this.cbRemoteFamily = new System.Windows.Forms.ComboBox();
-            this.btnResetSearch = new Nice.Windows.Controls.RenvaLia();
-            this.btnSearch = new Nice.Windows.Controls.RenvaLia();
+            this.btnResetSearch = new Nice.Windows.Controls.NiceButton();
+            this.btnSearch = new Nice.Windows.Controls.NiceButton();
             this.txtCode = new Nice.Windows.Controls.NumericTextBox();
             this.txtNotes = new System.Windows.Forms.TextBox();
             this.txtName = new System.Windows.Forms.TextBox();
-            this.btnSearchTXStart = new Nice.Windows.Controls.RenvaLia();
-            this.btnSearchTXStop = new Nice.Windows.Controls.RenvaLia();
+            this.btnSearchTXStart = new Nice.Windows.Controls.NiceButton();
+            this.btnSearchTXStop = new Nice.Windows.Controls.NiceButton();
             this.label3 = new System.Windows.Forms.Label();
             this.label2 = new System.Windows.Forms.Label();
             this.label1 = new System.Windows.Forms.Label();
@@ -478,10 +478,10 @@ namespace Nice.BluePC.Installations.Controls
         private System.Windows.Forms.ToolStripButton bindingNavigatorMoveNextItem;
         private System.Windows.Forms.ToolStripButton bindingNavigatorMoveLastItem;
         private System.Windows.Forms.ToolStripSeparator bindingNavigatorSeparator2;
-        private Windows.Controls.RenvaLia btnSearch;
+        private Windows.Controls.NiceButton btnSearch;
         private System.Windows.Forms.BindingSource bindingSource;
         private Data.InstallationsDataSet installationsDS;
-        private Windows.Controls.RenvaLia btnResetSearch;
+        private Windows.Controls.NiceButton btnResetSearch;
         private System.Windows.Forms.DataGridViewTextBoxColumn deviceNameDataGridViewTextBoxColumn;
         private System.Windows.Forms.DataGridViewTextBoxColumn remoteIndexDataGridViewTextBoxColumn;
         private System.Windows.Forms.DataGridViewTextBoxColumn remoteNameDataGridViewTextBoxColumn;
@@ -493,9 +493,9 @@ namespace Nice.BluePC.Installations.Controls
         private System.Windows.Forms.DataGridViewTextBoxColumn customerDeviceIdDataGridViewTextBoxColumn;
         private System.Windows.Forms.DataGridViewTextBoxColumn customerIdDataGridViewTextBoxColumn;
         private System.Windows.Forms.DataGridViewTextBoxColumn controlUnitIndexDataGridViewTextBoxColumn;
-        private Windows.Controls.RenvaLia btnSearchTXStart;
+        private Windows.Controls.NiceButton btnSearchTXStart;
         private System.Windows.Forms.ComboBox cbRemoteFamily;
         private System.Windows.Forms.Label label3;
-        private Windows.Controls.RenvaLia btnSearchTXStop;
+        private Windows.Controls.NiceButton btnSearchTXStop;
     }
 }

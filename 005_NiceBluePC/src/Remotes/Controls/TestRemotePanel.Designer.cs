@@ -63,10 +63,10 @@ namespace Nice.BluePC.Remotes.Controls
 			this.txtFrameType = new System.Windows.Forms.TextBox();
 			this.label2 = new System.Windows.Forms.Label();
 			this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
-			this.btn4 = new Nice.Windows.Controls.RenvaLia();
-			this.btn3 = new Nice.Windows.Controls.RenvaLia();
-			this.btn1 = new Nice.Windows.Controls.RenvaLia();
-			this.btn2 = new Nice.Windows.Controls.RenvaLia();
+			this.btn4 = new Nice.Windows.Controls.NiceButton();
+			this.btn3 = new Nice.Windows.Controls.NiceButton();
+			this.btn1 = new Nice.Windows.Controls.NiceButton();
+			this.btn2 = new Nice.Windows.Controls.NiceButton();
 			this.FloDipPanel = new System.Windows.Forms.TableLayoutPanel();
 			this.label16 = new System.Windows.Forms.Label();
 			this.label15 = new System.Windows.Forms.Label();
@@ -976,10 +976,10 @@ namespace Nice.BluePC.Remotes.Controls
 
 		#endregion
 		private System.Windows.Forms.TableLayoutPanel tableLayoutPanel1;
-		private Nice.Windows.Controls.RenvaLia btn4;
-		private Nice.Windows.Controls.RenvaLia btn3;
-		private Nice.Windows.Controls.RenvaLia btn1;
-		private Nice.Windows.Controls.RenvaLia btn2;
+		private Nice.Windows.Controls.NiceButton btn4;
+		private Nice.Windows.Controls.NiceButton btn3;
+		private Nice.Windows.Controls.NiceButton btn1;
+		private Nice.Windows.Controls.NiceButton btn2;
 		private System.Windows.Forms.Panel ExtraPanel;
 		private System.Windows.Forms.CheckBox cbRepeater;
 		private System.Windows.Forms.TextBox txtCertificatePriority;

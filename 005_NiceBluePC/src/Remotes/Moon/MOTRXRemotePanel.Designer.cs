@@ -32,7 +32,7 @@ namespace Nice.BluePC.Remotes.Moon
 
         private System.Windows.Forms.TableLayoutPanel WizardToolbar;
 
-        private RenvaLia btnCancel;
+        private NiceButton btnCancel;
 
         #endregion
 
@@ -327,7 +327,7 @@ namespace Nice.BluePC.Remotes.Moon
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Nice.BluePC.Remotes.Moon.MOTRXRemotePanel));
             this.testRemotePanel = new Nice.BluePC.Remotes.Controls.TestRemotePanel();
             this.WizardToolbar = new System.Windows.Forms.TableLayoutPanel();
-            this.btnCancel = new Nice.Windows.Controls.RenvaLia();
+            this.btnCancel = new Nice.Windows.Controls.NiceButton();
             this.Empty = new System.Windows.Forms.Panel();
             this.RemoteDetailPanel = new System.Windows.Forms.Panel();
             this.label3 = new System.Windows.Forms.Label();

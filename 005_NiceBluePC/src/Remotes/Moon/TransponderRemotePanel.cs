@@ -298,8 +298,8 @@ namespace Nice.BluePC.Remotes.Moon {
             
             this.testRemotePanel = new Nice.BluePC.Remotes.Controls.TestRemotePanel();
             this.WizardToolbar = new System.Windows.Forms.TableLayoutPanel();
-            this.btnCancel = new Nice.Windows.Controls.RenvaLia();
-            this.btnOK = new Nice.Windows.Controls.RenvaLia();
+            this.btnCancel = new Nice.Windows.Controls.NiceButton();
+            this.btnOK = new Nice.Windows.Controls.NiceButton();
             this.Empty = new System.Windows.Forms.Panel();
             this.RemoteDetailPanel = new System.Windows.Forms.Panel();
             this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
@@ -558,8 +558,8 @@ namespace Nice.BluePC.Remotes.Moon {
 
         TestRemotePanel testRemotePanel;
         private TableLayoutPanel WizardToolbar;
-        private RenvaLia btnCancel;
-        private RenvaLia btnOK;
+        private NiceButton btnCancel;
+        private NiceButton btnOK;
         private Panel Empty;
         private Panel RemoteDetailPanel;
         private TableLayoutPanel tableLayoutPanel1;

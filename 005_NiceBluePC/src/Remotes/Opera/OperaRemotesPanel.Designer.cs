@@ -45,10 +45,10 @@ namespace Nice.BluePC.Remotes.Opera
             this.lblCode = new System.Windows.Forms.Label();
             this.lblRemoteModel = new System.Windows.Forms.Label();
             this.label3 = new System.Windows.Forms.Label();
-            this.btnOK = new Nice.Windows.Controls.RenvaLia();
-            this.btnCancel = new Nice.Windows.Controls.RenvaLia();
-            this.btnPrevious = new Nice.Windows.Controls.RenvaLia();
-            this.btnNext = new Nice.Windows.Controls.RenvaLia();
+            this.btnOK = new Nice.Windows.Controls.NiceButton();
+            this.btnCancel = new Nice.Windows.Controls.NiceButton();
+            this.btnPrevious = new Nice.Windows.Controls.NiceButton();
+            this.btnNext = new Nice.Windows.Controls.NiceButton();
             this.ConfigurationPanel = new System.Windows.Forms.Panel();
             this.ManageCertPanel = new Nice.BluePC.Remotes.Opera.Controls.ManageCertPanel();
             this.AdvancedParamsPanel = new Nice.BluePC.Remotes.Opera.Controls.AdvancedParamsPanel();
@@ -58,7 +58,7 @@ namespace Nice.BluePC.Remotes.Opera
             this.Empty = new System.Windows.Forms.Panel();
             this.bsCertificates = new System.Windows.Forms.BindingSource(this.components);
             this.WizardToolbar = new System.Windows.Forms.TableLayoutPanel();
-            this.renvaLia1 = new Nice.Windows.Controls.RenvaLia();
+            this.niceButton1 = new Nice.Windows.Controls.NiceButton();
             this.MenuPanel.SuspendLayout();
             this.MainPanel.SuspendLayout();
             this.WaitPanel.SuspendLayout();
@@ -307,10 +307,10 @@ namespace Nice.BluePC.Remotes.Opera
             // 
             // WaitPanel
             // 
-            this.WaitPanel.Controls.Add(this.renvaLia1);
+            this.WaitPanel.Controls.Add(this.niceButton1);
             this.WaitPanel.Controls.SetChildIndex(this.lblProgressValue, 0);
             this.WaitPanel.Controls.SetChildIndex(this.lblWait, 0);
-            this.WaitPanel.Controls.SetChildIndex(this.renvaLia1, 0);
+            this.WaitPanel.Controls.SetChildIndex(this.niceButton1, 0);
             // 
             // Header
             // 
@@ -574,33 +574,33 @@ namespace Nice.BluePC.Remotes.Opera
             this.WizardToolbar.Controls.Add(this.btnPrevious, 0, 0);
             this.WizardToolbar.Name = "WizardToolbar";
             // 
-            // renvaLia1
+            // niceButton1
             // 
-            this.renvaLia1.BackColor = System.Drawing.Color.Black;
-            this.renvaLia1.BorderColor = System.Drawing.Color.Black;
-            this.renvaLia1.DialogResult = System.Windows.Forms.DialogResult.None;
-            this.renvaLia1.DisabledColor = System.Drawing.Color.LightGray;
-            this.renvaLia1.ExtraData = null;
-            this.renvaLia1.Focusable = true;
-            this.renvaLia1.FocusedBorderColor = System.Drawing.Color.Orange;
-            resources.ApplyResources(this.renvaLia1, "renvaLia1");
-            this.renvaLia1.ForeColor = System.Drawing.Color.FromArgb(0, 84, 227);
-            this.renvaLia1.GlassEffect = false;
-            this.renvaLia1.ImageIndex = 3;
-            this.renvaLia1.ImageList = null;
-            this.renvaLia1.IsDefault = false;
-            this.renvaLia1.IsTabButton = false;
-            this.renvaLia1.KeyCode = System.Windows.Forms.Keys.None;
-            this.renvaLia1.Name = "renvaLia1";
-            this.renvaLia1.RoundFactor = 3;
-            this.renvaLia1.ShadowColor = System.Drawing.Color.Empty;
-            this.renvaLia1.ShapeStyle = Nice.Windows.Controls.ObviVanButtonShapeStyle.Rectangle;
-            this.renvaLia1.TextAlignment = System.Drawing.StringAlignment.Center;
-            this.renvaLia1.TextColor = System.Drawing.Color.White;
-            this.renvaLia1.ToggleButton = false;
-            this.renvaLia1.UseDisabledImage = false;
-            this.renvaLia1.UseStyle = false;
-            this.renvaLia1.Click += new System.EventHandler(this.btnCancel_Click);
+            this.niceButton1.BackColor = System.Drawing.Color.Black;
+            this.niceButton1.BorderColor = System.Drawing.Color.Black;
+            this.niceButton1.DialogResult = System.Windows.Forms.DialogResult.None;
+            this.niceButton1.DisabledColor = System.Drawing.Color.LightGray;
+            this.niceButton1.ExtraData = null;
+            this.niceButton1.Focusable = true;
+            this.niceButton1.FocusedBorderColor = System.Drawing.Color.Orange;
+            resources.ApplyResources(this.niceButton1, "niceButton1");
+            this.niceButton1.ForeColor = System.Drawing.Color.FromArgb(0, 84, 227);
+            this.niceButton1.GlassEffect = false;
+            this.niceButton1.ImageIndex = 3;
+            this.niceButton1.ImageList = null;
+            this.niceButton1.IsDefault = false;
+            this.niceButton1.IsTabButton = false;
+            this.niceButton1.KeyCode = System.Windows.Forms.Keys.None;
+            this.niceButton1.Name = "niceButton1";
+            this.niceButton1.RoundFactor = 3;
+            this.niceButton1.ShadowColor = System.Drawing.Color.Empty;
+            this.niceButton1.ShapeStyle = Nice.Windows.Controls.ObviVanButtonShapeStyle.Rectangle;
+            this.niceButton1.TextAlignment = System.Drawing.StringAlignment.Center;
+            this.niceButton1.TextColor = System.Drawing.Color.White;
+            this.niceButton1.ToggleButton = false;
+            this.niceButton1.UseDisabledImage = false;
+            this.niceButton1.UseStyle = false;
+            this.niceButton1.Click += new System.EventHandler(this.btnCancel_Click);
             // 
             // OperaRemotesPanel
             // 
@@ -633,11 +633,11 @@ namespace Nice.BluePC.Remotes.Opera
         private Nice.BluePC.Remotes.Controls.TestRemotePanel testRemotePanel;
         private System.Windows.Forms.Panel Empty;
         private Nice.BluePC.Remotes.Opera.Controls.ManageCertPanel ManageCertPanel;
-        private Nice.Windows.Controls.RenvaLia btnOK;
+        private Nice.Windows.Controls.NiceButton btnOK;
         private Nice.BluePC.Remotes.Opera.Controls.CodesPanel CodesPanel;
-        private Nice.Windows.Controls.RenvaLia btnCancel;
-        private Nice.Windows.Controls.RenvaLia btnNext;
-        private Nice.Windows.Controls.RenvaLia btnPrevious;
+        private Nice.Windows.Controls.NiceButton btnCancel;
+        private Nice.Windows.Controls.NiceButton btnNext;
+        private Nice.Windows.Controls.NiceButton btnPrevious;
         private Nice.BluePC.Remotes.Opera.Controls.AdvancedParamsPanel AdvancedParamsPanel;
         private Nice.BluePC.Remotes.Opera.Controls.KeysPanel KeysPanel;
         private System.Windows.Forms.TableLayoutPanel WizardToolbar;
@@ -646,6 +646,6 @@ namespace Nice.BluePC.Remotes.Opera
         private System.Windows.Forms.Label lblRND;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel1;
         private System.Windows.Forms.Label lblLocked;
-        private Nice.Windows.Controls.RenvaLia renvaLia1;
+        private Nice.Windows.Controls.NiceButton niceButton1;
     }
 }

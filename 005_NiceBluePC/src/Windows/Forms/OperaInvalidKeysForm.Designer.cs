@@ -15,7 +15,7 @@ namespace Nice.Windows.Forms
 		private System.Windows.Forms.Label lblInstallationState;
 		private System.Windows.Forms.Label lblAltera;
 		private System.Windows.Forms.Label lblAlteraState;
-		private Nice.Windows.Controls.RenvaLia btnOK;
+		private Nice.Windows.Controls.NiceButton btnOK;
 
 		/// <summary>
 		/// Disposing resources used by the form.
@@ -46,7 +46,7 @@ namespace Nice.Windows.Forms
 			this.lblInstallationState = new System.Windows.Forms.Label();
 			this.lblAltera = new System.Windows.Forms.Label();
 			this.lblAlteraState = new System.Windows.Forms.Label();
-			this.btnOK = new Nice.Windows.Controls.RenvaLia();
+			this.btnOK = new Nice.Windows.Controls.NiceButton();
 			this.SuspendLayout();
 			// 
 			// lblMessage

@@ -28,14 +28,14 @@ namespace Nice.BluePC.ControlUnits.BM.Controls
             this.lblCodesNumber = new System.Windows.Forms.Label();
             this.lblMemorySize = new System.Windows.Forms.Label();
             this.bsMemory = new System.Windows.Forms.BindingSource(this.components);
-            this.btnDelete = new Nice.Windows.Controls.RenvaLia();
+            this.btnDelete = new Nice.Windows.Controls.NiceButton();
             this.Footer = new System.Windows.Forms.Panel();
             this.ToolBar = new System.Windows.Forms.TableLayoutPanel();
-            this.btnReplaceTX = new Nice.Windows.Controls.RenvaLia();
-            this.btnSearch = new Nice.Windows.Controls.RenvaLia();
-            this.btnAddAuto = new Nice.Windows.Controls.RenvaLia();
-            this.btnAddSequence = new Nice.Windows.Controls.RenvaLia();
-            this.btnAdd = new Nice.Windows.Controls.RenvaLia();
+            this.btnReplaceTX = new Nice.Windows.Controls.NiceButton();
+            this.btnSearch = new Nice.Windows.Controls.NiceButton();
+            this.btnAddAuto = new Nice.Windows.Controls.NiceButton();
+            this.btnAddSequence = new Nice.Windows.Controls.NiceButton();
+            this.btnAdd = new Nice.Windows.Controls.NiceButton();
             this.Body = new System.Windows.Forms.Panel();
             this.CodesList = new System.Windows.Forms.Panel();
             this.dgMemory = new System.Windows.Forms.DataGridView();
@@ -422,21 +422,21 @@ namespace Nice.BluePC.ControlUnits.BM.Controls
 
         private Panel Header;
         private BindingSource bsMemory;
-        private Nice.Windows.Controls.RenvaLia btnDelete;
+        private Nice.Windows.Controls.NiceButton btnDelete;
         private Panel Footer;
         private TableLayoutPanel ToolBar;
-        private Nice.Windows.Controls.RenvaLia btnAdd;
+        private Nice.Windows.Controls.NiceButton btnAdd;
         private Panel Body;
         private Panel CodesList;
         private DataGridView dgMemory;
-        private Nice.Windows.Controls.RenvaLia btnAddSequence;
-        private Nice.Windows.Controls.RenvaLia btnAddAuto;
+        private Nice.Windows.Controls.NiceButton btnAddSequence;
+        private Nice.Windows.Controls.NiceButton btnAddAuto;
         private TableLayoutPanel tableLayoutPanel1;
         private Panel panel1;
         private Label label3;
         private Label lblCodesNumber;
         private Label lblMemorySize;
-        private Nice.Windows.Controls.RenvaLia btnSearch;
+        private Nice.Windows.Controls.NiceButton btnSearch;
         private DataGridViewTextBoxColumn Position;
         private DataGridViewCheckBoxColumn Original;
         private DataGridViewTextBoxColumn Code;
@@ -445,6 +445,6 @@ namespace Nice.BluePC.ControlUnits.BM.Controls
         private DataGridViewTextBoxColumn Notes;
         private ContextMenuStrip contextMenuStrip1;
         private ToolStripMenuItem modifyCodesMenuItem;
-        private Nice.Windows.Controls.RenvaLia btnReplaceTX;
+        private Nice.Windows.Controls.NiceButton btnReplaceTX;
     }
 }

@@ -17,23 +17,23 @@ namespace Nice.BluePC.ControlUnits.Opera.Controls
         private System.Windows.Forms.Label lblExtCmds;
         private Shape shape5;
         private System.Windows.Forms.Panel OuputsPanel;
-        private RenvaLia btnOnOff4;
-        private RenvaLia btnOnOff3;
-        private RenvaLia btnTimer2;
+        private NiceButton btnOnOff4;
+        private NiceButton btnOnOff3;
+        private NiceButton btnTimer2;
         private System.Windows.Forms.Label label6;
         private Shape shape4;
         private Shape shape3;
         private System.Windows.Forms.Label label5;
-        private RenvaLia btnOnOff2;
+        private NiceButton btnOnOff2;
         private Shape shape2;
         private System.Windows.Forms.Label label4;
-        private RenvaLia btnOnOff1;
+        private NiceButton btnOnOff1;
         private System.Windows.Forms.Label label3;
-        private RenvaLia btnOutput2;
-        private RenvaLia btnOutput1;
-        private RenvaLia btnOutput3;
-        private RenvaLia btnTimer1;
-        private RenvaLia btnOutput4;
+        private NiceButton btnOutput2;
+        private NiceButton btnOutput1;
+        private NiceButton btnOutput3;
+        private NiceButton btnTimer1;
+        private NiceButton btnOutput4;
         private System.Windows.Forms.Panel MotorsPanel;
         private System.Windows.Forms.ComboBox cbMode2;
         private System.Windows.Forms.Label label10;
@@ -42,12 +42,12 @@ namespace Nice.BluePC.ControlUnits.Opera.Controls
         private System.Windows.Forms.ComboBox cbMode1;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.Label label1;
-        private RenvaLia btnMotor2Close;
-        private RenvaLia btnMotor2Stop;
-        private RenvaLia btnMotor2Open;
-        private RenvaLia btnMotor1Close;
-        private RenvaLia btnMotor1Stop;
-        private RenvaLia btnMotor1Open;
+        private NiceButton btnMotor2Close;
+        private NiceButton btnMotor2Stop;
+        private NiceButton btnMotor2Open;
+        private NiceButton btnMotor1Close;
+        private NiceButton btnMotor1Stop;
+        private NiceButton btnMotor1Open;
         private System.Windows.Forms.Label label9;
         private System.Windows.Forms.Label lblTimer2;
         private System.Windows.Forms.Label lblTimer1;
@@ -93,24 +93,24 @@ namespace Nice.BluePC.ControlUnits.Opera.Controls
             this.chkOnOff3 = new SellaRo();
             this.chkOnOff4 = new SellaRo();
             this.chkOnOff2 = new SellaRo();
-            this.btnOnOff4 = new RenvaLia();
-            this.btnOnOff3 = new RenvaLia();
-            this.btnTimer2 = new RenvaLia();
+            this.btnOnOff4 = new NiceButton();
+            this.btnOnOff3 = new NiceButton();
+            this.btnTimer2 = new NiceButton();
             this.imageList = new System.Windows.Forms.ImageList(this.components);
             this.label6 = new System.Windows.Forms.Label();
             this.shape4 = new Shape();
             this.shape3 = new Shape();
             this.label5 = new System.Windows.Forms.Label();
-            this.btnOnOff2 = new RenvaLia();
+            this.btnOnOff2 = new NiceButton();
             this.shape2 = new Shape();
             this.label4 = new System.Windows.Forms.Label();
-            this.btnOnOff1 = new RenvaLia();
+            this.btnOnOff1 = new NiceButton();
             this.label3 = new System.Windows.Forms.Label();
-            this.btnOutput2 = new RenvaLia();
-            this.btnOutput1 = new RenvaLia();
-            this.btnOutput3 = new RenvaLia();
-            this.btnTimer1 = new RenvaLia();
-            this.btnOutput4 = new RenvaLia();
+            this.btnOutput2 = new NiceButton();
+            this.btnOutput1 = new NiceButton();
+            this.btnOutput3 = new NiceButton();
+            this.btnTimer1 = new NiceButton();
+            this.btnOutput4 = new NiceButton();
             this.MotorsPanel = new System.Windows.Forms.Panel();
             this.cbMode2 = new System.Windows.Forms.ComboBox();
             this.label10 = new System.Windows.Forms.Label();
@@ -119,12 +119,12 @@ namespace Nice.BluePC.ControlUnits.Opera.Controls
             this.cbMode1 = new System.Windows.Forms.ComboBox();
             this.label2 = new System.Windows.Forms.Label();
             this.label1 = new System.Windows.Forms.Label();
-            this.btnMotor2Close = new RenvaLia();
-            this.btnMotor2Stop = new RenvaLia();
-            this.btnMotor2Open = new RenvaLia();
-            this.btnMotor1Close = new RenvaLia();
-            this.btnMotor1Stop = new RenvaLia();
-            this.btnMotor1Open = new RenvaLia();
+            this.btnMotor2Close = new NiceButton();
+            this.btnMotor2Stop = new NiceButton();
+            this.btnMotor2Open = new NiceButton();
+            this.btnMotor1Close = new NiceButton();
+            this.btnMotor1Stop = new NiceButton();
+            this.btnMotor1Open = new NiceButton();
             this.label9 = new System.Windows.Forms.Label();
             this.lblTimer2 = new System.Windows.Forms.Label();
             this.lblTimer1 = new System.Windows.Forms.Label();
@@ -1024,7 +1024,7 @@ namespace Nice.BluePC.ControlUnits.Opera.Controls
             // Each output button's Tag holds its bit (1, 2, 4, 8 for outputs 1 to 4), so pressing
             // output 3 sends 4. Outputs 2 to 4 share this handler, so a new output button needs a
             // numeric Tag or Int32.Parse throws.
-            controller.SendOutputCommand(Int32.Parse(((RenvaLia)sender).Tag.ToString()));
+            controller.SendOutputCommand(Int32.Parse(((NiceButton)sender).Tag.ToString()));
 
         }
 

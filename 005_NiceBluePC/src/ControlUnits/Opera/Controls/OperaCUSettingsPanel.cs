@@ -28,7 +28,7 @@ namespace Nice.BluePC.ControlUnits.Opera.Controls
       public Label label1;
       private CheckBox cbAuthorizationGroup;
       private TableLayoutPanel ToolBar;
-      private Nice.Windows.Controls.RenvaLia btnFactoryValues;
+      private Nice.Windows.Controls.NiceButton btnFactoryValues;
       private CheckBox cbLockMemory;
       private TableLayoutPanel tableLayoutPanel5;
       private CheckBox checkBox1;
@@ -188,7 +188,7 @@ namespace Nice.BluePC.ControlUnits.Opera.Controls
          this.tableLayoutPanel4 = new System.Windows.Forms.TableLayoutPanel();
          this.label2 = new System.Windows.Forms.Label();
          this.ToolBar = new System.Windows.Forms.TableLayoutPanel();
-         this.btnFactoryValues = new Nice.Windows.Controls.RenvaLia();
+         this.btnFactoryValues = new Nice.Windows.Controls.NiceButton();
          this.cbLockMemory = new System.Windows.Forms.CheckBox();
          this.tableLayoutPanel5 = new System.Windows.Forms.TableLayoutPanel();
          this.checkBox1 = new System.Windows.Forms.CheckBox();

@@ -42,10 +42,10 @@ namespace Nice.BluePC.ControlUnits.Opera.Controls
             this.txtDescription = new System.Windows.Forms.TextBox();
             this.Footer = new System.Windows.Forms.Panel();
             this.ToolBar = new System.Windows.Forms.TableLayoutPanel();
-            this.btnProgram = new Nice.Windows.Controls.RenvaLia();
-            this.btnCancel = new Nice.Windows.Controls.RenvaLia();
+            this.btnProgram = new Nice.Windows.Controls.NiceButton();
+            this.btnCancel = new Nice.Windows.Controls.NiceButton();
             this.Header = new System.Windows.Forms.Panel();
-            this.btnRefresh = new Nice.Windows.Controls.RenvaLia();
+            this.btnRefresh = new Nice.Windows.Controls.NiceButton();
             this.groupBox.SuspendLayout();
             this.Body.SuspendLayout();
             this.Footer.SuspendLayout();
@@ -346,10 +346,10 @@ namespace Nice.BluePC.ControlUnits.Opera.Controls
         protected Nice.Windows.Controls.NumericTextBox txtCode;
         private System.Windows.Forms.Panel Footer;
         public System.Windows.Forms.TableLayoutPanel ToolBar;
-        public Nice.Windows.Controls.RenvaLia btnProgram;
-        public Nice.Windows.Controls.RenvaLia btnCancel;
+        public Nice.Windows.Controls.NiceButton btnProgram;
+        public Nice.Windows.Controls.NiceButton btnCancel;
         private System.Windows.Forms.Panel Header;
-        public Nice.Windows.Controls.RenvaLia btnRefresh;
+        public Nice.Windows.Controls.NiceButton btnRefresh;
         private System.Windows.Forms.CheckBox cbForceReset;
     }
 }

@@ -27,10 +27,10 @@ namespace Nice.BluePC.ControlUnits.SMXI.Controls
         private System.Windows.Forms.DataGridView dgMemory;
         private System.Windows.Forms.Panel Footer;
         private System.Windows.Forms.TableLayoutPanel ToolBar;
-        private Nice.Windows.Controls.RenvaLia btnAddAuto;
-        private Nice.Windows.Controls.RenvaLia btnAddSequence;
-        private Nice.Windows.Controls.RenvaLia btnAdd;
-        private Nice.Windows.Controls.RenvaLia btnDelete;
+        private Nice.Windows.Controls.NiceButton btnAddAuto;
+        private Nice.Windows.Controls.NiceButton btnAddSequence;
+        private Nice.Windows.Controls.NiceButton btnAdd;
+        private Nice.Windows.Controls.NiceButton btnDelete;
         private System.Windows.Forms.BindingSource bsMemory;
         private System.Windows.Forms.ToolStripButton toolStripButton6;
         private System.Windows.Forms.ToolStripButton toolStripButton3;
@@ -45,7 +45,7 @@ namespace Nice.BluePC.ControlUnits.SMXI.Controls
         private System.Windows.Forms.DataGridViewTextBoxColumn Notes;
         private System.Windows.Forms.ContextMenuStrip contextMenuStrip1;
         private System.Windows.Forms.ToolStripMenuItem modifyCodesMenuItem;
-        private Nice.Windows.Controls.RenvaLia btnReplaceTX;
+        private Nice.Windows.Controls.NiceButton btnReplaceTX;
 
         private SMXIController controller;
         private SMXICUPanel cuPanel;
@@ -84,11 +84,11 @@ namespace Nice.BluePC.ControlUnits.SMXI.Controls
             this.lblMemorySize = new System.Windows.Forms.Label();
             this.Footer = new System.Windows.Forms.Panel();
             this.ToolBar = new System.Windows.Forms.TableLayoutPanel();
-            this.btnReplaceTX = new Nice.Windows.Controls.RenvaLia();
-            this.btnAddAuto = new Nice.Windows.Controls.RenvaLia();
-            this.btnAddSequence = new Nice.Windows.Controls.RenvaLia();
-            this.btnAdd = new Nice.Windows.Controls.RenvaLia();
-            this.btnDelete = new Nice.Windows.Controls.RenvaLia();
+            this.btnReplaceTX = new Nice.Windows.Controls.NiceButton();
+            this.btnAddAuto = new Nice.Windows.Controls.NiceButton();
+            this.btnAddSequence = new Nice.Windows.Controls.NiceButton();
+            this.btnAdd = new Nice.Windows.Controls.NiceButton();
+            this.btnDelete = new Nice.Windows.Controls.NiceButton();
             this.Body = new System.Windows.Forms.Panel();
             this.CodesList = new System.Windows.Forms.Panel();
             this.dgMemory = new System.Windows.Forms.DataGridView();
@@ -334,11 +334,11 @@ namespace Nice.BluePC.ControlUnits.SMXI.Controls
         }
 
         /// <summary>
-        /// Applies the shared look to a RenvaLia toolbar button and attaches its click handler.
+        /// Applies the shared look to a NiceButton toolbar button and attaches its click handler.
         /// Resources are applied first so that the fixed colours and style set here override
         /// resource values.
         /// </summary>
-        private void SetupToolBarButton(ComponentResourceManager resources, Nice.Windows.Controls.RenvaLia button, string name, EventHandler onClick)
+        private void SetupToolBarButton(ComponentResourceManager resources, Nice.Windows.Controls.NiceButton button, string name, EventHandler onClick)
         {
             resources.ApplyResources(button, name);
             button.BackColor = Color.White;

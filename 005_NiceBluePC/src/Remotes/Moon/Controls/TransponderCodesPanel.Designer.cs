@@ -29,14 +29,14 @@ namespace Nice.BluePC.Remotes.Moon.Controls
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(TransponderCodesPanel));
-            this.btnSeqProg = new Nice.Windows.Controls.RenvaLia();
+            this.btnSeqProg = new Nice.Windows.Controls.NiceButton();
             this.lblToCode = new System.Windows.Forms.Label();
             this.lblStep = new System.Windows.Forms.Label();
-            this.btnNormalProg = new Nice.Windows.Controls.RenvaLia();
-            this.btnResetConfig = new Nice.Windows.Controls.RenvaLia();
+            this.btnNormalProg = new Nice.Windows.Controls.NiceButton();
+            this.btnResetConfig = new Nice.Windows.Controls.NiceButton();
             this.lblCode = new System.Windows.Forms.Label();
             this.MainPanel = new System.Windows.Forms.TableLayoutPanel();
-            this.btnVerify = new Nice.Windows.Controls.RenvaLia();
+            this.btnVerify = new Nice.Windows.Controls.NiceButton();
             this.txtCode = new Nice.Windows.Controls.NumericTextBox();
             this.txtToCode = new Nice.Windows.Controls.NumericTextBox();
             this.txtCodeStep = new Nice.Windows.Controls.NumericTextBox();
@@ -290,11 +290,11 @@ namespace Nice.BluePC.Remotes.Moon.Controls
 
         #endregion
 
-        private Nice.Windows.Controls.RenvaLia btnSeqProg;
+        private Nice.Windows.Controls.NiceButton btnSeqProg;
         private System.Windows.Forms.Label lblToCode;
         private System.Windows.Forms.Label lblStep;
-        private Nice.Windows.Controls.RenvaLia btnNormalProg;
-        private Nice.Windows.Controls.RenvaLia btnResetConfig;
+        private Nice.Windows.Controls.NiceButton btnNormalProg;
+        private Nice.Windows.Controls.NiceButton btnResetConfig;
         private System.Windows.Forms.Label lblCode;
         private System.Windows.Forms.TableLayoutPanel MainPanel;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel2;
@@ -302,7 +302,7 @@ namespace Nice.BluePC.Remotes.Moon.Controls
         private Nice.Windows.Controls.NumericTextBox txtToCode;
         private Nice.Windows.Controls.NumericTextBox txtCodeStep;
         private System.Windows.Forms.Panel panel1;
-        private Nice.Windows.Controls.RenvaLia btnVerify;
+        private Nice.Windows.Controls.NiceButton btnVerify;
         private System.Windows.Forms.Label label1;
         private Nice.Windows.Controls.NumericTextBox txtCodesAmount;
 

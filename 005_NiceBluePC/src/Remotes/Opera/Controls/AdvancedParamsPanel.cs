@@ -193,7 +193,7 @@ namespace Nice.BluePC.Remotes.Opera.Controls
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(AdvancedParamsPanel));
-            this.btnFactoryValues = new Nice.Windows.Controls.RenvaLia();
+            this.btnFactoryValues = new Nice.Windows.Controls.NiceButton();
             this.chkSkip = new System.Windows.Forms.CheckBox();
             this.lblCode = new System.Windows.Forms.Label();
             this.cbFrameNumber = new System.Windows.Forms.ComboBox();
@@ -213,9 +213,9 @@ namespace Nice.BluePC.Remotes.Opera.Controls
             this.cbCloneCertEnabled = new System.Windows.Forms.ComboBox();
             this.cbCloneCertEnabledModel = new System.Windows.Forms.ComboBox();
             this.label3 = new System.Windows.Forms.Label();
-            this.btnResetConfig = new Nice.Windows.Controls.RenvaLia();
+            this.btnResetConfig = new Nice.Windows.Controls.NiceButton();
             this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
-            this.btnRead = new Nice.Windows.Controls.RenvaLia();
+            this.btnRead = new Nice.Windows.Controls.NiceButton();
             this.tableLayoutPanel2 = new System.Windows.Forms.TableLayoutPanel();
             this.groupBox.SuspendLayout();
             this.mainPanel.SuspendLayout();
@@ -549,7 +549,7 @@ namespace Nice.BluePC.Remotes.Opera.Controls
 
 
 
-        private RenvaLia btnFactoryValues;
+        private NiceButton btnFactoryValues;
 
         private CheckBox chkSkip;
 
@@ -568,7 +568,7 @@ namespace Nice.BluePC.Remotes.Opera.Controls
         private ComboBox cbPriority;
         private Label label11;
         private TableLayoutPanel mainPanel;
-        private RenvaLia btnResetConfig;
+        private NiceButton btnResetConfig;
         private ComboBox cbEnableRND;
         private ComboBox cbCloneCertEnabled;
         private ComboBox cbRepeaterEnabled;
@@ -576,7 +576,7 @@ namespace Nice.BluePC.Remotes.Opera.Controls
         private TableLayoutPanel tableLayoutPanel2;
         private ComboBox cbCloneCertEnabledModel;
         private Label label3;
-        private RenvaLia btnRead;
+        private NiceButton btnRead;
         #endregion
     }
 }

@@ -30,7 +30,7 @@ namespace Nice.BluePC.Remotes.Opera.Controls
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(KeysPanel));
             this.chkSkip = new System.Windows.Forms.CheckBox();
-            this.btnResetConfig = new Nice.Windows.Controls.RenvaLia();
+            this.btnResetConfig = new Nice.Windows.Controls.NiceButton();
             this.lblKeyWarning = new System.Windows.Forms.Label();
             this.label9 = new System.Windows.Forms.Label();
             this.label10 = new System.Windows.Forms.Label();
@@ -207,7 +207,7 @@ namespace Nice.BluePC.Remotes.Opera.Controls
 
 		#endregion
 		private System.Windows.Forms.CheckBox chkSkip;
-        private Nice.Windows.Controls.RenvaLia btnResetConfig;
+        private Nice.Windows.Controls.NiceButton btnResetConfig;
         private System.Windows.Forms.Label lblKeyWarning;
         private System.Windows.Forms.Label label9;
         private System.Windows.Forms.Label label10;

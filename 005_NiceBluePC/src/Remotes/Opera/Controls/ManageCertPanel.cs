@@ -311,8 +311,8 @@ namespace Nice.BluePC.Remotes.Opera.Controls
             this.MainPanel = new System.Windows.Forms.TableLayoutPanel();
             this.lblFunction = new System.Windows.Forms.Label();
             this.panel1 = new System.Windows.Forms.Panel();
-            this.btnRemoveCert = new Nice.Windows.Controls.RenvaLia();
-            this.btnAddCert = new Nice.Windows.Controls.RenvaLia();
+            this.btnRemoveCert = new Nice.Windows.Controls.NiceButton();
+            this.btnAddCert = new Nice.Windows.Controls.NiceButton();
             this.operaCertificateControl = new OperaCertificateControl();
             this.pnlFunctions = new System.Windows.Forms.TableLayoutPanel();
             this.rbFunc15 = new System.Windows.Forms.RadioButton();
@@ -331,7 +331,7 @@ namespace Nice.BluePC.Remotes.Opera.Controls
             this.rbFunc12 = new System.Windows.Forms.RadioButton();
             this.rbFunc14 = new System.Windows.Forms.RadioButton();
             this.tableLayoutPanel2 = new System.Windows.Forms.TableLayoutPanel();
-            this.btnResetConfig = new Nice.Windows.Controls.RenvaLia();
+            this.btnResetConfig = new Nice.Windows.Controls.NiceButton();
             this.groupBox.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dgCertifcates)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.bsCertificates)).BeginInit();
@@ -748,15 +748,15 @@ namespace Nice.BluePC.Remotes.Opera.Controls
         }
 
         private System.Windows.Forms.CheckBox cbForceReset;
-        private Nice.Windows.Controls.RenvaLia btnRemoveCert;
-        private Nice.Windows.Controls.RenvaLia btnAddCert;
+        private Nice.Windows.Controls.NiceButton btnRemoveCert;
+        private Nice.Windows.Controls.NiceButton btnAddCert;
         private System.Windows.Forms.DataGridView dgCertifcates;
         private System.Windows.Forms.Label label4;
         private System.Windows.Forms.Label label6;
         private System.Windows.Forms.ComboBox cbFunction;
         private System.Windows.Forms.BindingSource bsCertificates;
         private System.Windows.Forms.CheckBox chkSkip;
-        private Nice.Windows.Controls.RenvaLia btnResetConfig;
+        private Nice.Windows.Controls.NiceButton btnResetConfig;
         private System.Windows.Forms.Label label10;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.Label label1;

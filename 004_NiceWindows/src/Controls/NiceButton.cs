@@ -8,9 +8,9 @@ using System.ComponentModel;
 namespace Nice.Windows.Controls
 {
 	/// <summary>
-	/// Summary description for RenvaLia.
+	/// Summary description for NiceButton.
 	/// </summary>
-	public class RenvaLia : System.Windows.Forms.Control, System.Windows.Forms.IButtonControl
+	public class NiceButton : System.Windows.Forms.Control, System.Windows.Forms.IButtonControl
 	{
 		#region Members
 		/// <summary>
@@ -240,7 +240,7 @@ namespace Nice.Windows.Controls
 		#endregion
 
 		#region Constructors
-		public RenvaLia()
+		public NiceButton()
 		{
 			RecalcScales();
 

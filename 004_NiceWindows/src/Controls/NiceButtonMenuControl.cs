@@ -6,7 +6,7 @@ using System.Windows.Forms;
 namespace Nice.Windows.Controls
 {
 	/// <summary>
-	/// Menu drawn as a grid of RenvaLia buttons, ItemWidth by ItemHeight each, filled left to right
+	/// Menu drawn as a grid of NiceButton buttons, ItemWidth by ItemHeight each, filled left to right
 	/// and then row by row under the optional header; the arrow keys move by one button left and
 	/// right and by one row up and down. Each button shows its entry's Description and picture
 	/// (the selected picture while selected); disabled entries and headings give disabled buttons.
@@ -15,13 +15,13 @@ namespace Nice.Windows.Controls
 	/// framed with SelectedItemBorderColor and written in SelectedItemTextColor, where those are
 	/// set.
 	/// </summary>
-	public class RenvaLiaMenuControl : NiceMenuBaseControl
+	public class NiceButtonMenuControl : NiceMenuBaseControl
 	{
 		#region Class Members
 
 		private int				itemWidth	= 100;
 		private int				itemHeight	= 40;
-		private List<RenvaLia>	buttons		= new List<RenvaLia>();
+		private List<NiceButton>	buttons		= new List<NiceButton>();
 		#endregion
 
 		#region Properties
@@ -64,7 +64,7 @@ namespace Nice.Windows.Controls
 		protected override void OnItemsChanged()
 		{
 			SuspendLayout();
-			foreach (RenvaLia button in buttons)
+			foreach (NiceButton button in buttons)
 			{
 				Controls.Remove(button);
 				button.Dispose();
@@ -73,7 +73,7 @@ namespace Nice.Windows.Controls
 
 			for (int i = 0; i < VisibleItems.Count; i++)
 			{
-				RenvaLia button		= new RenvaLia();
+				NiceButton button		= new NiceButton();
 				button.Focusable	= false;
 				button.TabStop		= false;
 				button.Tag			= i;
@@ -99,7 +99,7 @@ namespace Nice.Windows.Controls
 		private void StyleButton(int i)
 		{
 			NiceMenuItem item	= VisibleItems[i];
-			RenvaLia button		= buttons[i];
+			NiceButton button		= buttons[i];
 			bool selected		= i == SelectedIndex;
 
 			button.UseStyle = UseStyle;
@@ -128,10 +128,10 @@ namespace Nice.Windows.Controls
 		}
 
 		/// <summary>
-		/// RenvaLia draws ImageList[ImageIndex], so an entry with an ImageList lends it; an entry
+		/// NiceButton draws ImageList[ImageIndex], so an entry with an ImageList lends it; an entry
 		/// with plain images gets a list of its own holding the normal and the selected picture.
 		/// </summary>
-		private void SetButtonImage(RenvaLia button, NiceMenuItem item, bool selected)
+		private void SetButtonImage(NiceButton button, NiceMenuItem item, bool selected)
 		{
 			if (item.ImageList != null)
 			{
