@@ -52,10 +52,10 @@ namespace Nice.BluePC.ControlUnits.Opera.Controls
         private System.Windows.Forms.Label lblTimer2;
         private System.Windows.Forms.Label lblTimer1;
         private Shape shape6;
-        private SellaRo chkOnOff1;
-        private SellaRo chkOnOff3;
-        private SellaRo chkOnOff4;
-        private SellaRo chkOnOff2;
+        private ImageCheckBox chkOnOff1;
+        private ImageCheckBox chkOnOff3;
+        private ImageCheckBox chkOnOff4;
+        private ImageCheckBox chkOnOff2;
         private System.Windows.Forms.ImageList imageList;
         private System.Windows.Forms.Timer LigthOnTimer;
 
@@ -89,10 +89,10 @@ namespace Nice.BluePC.ControlUnits.Opera.Controls
             this.lblExtCmds = new System.Windows.Forms.Label();
             this.shape5 = new Shape();
             this.OuputsPanel = new System.Windows.Forms.Panel();
-            this.chkOnOff1 = new SellaRo();
-            this.chkOnOff3 = new SellaRo();
-            this.chkOnOff4 = new SellaRo();
-            this.chkOnOff2 = new SellaRo();
+            this.chkOnOff1 = new ImageCheckBox();
+            this.chkOnOff3 = new ImageCheckBox();
+            this.chkOnOff4 = new ImageCheckBox();
+            this.chkOnOff2 = new ImageCheckBox();
             this.btnOnOff4 = new NiceButton();
             this.btnOnOff3 = new NiceButton();
             this.btnTimer2 = new NiceButton();

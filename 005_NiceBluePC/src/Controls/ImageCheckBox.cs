@@ -9,14 +9,14 @@ namespace Nice.BluePC.Controls
     /// DisabledCheckImage while disabled. A ReadOnly box only shows the state set by code; clicks
     /// do not change it.
     /// </summary>
-    public class SellaRo : CheckBox
+    public class ImageCheckBox : CheckBox
     {
         private Image checkedImage;
         private Image uncheckedImage;
         private Image disabledCheckImage;
         private bool readOnly;
 
-        public SellaRo()
+        public ImageCheckBox()
         {
             this.Appearance = Appearance.Button;
             this.FlatStyle = FlatStyle.Flat;
