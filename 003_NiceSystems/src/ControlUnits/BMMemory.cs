@@ -47,7 +47,6 @@ namespace Nice.Systems.ControlUnits
                 base.CodesCount = value;
             }
         }
-        //NCN-019
         public bool WriteCodesCount() {
             // Sends header word 0.
             return WriteWord(0);
@@ -83,7 +82,6 @@ namespace Nice.Systems.ControlUnits
                 }
             }
         }
-        //NCN-019
         public bool WriteLocked()
         {
             // Locked and Password_HH are written through the same word index 1.
@@ -161,7 +159,6 @@ namespace Nice.Systems.ControlUnits
             }
             return HH == Password_HH;
         }
-        //NCN-019
         public bool WritePassword_HH()
         {
             return WriteWord(1);
