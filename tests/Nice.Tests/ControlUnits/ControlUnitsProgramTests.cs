@@ -133,7 +133,7 @@ namespace Nice.Tests.ControlUnits
 			Assert.True(c.CurrentSettings.InternalMemory.FindMemoryRecord(102u) < 0);
 		}
 
-		// Job 6: each file format written and loaded back into a new configuration of the same
+		// Each file format written and loaded back into a new configuration of the same
 		// model: BM unit file and .COR, Moon unit file and .MOT (codes added as the insert panels
 		// add them; loading asks what to paste, then the loaded unit's password as the read
 		// dialog shows it).
@@ -208,7 +208,7 @@ namespace Nice.Tests.ControlUnits
 			return c;
 		}
 
-		// Job 2 on a Moon unit: the memory page read from the unit shows each code in its grid.
+		// On a Moon unit, the memory page read from the unit shows each code in its grid.
 		[Fact]
 		public void MoonReadShowsTheCodesInTheMemoryGrid()
 		{
@@ -252,7 +252,7 @@ namespace Nice.Tests.ControlUnits
 			}
 		}
 
-		// Job 7: a BM Flor configuration copied to the program's clipboard and pasted into an
+		// A BM Flor configuration copied to the program's clipboard and pasted into an
 		// SMXI receiver is converted with its codes (paste type: codes, replace; then the pasted
 		// unit's password).
 		[Fact]
@@ -273,7 +273,7 @@ namespace Nice.Tests.ControlUnits
 			Assert.True(smxi.CurrentSettings.InternalMemory.FindMemoryRecord(4321u) >= 0);
 		}
 
-		// Job 8: the report of a read memory lists each slot up to the last code.
+		// The report of a read memory lists each slot up to the last code.
 		[Fact]
 		public void ReportOfReadMemoryListsItsCodes()
 		{

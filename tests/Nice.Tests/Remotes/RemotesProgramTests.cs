@@ -39,7 +39,7 @@ namespace Nice.Tests.Remotes
 			return (T)parent.Controls.Find(name, true)[0];
 		}
 
-		// Job 1: the remote screen opens (no remote answers the detection, silently), the family and
+		// The remote screen opens (no remote answers the detection, silently), the family and
 		// model are chosen from the catalogue and Forward opens the panel of that model.
 		[Fact]
 		public void ChosenFamilyAndModelOpenTheirPanel()
@@ -57,7 +57,7 @@ namespace Nice.Tests.Remotes
 			form.Dispose();
 		}
 
-		// Job 2: the test panel polls the box radio and shows what the remote transmits.
+		// The test panel polls the box radio and shows what the remote transmits.
 		[Fact]
 		public void TestPanelShowsTheReceivedCodeButtonAndRnd()
 		{
@@ -83,7 +83,7 @@ namespace Nice.Tests.Remotes
 			form.Dispose();
 		}
 
-		// Job 6: the MOTRX panel reads the Moon radio remote in reach on opening; with none, the
+		// The MOTRX panel reads the Moon radio remote in reach on opening; with none, the
 		// user is told and the catalogue model stays shown.
 		[Theory]
 		[InlineData(true)]
@@ -102,7 +102,7 @@ namespace Nice.Tests.Remotes
 			form.Dispose();
 		}
 
-		// Job 7: the sniffer form puts the box in listen mode for the chosen coding and takes it
+		// The sniffer form puts the box in listen mode for the chosen coding and takes it
 		// out when closed.
 		[Fact]
 		public void SnifferListensUntilTheFormCloses()
@@ -119,7 +119,7 @@ namespace Nice.Tests.Remotes
 			ProgramFixture.Pump(() => sniffer.Listening == -1);
 		}
 
-		// Job 5: Moon card codes in a sequence, as the card panel's OK runs it: the range 100..120
+		// Moon card codes in a sequence, as the card panel's OK runs it: the range 100..120
 		// by 10 gives three codes; each card read gets the next one and the sequence ends after
 		// the last.
 		[Fact]
