@@ -224,6 +224,23 @@ namespace Nice.Tests.ControlUnits
 			form.Dispose();
 		}
 
+		// The Moon page's wizard OK starts the current page's operation, which first asks for the
+		// unit to write to.
+		[Fact]
+		public void MoonWizardOkStartsTheOperation()
+		{
+			BaseForm form = new BaseForm();
+			MoonCUPanel page = new MoonCUPanel(form, data, (MoonControlUnit)Model("MOT"), true);
+			form.Controls.Add(page);
+			form.Show();
+			using (DialogAnswerer a = new DialogAnswerer(Reply(DialogResult.Cancel)))
+			{
+				((Nice.Windows.Controls.NiceButton)page.Controls.Find("btnOK", true)[0]).PerformClick();
+				Assert.Equal(0, a.Left);
+			}
+			form.Dispose();
+		}
+
 		// Rule: an erased Moon password (0xFFFF) reads without the dialog; a set one is asked for,
 		// accepts what was set and refuses another.
 		[Fact]
