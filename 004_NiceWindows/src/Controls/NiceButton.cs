@@ -522,6 +522,7 @@ namespace Nice.Windows.Controls
 				mGr.DrawImage(center, 
 					new Rectangle(left.Width,0, rect.Width - left.Width *2, rect.Height), 
 					0, 0, center.Width / 2, center.Height, GraphicsUnit.Pixel, imgAttr);
+				imgAttr.Dispose();
 			} 
 			else 
 			{
@@ -558,6 +559,7 @@ namespace Nice.Windows.Controls
 				StringFormat format = new StringFormat();
 				format.Alignment = TextAlignment;
 				mGr.DrawString(Text, Font, currentTextBrush, rect, format);
+				format.Dispose();
 			}
 			//-------------------------------^TEXT
 
@@ -589,6 +591,7 @@ namespace Nice.Windows.Controls
 					imgAttr.SetColorMatrix(disabledColorMatrix);
 
 				mGr.DrawImage(Image, rect, 0, 0, Image.Width, Image.Height, GraphicsUnit.Pixel, imgAttr);
+				imgAttr.Dispose();
 			}
 
 			//-------------------------------SHAPE
@@ -615,6 +618,11 @@ namespace Nice.Windows.Controls
 			//-------------------------------^SHAPE
 
 			e.Graphics.DrawImage(m_bmpOffscreen, 0, 0);
+			mGr.Dispose();
+			pen.Dispose();
+			backBrush.Dispose();
+			currentTextBrush.Dispose();
+			fillBrush.Dispose();
 		}
 		#endregion
 		
