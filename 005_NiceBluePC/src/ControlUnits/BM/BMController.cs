@@ -337,9 +337,9 @@ namespace Nice.BluePC.ControlUnits.BM {
             Memory newMemory = cu.InternalMemory;
             if (curMemory != null && newMemory != null) {
                 int size = curMemory.GetRequiredSize();
-                // Integer division: for example, a required size of 2560 with 512-byte banks gives
-                // 5, which is over 4, so the swap is rejected.
-                if ((size / newMemory.BankSize) > 4) { // in caso di errore: il quarto banco è quello che contiene le info RX, quindi la memoria scambiata deve essere grande più di 3 banchi.
+                // A required size over four banks of the new size, for example 2500 with 512-byte
+                // banks, rejects the swap.
+                if (size > 4 * newMemory.BankSize) { // in caso di errore: il quarto banco è quello che contiene le info RX, quindi la memoria scambiata deve essere grande più di 3 banchi.
                     baseForm.ShowMessage(MessageTypeEnum.Warning, MessageBoxButtons.OK, ModuleResources.insufficent_bm_memory_size);
                     return false;
                 }

@@ -400,10 +400,9 @@ using Nice.Windows.Forms;
             if (oldMemory != null && newMemory != null)
             {
                 int requiredSize = oldMemory.GetRequiredSize();
-                // Rejects contents that need more than four banks of the new size. Integer
-                // division applies: a required size of 2600 on 512-byte banks gives 5 and is
-                // refused, while 2500 gives 4 and is accepted.
-                if (requiredSize / newMemory.BankSize > 4)
+                // Rejects contents that need more than four banks of the new size: a required
+                // size of 2500 on 512-byte banks is refused, 2048 is accepted.
+                if (requiredSize > 4 * newMemory.BankSize)
                 {
                     baseForm.ShowMessage(MessageTypeEnum.Information3, MessageBoxButtons.OK, ModuleResources.insufficent_bm_memory_size);
                     return false;
@@ -554,9 +553,9 @@ using Nice.Windows.Forms;
             {
                 using (InputPasswordForm ipForm = new InputPasswordForm(this.CheckMemoryPassword))
                 {
-                    // The dialog is prefilled with the stored password, and the callback above
-                    // decides whether the entry is accepted.
-                    ipForm.Password = "" + m.Password;
+                    // The dialog opens empty, and the callback above decides whether the typed
+                    // entry is accepted.
+                    ipForm.Password = "";
                     if (ipForm.ShowDialog() == DialogResult.OK)
                     {
                         success = true;
