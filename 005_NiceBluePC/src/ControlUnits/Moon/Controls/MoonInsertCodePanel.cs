@@ -211,8 +211,8 @@ namespace Nice.BluePC.ControlUnits.Moon.Controls
 		}
 
 		/// <summary>
-		/// Applies edits to each record in a group edit. Channels and ID are written only when
-		/// their check boxes are marked; the counter and unlimited flag are written either way.
+		/// Applies edits to each record in a group edit. The counter and unlimited flag, channels
+		/// and ID are written only when their check boxes are marked.
 		/// </summary>
 		protected override void FillRecord(MemoryRecord memoryRecord)
 		{
@@ -221,11 +221,6 @@ namespace Nice.BluePC.ControlUnits.Moon.Controls
 			MoonMemoryRecord motMemoryRecord = (MoonMemoryRecord)memoryRecord;
 
 			if (CounterCheck.Checked)
-			{
-				motMemoryRecord.Counter = txtCounter.IntValue;
-				motMemoryRecord.IsUnlimited = cbUnlimited.Checked;
-			}
-			else
 			{
 				motMemoryRecord.Counter = txtCounter.IntValue;
 				motMemoryRecord.IsUnlimited = cbUnlimited.Checked;
