@@ -130,6 +130,10 @@ namespace Nice.BluePC.Data {
 					if (String.IsNullOrEmpty(folder)) {
 						folder = Path.Combine(Nice.Common.Utils.FileUtils.getApplicationPath(), "Data");
 					}
+					// The folder in use, however its path is written, is not copied onto itself.
+					if (String.Equals(oldFolder.TrimEnd('\\'), folder.Replace("/", "\\").TrimEnd('\\'), StringComparison.OrdinalIgnoreCase)) {
+						break;
+					}
 
 					#region Cancello folder backup
 					// The backup folder is emptied and recreated first, so the old data.mdb and

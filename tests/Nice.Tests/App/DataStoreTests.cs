@@ -135,6 +135,10 @@ namespace Nice.Tests.App
 				Assert.Equal(copied, Directory.Exists(Path.Combine(folder, "inst")));
 				Assert.Equal(copied ? DataDirectoryManager.DataDirectoryCheckResults.Exists : DataDirectoryManager.DataDirectoryCheckResults.Empty,
 					directory.CheckDataDirectory(folder));
+
+				// The folder in use, chosen again with a trailing separator, keeps its data.
+				directory.SaveDataDirectory(folder + "/", action);
+				Assert.Equal(copied, File.Exists(Path.Combine(folder, "data.mdb")));
 			}
 			finally
 			{
