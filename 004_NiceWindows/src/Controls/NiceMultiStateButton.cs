@@ -50,15 +50,15 @@ namespace Nice.Windows.Controls
 			set
 			{
 				labels	= value;
-				// A new label list selects the first state and resizes Colors to match, keeping
-				// existing colours by position.
+				// A new label list resizes Colors to match, keeping existing colours by position,
+				// and then selects the first state.
 				if (labels != null && labels.Length > 0)
 				{
-					SelectedIndex	= 0;
 					Color[]	newColors = new Color[labels.Length];
 					if (Colors != null)
 						Array.Copy(Colors, newColors, Math.Min(Colors.Length, labels.Length));
 					Colors	= newColors;
+					SelectedIndex	= 0;
 				}
 				else 
 				{

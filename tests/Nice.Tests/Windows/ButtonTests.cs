@@ -178,6 +178,13 @@ namespace Nice.Tests.Windows
 				Assert.Equal(0, b.SelectedIndex);
 				Assert.Equal("Off", b.Text);
 				Assert.Equal(3, changed.Count);
+
+				// New labels after the list was cleared on a later state: the first state is
+				// selected.
+				b.SelectedIndex = 2;
+				b.Labels = new string[0];
+				b.Labels = new string[] { "A", "B" };
+				Assert.Equal("A", b.Text);
 			}
 		}
 	}
