@@ -653,6 +653,8 @@ namespace Nice.Systems.ControlUnits
 				// The slot is overwritten with an empty record rather than dropped from the list,
 				// so later indexes keep their positions.
 				ret &= SetMemoryRecord(existingRecordIndex, CreateEmptyMemoryRecord());
+				if (ret && record.Code != 0)
+					this.CodesCount--;
 				return ret;
 			}
 			else // non importa che sia presente, considero rimosso per eventuale unificazione di codici
@@ -1094,11 +1096,12 @@ namespace Nice.Systems.ControlUnits
 		{
 			if(!IsHeaderDirty)
 				return true;
-			// Writes all blocks that cover the header words; results of WriteBlock are ignored
-			// here.
+			// Writes all blocks that cover the header words; a failed block leaves the header
+			// dirty and fails the save.
 			for(ushort address = 0; address < minWordsToRead; address+=ReadWriteBlockSize)
 			{
-				WriteBlock(address, ReadWriteBlockSize*2);
+				if (!WriteBlock(address, ReadWriteBlockSize*2))
+					return false;
 			}
 			IsHeaderDirty = false;
 			return true;
@@ -1336,6 +1339,7 @@ namespace Nice.Systems.ControlUnits
 		public void CopySettings(Memory fromMemory) 
 		{
 			ExecuteCopySettings(fromMemory.data);
+			IsHeaderDirty = true;
 			NotifyPropertyChanged("MemorySettings");
 		}
 

@@ -16,6 +16,7 @@ namespace Nice.Tests.Systems
 		public byte[] Image;
 		public int SlotAddress;
 		public int Writes;
+		public bool RefuseWrites;
 
 		public ImageMemoryManager(int size)
 		{
@@ -33,6 +34,7 @@ namespace Nice.Tests.Systems
 		public bool WriteMemoryBlock(ushort address, byte[] buffer)
 		{
 			Writes++;
+			if (RefuseWrites) return false;
 			Array.Copy(buffer, 0, Image, address * 2, buffer.Length);
 			return true;
 		}
@@ -131,6 +133,7 @@ namespace Nice.Tests.Systems
 
 			Assert.True(m.RemoveMemoryRecord(Record(m, 100, 0)));
 			Assert.True(m.IsRecordNullOrEmpty(0));
+			Assert.Equal(1, m.CodesCount);
 			Assert.True(m.AddMemoryRecord(Record(m, 300, 3), true));   // reuses the freed slot
 			Assert.Equal(0, m.FindMemoryRecord(300u));
 			Assert.False(m.AddMemoryRecord(Record(new BIOMemory(1, 128), 5, 0), true)); // other coding
@@ -150,6 +153,9 @@ namespace Nice.Tests.Systems
 			a.CopyCodes(b, true);
 			Assert.Equal("new notes", a.GetMemoryRecord(0).Notes);
 			Assert.Equal(1, a.FindMemoryRecord(2u));
+
+			a.CopyCodes(b, false);
+			Assert.Equal(2, a.CodesCount);
 		}
 
 		[Theory]
@@ -184,6 +190,24 @@ namespace Nice.Tests.Systems
 			Assert.Equal(9, read.LastCodeIndex);
 			Assert.Equal(7, ((RollingCodeMemoryRecord)read.GetMemoryRecord(6)).Rnd);
 			Assert.True(read.IsValid());
+		}
+
+		// Rule: settings copied from another memory mark the header for the next save, and a
+		// header that the device does not take fails the format.
+		[Fact]
+		public void CopiedSettingsMarkTheHeaderAndAFailedHeaderWriteFails()
+		{
+			ImageMemoryManager mm = new ImageMemoryManager(128);
+			MOTMemory m = new MOTMemory(1, 128) { MemoryManager = mm };
+			Assert.True(m.Save());
+			Assert.True(m.Load());
+			MOTMemory other = new MOTMemory(1, 128);
+			other.Timer1 = 686;
+			m.CopySettings(other);
+			Assert.True(m.IsHeaderDirty);
+
+			mm.RefuseWrites = true;
+			Assert.False(m.Format(true));
 		}
 
 		[Fact]
