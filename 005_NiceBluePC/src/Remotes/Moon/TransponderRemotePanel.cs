@@ -215,13 +215,14 @@ namespace Nice.BluePC.Remotes.Moon {
                             if (currentPanel is RemoteFunctionPanel) {
                                 ok = (currentPanel as RemoteFunctionPanel).Perform();
                                 if (ok) {
-                                    // Only after a successful Perform is the next code prepared,
-                                    // so a failed card leaves the code unchanged.
+                                    // Only after a successful Perform does the success beep
+                                    // sound and the next code get prepared, so a failed card
+                                    // leaves the code unchanged.
+                                    this.applicationData.Sound.SuccessBeep();
                                     ok = controller.ContinueSequenceProgramming;
                                     controller.UpdateNewCode();
                                 }
                             }
-							this.applicationData.Sound.SuccessBeep();
                             tooled = r;
                         }
                         // Any programmable card resets the retry budget, even one already done, so
