@@ -257,8 +257,10 @@ namespace Nice.Tests.ControlUnits
 			foreach (string typed in new[] { "65535", "1234" })
 			{
 				bool stillOpen = false;
+				string shown = null;
 				using (new DialogAnswerer(f =>
 				{
+					shown = ((InputPasswordForm)f).Password;
 					((InputPasswordForm)f).Password = typed;
 					f.AcceptButton.PerformClick();
 					stillOpen = f.Visible;
@@ -266,6 +268,65 @@ namespace Nice.Tests.ControlUnits
 				}, Ok, Ok))
 					Assert.Equal(typed == "1234", ReadMoon().ReadMemory());
 				Assert.Equal(typed != "1234", stillOpen);
+				// The dialog opens empty: the stored password is not shown.
+				Assert.Equal("", shown);
+			}
+		}
+
+		// A group edit of Moon codes that changes only the description keeps each code's own
+		// counter.
+		[Fact]
+		public void MoonGroupEditKeepsEachCodesOwnCounter()
+		{
+			BaseForm form = new BaseForm();
+			MoonCUPanel page = new MoonCUPanel(form, data, (MoonControlUnit)Model("MOT"), true);
+			form.Controls.Add(page);
+			form.Show();
+			MoonController c = (MoonController)typeof(CUPanel).GetField("controller", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(page);
+			MethodInfo add = typeof(MoonController).GetMethod("AddRemote", BindingFlags.NonPublic | BindingFlags.Instance);
+			add.Invoke(c, new object[] { Code(CodingTypeEnum.MOT, 10), null, 0, "", "", 5, false, true, false, 0, 0 });
+			add.Invoke(c, new object[] { Code(CodingTypeEnum.MOT, 11), null, 0, "", "", 7, false, true, false, 0, 0 });
+			Memory memory = c.CurrentSettings.InternalMemory;
+			MoonMemoryRecord first = (MoonMemoryRecord)memory.GetMemoryRecord(0), second = (MoonMemoryRecord)memory.GetMemoryRecord(1);
+
+			page.EditRecords(new MemoryRecord[] { first, second });
+			Control insert = page.Controls.Find("InsertCodePanel", true)[0];
+			((CheckBox)insert.Controls.Find("NameCheck", true)[0]).Checked = true;
+			insert.Controls.Find("txtDescription", true)[0].Text = "gate";
+			using (new DialogAnswerer())
+				((Nice.Windows.Controls.NiceButton)insert.Controls.Find("btnUpdate", true)[0]).PerformClick();
+
+			Assert.Equal("gate", second.Description);
+			Assert.Equal(5, first.Counter);
+			Assert.Equal(7, second.Counter);
+			form.Dispose();
+		}
+
+		// Rule: a unit whose memory is too small for the codes of the current configuration is
+		// refused; codes needing four and a half of its banks do not fit in four.
+		[Theory]
+		[InlineData("Smart4Qube")]
+		[InlineData("MOT")]
+		public void UnitWithTooSmallAMemoryIsRefused(string model)
+		{
+			CUController c = New(model);
+			ControlUnit small = c is MoonController ? (ControlUnit)new MoonControlUnit() : new BMControlUnit();
+			small.Copy(c.CurrentSettings.SelectedCU);
+			small.InternalMemory = c is MoonController ? (Memory)new MOTMemory(4, 128) : new FlorMemory(4, 128);
+			MethodInfo add = typeof(MoonController).GetMethod("AddRemote", BindingFlags.NonPublic | BindingFlags.Instance);
+			for (uint code = 1; c.CurrentSettings.InternalMemory.GetRequiredSize() <= 4 * 128 + 64; code++)
+			{
+				Remote r = Code(c.CurrentSettings.SelectedCU.CodingType, code);
+				if (c is MoonController)
+					add.Invoke(c, new object[] { r, null, 0, "", "", 0, true, true, false, 0, 0 });
+				else
+					c.AddRemote(r, null, 0, "", "");
+			}
+
+			using (DialogAnswerer a = new DialogAnswerer(Ok))
+			{
+				Assert.False(c is MoonController ? ((MoonController)c).UpdateControlUnit((MoonControlUnit)small) : ((BMController)c).UpdateControlUnit((BMControlUnit)small, false));
+				Assert.Equal(0, a.Left);
 			}
 		}
 
